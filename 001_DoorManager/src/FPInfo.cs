@@ -1,0 +1,55 @@
+namespace DoorManager
+{
+    /// <summary>
+    /// Holds one row of the FPInfo table. DeviceIP and DevicePort together select the rows that
+    /// deleteFPList removes.
+    /// </summary>
+    class FPInfo
+    {
+        public string CompanyName;
+        public string DeviceID;
+        public string DeviceIP;
+        public string DevicePort;
+        public string Location;
+        public string UseType;
+        public bool FPActivation;
+        public bool enhancedSecurity;
+        public bool photoSupported;
+        public string passcode;
+
+        /// <summary>
+        /// Leaves passcode null, which is then passed as the Passcord value on insert.
+        /// </summary>
+        public FPInfo(string CompanyName, string DeviceID, string DeviceIP, string DevicePort, string Location, string UseType, bool photoSupported, bool enhancedSecurity, bool FPActivation)
+        {
+            this.CompanyName = CompanyName;
+            this.DeviceID = DeviceID;
+            this.DeviceIP = DeviceIP;
+            this.DevicePort = DevicePort;
+            this.Location = Location;
+            this.UseType = UseType;
+            this.FPActivation = FPActivation;
+            this.enhancedSecurity = enhancedSecurity;
+            this.photoSupported = photoSupported;
+        }
+        /// <summary>
+        /// getFPList calls this with the values in SELECT column order.
+        /// </summary>
+        public FPInfo(string CompanyName, string DeviceID, string DeviceIP, string DevicePort, string Location, string UseType, bool photoSupported, bool enhancedSecurity, string passcode, bool FPActivation)
+        {
+            this.CompanyName = CompanyName;
+            this.DeviceID = DeviceID;
+            this.DeviceIP = DeviceIP;
+            this.DevicePort = DevicePort;
+            this.Location = Location;
+            this.UseType = UseType;
+            this.FPActivation = FPActivation;
+            this.enhancedSecurity = enhancedSecurity;
+            this.photoSupported = photoSupported;
+            this.passcode = passcode;
+        }
+        public FPInfo()
+        {
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using C1.Win.C1FlexGrid;
+using System;
+using System.Windows.Forms;
+
+namespace ZenneLix.NTimekeeper3
+{
+    /// <summary>
+    /// One report column; Index and DisplayIndex are separate values, each set independently.
+    /// </summary>
+    public class ReportColumn
+    {
+        public int Index
+        {
+            get;
+            set;
+        }
+        public string Text
+        {
+            get;
+            set;
+        }
+        public bool Visible
+        {
+            get;
+            set;
+        }
+        public int DisplayIndex
+        {
+            get;
+            set;
+        }
+
+    }
+}

@@ -1,0 +1,1626 @@
+namespace ZenneLix.TimeKeeper
+{
+    partial class SystemConfigForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SystemConfigForm));
+            this.gbUserInfo = new System.Windows.Forms.GroupBox();
+            this.gbNetwork = new System.Windows.Forms.GroupBox();
+            this.tbIPAddress = new System.Windows.Forms.TextBox();
+            this.lbIPAddress = new System.Windows.Forms.Label();
+            this.tbTCPIPPort = new System.Windows.Forms.TextBox();
+            this.lbPCPIPPort = new System.Windows.Forms.Label();
+            this.cbTCPIPMaxConnection = new System.Windows.Forms.ComboBox();
+            this.lbTCPIPMaxConnection = new System.Windows.Forms.Label();
+            this.cbDHCP = new System.Windows.Forms.ComboBox();
+            this.lbDHCP = new System.Windows.Forms.Label();
+            this.tbSubnetMask = new System.Windows.Forms.TextBox();
+            this.lbGateway = new System.Windows.Forms.Label();
+            this.tbMacAddress = new System.Windows.Forms.TextBox();
+            this.lbMACAddress = new System.Windows.Forms.Label();
+            this.tbGateway = new System.Windows.Forms.TextBox();
+            this.lbSubnetMask = new System.Windows.Forms.Label();
+            this.gbScreen = new System.Windows.Forms.GroupBox();
+            this.lbGreeting = new System.Windows.Forms.Label();
+            this.nudPasswordTimeout = new System.Windows.Forms.NumericUpDown();
+            this.cbGreeting = new System.Windows.Forms.ComboBox();
+            this.lbPasswordTimeout = new System.Windows.Forms.Label();
+            this.cbSetupTimeout = new System.Windows.Forms.ComboBox();
+            this.nudMessageTimeOut = new System.Windows.Forms.NumericUpDown();
+            this.lbMessageTimeOut = new System.Windows.Forms.Label();
+            this.lbLanguage = new System.Windows.Forms.Label();
+            this.cbLanguage = new System.Windows.Forms.ComboBox();
+            this.lbBackground = new System.Windows.Forms.Label();
+            this.cbLogoUse = new System.Windows.Forms.ComboBox();
+            this.lbSlideShowInterval = new System.Windows.Forms.Label();
+            this.nudLogoInterval = new System.Windows.Forms.NumericUpDown();
+            this.lbSoundVolume = new System.Windows.Forms.Label();
+            this.nudSoundVolume = new System.Windows.Forms.NumericUpDown();
+            this.lbSetupTimeout = new System.Windows.Forms.Label();
+            this.gbSystem = new System.Windows.Forms.GroupBox();
+            this.cbTARelayEventRT = new System.Windows.Forms.CheckBox();
+            this.cbTARelayEventGO = new System.Windows.Forms.CheckBox();
+            this.cbTARelayEventCO = new System.Windows.Forms.CheckBox();
+            this.cbTARelayEventCI = new System.Windows.Forms.CheckBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cbTAReturnTime = new System.Windows.Forms.ComboBox();
+            this.cbAuthCardFPPW = new System.Windows.Forms.ComboBox();
+            this.cbTAGoingOutTime = new System.Windows.Forms.ComboBox();
+            this.lbSystemID = new System.Windows.Forms.Label();
+            this.cbTAClockOutTime = new System.Windows.Forms.ComboBox();
+            this.cbAuthIDFPPW = new System.Windows.Forms.ComboBox();
+            this.cbTAClockInTime = new System.Windows.Forms.ComboBox();
+            this.tbSystemID = new System.Windows.Forms.TextBox();
+            this.lbTAMode = new System.Windows.Forms.Label();
+            this.lbTAFixedKey = new System.Windows.Forms.Label();
+            this.lbTAClockInTime = new System.Windows.Forms.Label();
+            this.cbAuthCardPW = new System.Windows.Forms.ComboBox();
+            this.cbTAFixedKey = new System.Windows.Forms.ComboBox();
+            this.cbTAMode = new System.Windows.Forms.ComboBox();
+            this.lbTAClockOutTime = new System.Windows.Forms.Label();
+            this.cbMainType = new System.Windows.Forms.ComboBox();
+            this.cbAuthCardFP = new System.Windows.Forms.ComboBox();
+            this.lbMainType = new System.Windows.Forms.Label();
+            this.lbTAGoingOutTime = new System.Windows.Forms.Label();
+            this.cbAuthIDPW = new System.Windows.Forms.ComboBox();
+            this.lbFingerprintInputEvent = new System.Windows.Forms.Label();
+            this.lbTAReturnTime = new System.Windows.Forms.Label();
+            this.cbAuthIDFP = new System.Windows.Forms.ComboBox();
+            this.cbFingerprintInputEvent = new System.Windows.Forms.ComboBox();
+            this.cbAuthCard = new System.Windows.Forms.ComboBox();
+            this.tbSystemMasterPassword = new System.Windows.Forms.TextBox();
+            this.cbAuthFP = new System.Windows.Forms.ComboBox();
+            this.lbSystemMasterPassword = new System.Windows.Forms.Label();
+            this.lbAuthFP = new System.Windows.Forms.Label();
+            this.lbAuthCard = new System.Windows.Forms.Label();
+            this.lbAuthCardFPPW = new System.Windows.Forms.Label();
+            this.lbAuthIDFP = new System.Windows.Forms.Label();
+            this.lbAuthIDFPPW = new System.Windows.Forms.Label();
+            this.lbAuthIDPW = new System.Windows.Forms.Label();
+            this.lbAuthCardPW = new System.Windows.Forms.Label();
+            this.lbAuthCardFP = new System.Windows.Forms.Label();
+            this.gbUserInfoButton = new System.Windows.Forms.GroupBox();
+            this.btnSaveUserInfo = new System.Windows.Forms.Button();
+            this.gbDevice = new System.Windows.Forms.GroupBox();
+            this.nudDoorOpenAlramTime = new System.Windows.Forms.NumericUpDown();
+            this.lbDoorOpenAlramTime = new System.Windows.Forms.Label();
+            this.nudRelayDuration = new System.Windows.Forms.NumericUpDown();
+            this.lbRelayDuration = new System.Windows.Forms.Label();
+            this.cbRelayUnlockTime = new System.Windows.Forms.ComboBox();
+            this.cbRelayLockTime = new System.Windows.Forms.ComboBox();
+            this.cbUseDisconnectCheck = new System.Windows.Forms.ComboBox();
+            this.lbRelayLockTime = new System.Windows.Forms.Label();
+            this.lbRFCardType = new System.Windows.Forms.Label();
+            this.cbRFCardType = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.lbRelayUnlockTime = new System.Windows.Forms.Label();
+            this.lbRelayDriveEvent = new System.Windows.Forms.Label();
+            this.cbAlarmUse = new System.Windows.Forms.ComboBox();
+            this.cbRelayDriveEvent = new System.Windows.Forms.ComboBox();
+            this.nudTamperSWAlarmTime = new System.Windows.Forms.NumericUpDown();
+            this.nudDoorForceOpenAlarmTime = new System.Windows.Forms.NumericUpDown();
+            this.lbDoorForceOpenAlarmTime = new System.Windows.Forms.Label();
+            this.lbTamperSWAlarmTime = new System.Windows.Forms.Label();
+            this.nudFingerprintTimeout = new System.Windows.Forms.NumericUpDown();
+            this.lbFingerprintTimeout = new System.Windows.Forms.Label();
+            this.cbFingerprintView = new System.Windows.Forms.ComboBox();
+            this.lbFingerprintView = new System.Windows.Forms.Label();
+            this.cbSecurityLevel = new System.Windows.Forms.ComboBox();
+            this.lbSecurityLevel = new System.Windows.Forms.Label();
+            this.lbIntruderAlarm = new System.Windows.Forms.Label();
+            this.gbUserInfo.SuspendLayout();
+            this.gbNetwork.SuspendLayout();
+            this.gbScreen.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPasswordTimeout)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudMessageTimeOut)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudLogoInterval)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudSoundVolume)).BeginInit();
+            this.gbSystem.SuspendLayout();
+            this.gbUserInfoButton.SuspendLayout();
+            this.gbDevice.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDoorOpenAlramTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudRelayDuration)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTamperSWAlarmTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDoorForceOpenAlarmTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudFingerprintTimeout)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gbUserInfo
+            // 
+            this.gbUserInfo.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.gbUserInfo.Controls.Add(this.gbNetwork);
+            this.gbUserInfo.Controls.Add(this.gbScreen);
+            this.gbUserInfo.Controls.Add(this.gbSystem);
+            this.gbUserInfo.Controls.Add(this.gbUserInfoButton);
+            this.gbUserInfo.Controls.Add(this.gbDevice);
+            this.gbUserInfo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gbUserInfo.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.gbUserInfo.Location = new System.Drawing.Point(2, 2);
+            this.gbUserInfo.Name = "gbUserInfo";
+            this.gbUserInfo.Size = new System.Drawing.Size(733, 598);
+            this.gbUserInfo.TabIndex = 2;
+            this.gbUserInfo.TabStop = false;
+            this.gbUserInfo.Text = "시스템 정보";
+            // 
+            // gbNetwork
+            // 
+            this.gbNetwork.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.gbNetwork.Controls.Add(this.tbIPAddress);
+            this.gbNetwork.Controls.Add(this.lbIPAddress);
+            this.gbNetwork.Controls.Add(this.tbTCPIPPort);
+            this.gbNetwork.Controls.Add(this.lbPCPIPPort);
+            this.gbNetwork.Controls.Add(this.cbTCPIPMaxConnection);
+            this.gbNetwork.Controls.Add(this.lbTCPIPMaxConnection);
+            this.gbNetwork.Controls.Add(this.cbDHCP);
+            this.gbNetwork.Controls.Add(this.lbDHCP);
+            this.gbNetwork.Controls.Add(this.tbSubnetMask);
+            this.gbNetwork.Controls.Add(this.lbGateway);
+            this.gbNetwork.Controls.Add(this.tbMacAddress);
+            this.gbNetwork.Controls.Add(this.lbMACAddress);
+            this.gbNetwork.Controls.Add(this.tbGateway);
+            this.gbNetwork.Controls.Add(this.lbSubnetMask);
+            this.gbNetwork.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.gbNetwork.Location = new System.Drawing.Point(9, 344);
+            this.gbNetwork.Name = "gbNetwork";
+            this.gbNetwork.Size = new System.Drawing.Size(717, 76);
+            this.gbNetwork.TabIndex = 155;
+            this.gbNetwork.TabStop = false;
+            this.gbNetwork.Text = "네트워크";
+            // 
+            // tbIPAddress
+            // 
+            this.tbIPAddress.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.tbIPAddress.Location = new System.Drawing.Point(86, 44);
+            this.tbIPAddress.Name = "tbIPAddress";
+            this.tbIPAddress.ReadOnly = true;
+            this.tbIPAddress.Size = new System.Drawing.Size(101, 21);
+            this.tbIPAddress.TabIndex = 19;
+            // 
+            // lbIPAddress
+            // 
+            this.lbIPAddress.AutoSize = true;
+            this.lbIPAddress.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbIPAddress.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbIPAddress.Location = new System.Drawing.Point(17, 47);
+            this.lbIPAddress.Name = "lbIPAddress";
+            this.lbIPAddress.Size = new System.Drawing.Size(63, 12);
+            this.lbIPAddress.TabIndex = 92;
+            this.lbIPAddress.Text = "IPAddress";
+            // 
+            // tbTCPIPPort
+            // 
+            this.tbTCPIPPort.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.tbTCPIPPort.Location = new System.Drawing.Point(86, 17);
+            this.tbTCPIPPort.MaxLength = 5;
+            this.tbTCPIPPort.Name = "tbTCPIPPort";
+            this.tbTCPIPPort.ReadOnly = true;
+            this.tbTCPIPPort.Size = new System.Drawing.Size(53, 21);
+            this.tbTCPIPPort.TabIndex = 14;
+            // 
+            // lbPCPIPPort
+            // 
+            this.lbPCPIPPort.AutoSize = true;
+            this.lbPCPIPPort.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbPCPIPPort.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbPCPIPPort.Location = new System.Drawing.Point(7, 20);
+            this.lbPCPIPPort.Name = "lbPCPIPPort";
+            this.lbPCPIPPort.Size = new System.Drawing.Size(73, 12);
+            this.lbPCPIPPort.TabIndex = 13;
+            this.lbPCPIPPort.Text = "TCP/IP Port";
+            // 
+            // cbTCPIPMaxConnection
+            // 
+            this.cbTCPIPMaxConnection.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbTCPIPMaxConnection.FormattingEnabled = true;
+            this.cbTCPIPMaxConnection.Items.AddRange(new object[] {
+            "1",
+            "4",
+            "8",
+            "16",
+            "무제한"});
+            this.cbTCPIPMaxConnection.Location = new System.Drawing.Point(272, 17);
+            this.cbTCPIPMaxConnection.Name = "cbTCPIPMaxConnection";
+            this.cbTCPIPMaxConnection.Size = new System.Drawing.Size(62, 20);
+            this.cbTCPIPMaxConnection.TabIndex = 16;
+            // 
+            // lbTCPIPMaxConnection
+            // 
+            this.lbTCPIPMaxConnection.AutoSize = true;
+            this.lbTCPIPMaxConnection.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbTCPIPMaxConnection.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbTCPIPMaxConnection.Location = new System.Drawing.Point(155, 20);
+            this.lbTCPIPMaxConnection.Name = "lbTCPIPMaxConnection";
+            this.lbTCPIPMaxConnection.Size = new System.Drawing.Size(111, 12);
+            this.lbTCPIPMaxConnection.TabIndex = 15;
+            this.lbTCPIPMaxConnection.Text = "TCP/IP 최대연결수";
+            // 
+            // cbDHCP
+            // 
+            this.cbDHCP.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbDHCP.FormattingEnabled = true;
+            this.cbDHCP.Items.AddRange(new object[] {
+            "미사용",
+            "사용"});
+            this.cbDHCP.Location = new System.Drawing.Point(432, 17);
+            this.cbDHCP.Name = "cbDHCP";
+            this.cbDHCP.Size = new System.Drawing.Size(87, 20);
+            this.cbDHCP.TabIndex = 18;
+            // 
+            // lbDHCP
+            // 
+            this.lbDHCP.AutoSize = true;
+            this.lbDHCP.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbDHCP.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbDHCP.Location = new System.Drawing.Point(364, 20);
+            this.lbDHCP.Name = "lbDHCP";
+            this.lbDHCP.Size = new System.Drawing.Size(62, 12);
+            this.lbDHCP.TabIndex = 17;
+            this.lbDHCP.Text = "DHCP사용";
+            // 
+            // tbSubnetMask
+            // 
+            this.tbSubnetMask.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.tbSubnetMask.Location = new System.Drawing.Point(418, 44);
+            this.tbSubnetMask.Name = "tbSubnetMask";
+            this.tbSubnetMask.ReadOnly = true;
+            this.tbSubnetMask.Size = new System.Drawing.Size(101, 21);
+            this.tbSubnetMask.TabIndex = 22;
+            // 
+            // lbGateway
+            // 
+            this.lbGateway.AutoSize = true;
+            this.lbGateway.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbGateway.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbGateway.Location = new System.Drawing.Point(196, 47);
+            this.lbGateway.Name = "lbGateway";
+            this.lbGateway.Size = new System.Drawing.Size(55, 12);
+            this.lbGateway.TabIndex = 19;
+            this.lbGateway.Text = "Gateway";
+            // 
+            // tbMacAddress
+            // 
+            this.tbMacAddress.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.tbMacAddress.Location = new System.Drawing.Point(573, 44);
+            this.tbMacAddress.Name = "tbMacAddress";
+            this.tbMacAddress.ReadOnly = true;
+            this.tbMacAddress.Size = new System.Drawing.Size(126, 21);
+            this.tbMacAddress.TabIndex = 24;
+            // 
+            // lbMACAddress
+            // 
+            this.lbMACAddress.AutoSize = true;
+            this.lbMACAddress.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbMACAddress.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbMACAddress.Location = new System.Drawing.Point(534, 47);
+            this.lbMACAddress.Name = "lbMACAddress";
+            this.lbMACAddress.Size = new System.Drawing.Size(33, 12);
+            this.lbMACAddress.TabIndex = 23;
+            this.lbMACAddress.Text = "MAC";
+            // 
+            // tbGateway
+            // 
+            this.tbGateway.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.tbGateway.Location = new System.Drawing.Point(257, 44);
+            this.tbGateway.Name = "tbGateway";
+            this.tbGateway.ReadOnly = true;
+            this.tbGateway.Size = new System.Drawing.Size(101, 21);
+            this.tbGateway.TabIndex = 20;
+            // 
+            // lbSubnetMask
+            // 
+            this.lbSubnetMask.AutoSize = true;
+            this.lbSubnetMask.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbSubnetMask.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbSubnetMask.Location = new System.Drawing.Point(368, 47);
+            this.lbSubnetMask.Name = "lbSubnetMask";
+            this.lbSubnetMask.Size = new System.Drawing.Size(44, 12);
+            this.lbSubnetMask.TabIndex = 21;
+            this.lbSubnetMask.Text = "Subnet";
+            // 
+            // gbScreen
+            // 
+            this.gbScreen.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.gbScreen.Controls.Add(this.lbGreeting);
+            this.gbScreen.Controls.Add(this.nudPasswordTimeout);
+            this.gbScreen.Controls.Add(this.cbGreeting);
+            this.gbScreen.Controls.Add(this.lbPasswordTimeout);
+            this.gbScreen.Controls.Add(this.cbSetupTimeout);
+            this.gbScreen.Controls.Add(this.nudMessageTimeOut);
+            this.gbScreen.Controls.Add(this.lbMessageTimeOut);
+            this.gbScreen.Controls.Add(this.lbLanguage);
+            this.gbScreen.Controls.Add(this.cbLanguage);
+            this.gbScreen.Controls.Add(this.lbBackground);
+            this.gbScreen.Controls.Add(this.cbLogoUse);
+            this.gbScreen.Controls.Add(this.lbSlideShowInterval);
+            this.gbScreen.Controls.Add(this.nudLogoInterval);
+            this.gbScreen.Controls.Add(this.lbSoundVolume);
+            this.gbScreen.Controls.Add(this.nudSoundVolume);
+            this.gbScreen.Controls.Add(this.lbSetupTimeout);
+            this.gbScreen.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.gbScreen.Location = new System.Drawing.Point(9, 241);
+            this.gbScreen.Name = "gbScreen";
+            this.gbScreen.Size = new System.Drawing.Size(717, 97);
+            this.gbScreen.TabIndex = 155;
+            this.gbScreen.TabStop = false;
+            this.gbScreen.Text = "화면/소리";
+            // 
+            // lbGreeting
+            // 
+            this.lbGreeting.AutoSize = true;
+            this.lbGreeting.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbGreeting.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbGreeting.Location = new System.Drawing.Point(8, 47);
+            this.lbGreeting.Name = "lbGreeting";
+            this.lbGreeting.Size = new System.Drawing.Size(57, 12);
+            this.lbGreeting.TabIndex = 87;
+            this.lbGreeting.Text = "방문 멘트";
+            // 
+            // nudPasswordTimeout
+            // 
+            this.nudPasswordTimeout.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudPasswordTimeout.Location = new System.Drawing.Point(526, 68);
+            this.nudPasswordTimeout.Maximum = new decimal(new int[] {
+            20,
+            0,
+            0,
+            0});
+            this.nudPasswordTimeout.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.nudPasswordTimeout.Name = "nudPasswordTimeout";
+            this.nudPasswordTimeout.Size = new System.Drawing.Size(57, 21);
+            this.nudPasswordTimeout.TabIndex = 90;
+            this.nudPasswordTimeout.Value = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            // 
+            // cbGreeting
+            // 
+            this.cbGreeting.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbGreeting.FormattingEnabled = true;
+            this.cbGreeting.Items.AddRange(new object[] {
+            "미사용",
+            "방문하여 주셔서 감사합니다",
+            "어서 오십시오",
+            "좋은 하루 보내십시오",
+            "즐거운 하루 되세요",
+            "문이 열렸습니다",
+            "딩동"});
+            this.cbGreeting.Location = new System.Drawing.Point(71, 43);
+            this.cbGreeting.Name = "cbGreeting";
+            this.cbGreeting.Size = new System.Drawing.Size(628, 20);
+            this.cbGreeting.TabIndex = 88;
+            // 
+            // lbPasswordTimeout
+            // 
+            this.lbPasswordTimeout.AutoSize = true;
+            this.lbPasswordTimeout.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbPasswordTimeout.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbPasswordTimeout.Location = new System.Drawing.Point(437, 70);
+            this.lbPasswordTimeout.Name = "lbPasswordTimeout";
+            this.lbPasswordTimeout.Size = new System.Drawing.Size(85, 12);
+            this.lbPasswordTimeout.TabIndex = 89;
+            this.lbPasswordTimeout.Text = "암호 입력 시간";
+            this.lbPasswordTimeout.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // cbSetupTimeout
+            // 
+            this.cbSetupTimeout.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbSetupTimeout.FormattingEnabled = true;
+            this.cbSetupTimeout.Items.AddRange(new object[] {
+            "10초",
+            "20초",
+            "30초",
+            "사용안함"});
+            this.cbSetupTimeout.Location = new System.Drawing.Point(303, 68);
+            this.cbSetupTimeout.Name = "cbSetupTimeout";
+            this.cbSetupTimeout.Size = new System.Drawing.Size(95, 20);
+            this.cbSetupTimeout.TabIndex = 10;
+            // 
+            // nudMessageTimeOut
+            // 
+            this.nudMessageTimeOut.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudMessageTimeOut.Location = new System.Drawing.Point(121, 69);
+            this.nudMessageTimeOut.Maximum = new decimal(new int[] {
+            5,
+            0,
+            0,
+            0});
+            this.nudMessageTimeOut.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.nudMessageTimeOut.Name = "nudMessageTimeOut";
+            this.nudMessageTimeOut.Size = new System.Drawing.Size(41, 21);
+            this.nudMessageTimeOut.TabIndex = 11;
+            this.nudMessageTimeOut.Value = new decimal(new int[] {
+            2,
+            0,
+            0,
+            0});
+            // 
+            // lbMessageTimeOut
+            // 
+            this.lbMessageTimeOut.AutoSize = true;
+            this.lbMessageTimeOut.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbMessageTimeOut.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbMessageTimeOut.Location = new System.Drawing.Point(9, 71);
+            this.lbMessageTimeOut.Name = "lbMessageTimeOut";
+            this.lbMessageTimeOut.Size = new System.Drawing.Size(97, 12);
+            this.lbMessageTimeOut.TabIndex = 91;
+            this.lbMessageTimeOut.Text = "메시지 표시 시간";
+            // 
+            // lbLanguage
+            // 
+            this.lbLanguage.AutoSize = true;
+            this.lbLanguage.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbLanguage.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbLanguage.Location = new System.Drawing.Point(32, 19);
+            this.lbLanguage.Name = "lbLanguage";
+            this.lbLanguage.Size = new System.Drawing.Size(29, 12);
+            this.lbLanguage.TabIndex = 3;
+            this.lbLanguage.Text = "언어";
+            // 
+            // cbLanguage
+            // 
+            this.cbLanguage.Enabled = false;
+            this.cbLanguage.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbLanguage.FormattingEnabled = true;
+            this.cbLanguage.Items.AddRange(new object[] {
+            "영어",
+            "한국어"});
+            this.cbLanguage.Location = new System.Drawing.Point(70, 17);
+            this.cbLanguage.Name = "cbLanguage";
+            this.cbLanguage.Size = new System.Drawing.Size(81, 20);
+            this.cbLanguage.TabIndex = 4;
+            // 
+            // lbBackground
+            // 
+            this.lbBackground.AutoSize = true;
+            this.lbBackground.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbBackground.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbBackground.Location = new System.Drawing.Point(166, 20);
+            this.lbBackground.Name = "lbBackground";
+            this.lbBackground.Size = new System.Drawing.Size(85, 12);
+            this.lbBackground.TabIndex = 5;
+            this.lbBackground.Text = "로고 사용 유무";
+            // 
+            // cbLogoUse
+            // 
+            this.cbLogoUse.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbLogoUse.FormattingEnabled = true;
+            this.cbLogoUse.Items.AddRange(new object[] {
+            "미사용",
+            "사용"});
+            this.cbLogoUse.Location = new System.Drawing.Point(256, 17);
+            this.cbLogoUse.Name = "cbLogoUse";
+            this.cbLogoUse.Size = new System.Drawing.Size(81, 20);
+            this.cbLogoUse.TabIndex = 6;
+            // 
+            // lbSlideShowInterval
+            // 
+            this.lbSlideShowInterval.AutoSize = true;
+            this.lbSlideShowInterval.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbSlideShowInterval.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbSlideShowInterval.Location = new System.Drawing.Point(350, 19);
+            this.lbSlideShowInterval.Name = "lbSlideShowInterval";
+            this.lbSlideShowInterval.Size = new System.Drawing.Size(77, 12);
+            this.lbSlideShowInterval.TabIndex = 85;
+            this.lbSlideShowInterval.Text = "로고표시시간";
+            this.lbSlideShowInterval.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // nudLogoInterval
+            // 
+            this.nudLogoInterval.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudLogoInterval.Location = new System.Drawing.Point(433, 17);
+            this.nudLogoInterval.Maximum = new decimal(new int[] {
+            3600,
+            0,
+            0,
+            0});
+            this.nudLogoInterval.Minimum = new decimal(new int[] {
+            30,
+            0,
+            0,
+            0});
+            this.nudLogoInterval.Name = "nudLogoInterval";
+            this.nudLogoInterval.Size = new System.Drawing.Size(55, 21);
+            this.nudLogoInterval.TabIndex = 86;
+            this.nudLogoInterval.Value = new decimal(new int[] {
+            30,
+            0,
+            0,
+            0});
+            // 
+            // lbSoundVolume
+            // 
+            this.lbSoundVolume.AutoSize = true;
+            this.lbSoundVolume.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbSoundVolume.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbSoundVolume.Location = new System.Drawing.Point(508, 20);
+            this.lbSoundVolume.Name = "lbSoundVolume";
+            this.lbSoundVolume.Size = new System.Drawing.Size(29, 12);
+            this.lbSoundVolume.TabIndex = 11;
+            this.lbSoundVolume.Text = "볼륨";
+            // 
+            // nudSoundVolume
+            // 
+            this.nudSoundVolume.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudSoundVolume.Increment = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            this.nudSoundVolume.Location = new System.Drawing.Point(543, 18);
+            this.nudSoundVolume.Name = "nudSoundVolume";
+            this.nudSoundVolume.Size = new System.Drawing.Size(55, 21);
+            this.nudSoundVolume.TabIndex = 12;
+            // 
+            // lbSetupTimeout
+            // 
+            this.lbSetupTimeout.AutoSize = true;
+            this.lbSetupTimeout.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbSetupTimeout.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbSetupTimeout.Location = new System.Drawing.Point(188, 71);
+            this.lbSetupTimeout.Name = "lbSetupTimeout";
+            this.lbSetupTimeout.Size = new System.Drawing.Size(113, 12);
+            this.lbSetupTimeout.TabIndex = 9;
+            this.lbSetupTimeout.Text = "설정 자동 닫기 시간";
+            // 
+            // gbSystem
+            // 
+            this.gbSystem.Controls.Add(this.cbTARelayEventRT);
+            this.gbSystem.Controls.Add(this.cbTARelayEventGO);
+            this.gbSystem.Controls.Add(this.cbTARelayEventCO);
+            this.gbSystem.Controls.Add(this.cbTARelayEventCI);
+            this.gbSystem.Controls.Add(this.label1);
+            this.gbSystem.Controls.Add(this.cbTAReturnTime);
+            this.gbSystem.Controls.Add(this.cbAuthCardFPPW);
+            this.gbSystem.Controls.Add(this.cbTAGoingOutTime);
+            this.gbSystem.Controls.Add(this.lbSystemID);
+            this.gbSystem.Controls.Add(this.cbTAClockOutTime);
+            this.gbSystem.Controls.Add(this.cbAuthIDFPPW);
+            this.gbSystem.Controls.Add(this.cbTAClockInTime);
+            this.gbSystem.Controls.Add(this.tbSystemID);
+            this.gbSystem.Controls.Add(this.lbTAMode);
+            this.gbSystem.Controls.Add(this.lbTAFixedKey);
+            this.gbSystem.Controls.Add(this.lbTAClockInTime);
+            this.gbSystem.Controls.Add(this.cbAuthCardPW);
+            this.gbSystem.Controls.Add(this.cbTAFixedKey);
+            this.gbSystem.Controls.Add(this.cbTAMode);
+            this.gbSystem.Controls.Add(this.lbTAClockOutTime);
+            this.gbSystem.Controls.Add(this.cbMainType);
+            this.gbSystem.Controls.Add(this.cbAuthCardFP);
+            this.gbSystem.Controls.Add(this.lbMainType);
+            this.gbSystem.Controls.Add(this.lbTAGoingOutTime);
+            this.gbSystem.Controls.Add(this.cbAuthIDPW);
+            this.gbSystem.Controls.Add(this.lbFingerprintInputEvent);
+            this.gbSystem.Controls.Add(this.lbTAReturnTime);
+            this.gbSystem.Controls.Add(this.cbAuthIDFP);
+            this.gbSystem.Controls.Add(this.cbFingerprintInputEvent);
+            this.gbSystem.Controls.Add(this.cbAuthCard);
+            this.gbSystem.Controls.Add(this.tbSystemMasterPassword);
+            this.gbSystem.Controls.Add(this.cbAuthFP);
+            this.gbSystem.Controls.Add(this.lbSystemMasterPassword);
+            this.gbSystem.Controls.Add(this.lbAuthFP);
+            this.gbSystem.Controls.Add(this.lbAuthCard);
+            this.gbSystem.Controls.Add(this.lbAuthCardFPPW);
+            this.gbSystem.Controls.Add(this.lbAuthIDFP);
+            this.gbSystem.Controls.Add(this.lbAuthIDFPPW);
+            this.gbSystem.Controls.Add(this.lbAuthIDPW);
+            this.gbSystem.Controls.Add(this.lbAuthCardPW);
+            this.gbSystem.Controls.Add(this.lbAuthCardFP);
+            this.gbSystem.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.gbSystem.Location = new System.Drawing.Point(9, 16);
+            this.gbSystem.Name = "gbSystem";
+            this.gbSystem.Size = new System.Drawing.Size(717, 219);
+            this.gbSystem.TabIndex = 156;
+            this.gbSystem.TabStop = false;
+            this.gbSystem.Text = "시스템";
+            // 
+            // cbTARelayEventRT
+            // 
+            this.cbTARelayEventRT.AutoSize = true;
+            this.cbTARelayEventRT.Location = new System.Drawing.Point(627, 138);
+            this.cbTARelayEventRT.Name = "cbTARelayEventRT";
+            this.cbTARelayEventRT.Size = new System.Drawing.Size(48, 16);
+            this.cbTARelayEventRT.TabIndex = 99;
+            this.cbTARelayEventRT.Text = "복귀";
+            this.cbTARelayEventRT.UseVisualStyleBackColor = true;
+            // 
+            // cbTARelayEventGO
+            // 
+            this.cbTARelayEventGO.AutoSize = true;
+            this.cbTARelayEventGO.Location = new System.Drawing.Point(573, 138);
+            this.cbTARelayEventGO.Name = "cbTARelayEventGO";
+            this.cbTARelayEventGO.Size = new System.Drawing.Size(48, 16);
+            this.cbTARelayEventGO.TabIndex = 98;
+            this.cbTARelayEventGO.Text = "외출";
+            this.cbTARelayEventGO.UseVisualStyleBackColor = true;
+            // 
+            // cbTARelayEventCO
+            // 
+            this.cbTARelayEventCO.AutoSize = true;
+            this.cbTARelayEventCO.Location = new System.Drawing.Point(519, 138);
+            this.cbTARelayEventCO.Name = "cbTARelayEventCO";
+            this.cbTARelayEventCO.Size = new System.Drawing.Size(48, 16);
+            this.cbTARelayEventCO.TabIndex = 97;
+            this.cbTARelayEventCO.Text = "퇴근";
+            this.cbTARelayEventCO.UseVisualStyleBackColor = true;
+            // 
+            // cbTARelayEventCI
+            // 
+            this.cbTARelayEventCI.AutoSize = true;
+            this.cbTARelayEventCI.Location = new System.Drawing.Point(465, 138);
+            this.cbTARelayEventCI.Name = "cbTARelayEventCI";
+            this.cbTARelayEventCI.Size = new System.Drawing.Size(48, 16);
+            this.cbTARelayEventCI.TabIndex = 96;
+            this.cbTARelayEventCI.Text = "출근";
+            this.cbTARelayEventCI.UseVisualStyleBackColor = true;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.label1.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.label1.Location = new System.Drawing.Point(374, 140);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(85, 12);
+            this.label1.TabIndex = 95;
+            this.label1.Text = "근태시 문 열림";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // cbTAReturnTime
+            // 
+            this.cbTAReturnTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbTAReturnTime.FormattingEnabled = true;
+            this.cbTAReturnTime.Location = new System.Drawing.Point(433, 189);
+            this.cbTAReturnTime.Name = "cbTAReturnTime";
+            this.cbTAReturnTime.Size = new System.Drawing.Size(128, 20);
+            this.cbTAReturnTime.TabIndex = 94;
+            // 
+            // cbAuthCardFPPW
+            // 
+            this.cbAuthCardFPPW.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbAuthCardFPPW.FormattingEnabled = true;
+            this.cbAuthCardFPPW.Location = new System.Drawing.Point(433, 111);
+            this.cbAuthCardFPPW.Name = "cbAuthCardFPPW";
+            this.cbAuthCardFPPW.Size = new System.Drawing.Size(128, 20);
+            this.cbAuthCardFPPW.TabIndex = 76;
+            // 
+            // cbTAGoingOutTime
+            // 
+            this.cbTAGoingOutTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbTAGoingOutTime.FormattingEnabled = true;
+            this.cbTAGoingOutTime.Location = new System.Drawing.Point(138, 189);
+            this.cbTAGoingOutTime.Name = "cbTAGoingOutTime";
+            this.cbTAGoingOutTime.Size = new System.Drawing.Size(128, 20);
+            this.cbTAGoingOutTime.TabIndex = 93;
+            // 
+            // lbSystemID
+            // 
+            this.lbSystemID.AutoSize = true;
+            this.lbSystemID.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbSystemID.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbSystemID.Location = new System.Drawing.Point(8, 21);
+            this.lbSystemID.Name = "lbSystemID";
+            this.lbSystemID.Size = new System.Drawing.Size(56, 12);
+            this.lbSystemID.TabIndex = 51;
+            this.lbSystemID.Text = "시스템 ID";
+            // 
+            // cbTAClockOutTime
+            // 
+            this.cbTAClockOutTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbTAClockOutTime.FormattingEnabled = true;
+            this.cbTAClockOutTime.Location = new System.Drawing.Point(433, 163);
+            this.cbTAClockOutTime.Name = "cbTAClockOutTime";
+            this.cbTAClockOutTime.Size = new System.Drawing.Size(128, 20);
+            this.cbTAClockOutTime.TabIndex = 92;
+            // 
+            // cbAuthIDFPPW
+            // 
+            this.cbAuthIDFPPW.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbAuthIDFPPW.FormattingEnabled = true;
+            this.cbAuthIDFPPW.Location = new System.Drawing.Point(138, 111);
+            this.cbAuthIDFPPW.Name = "cbAuthIDFPPW";
+            this.cbAuthIDFPPW.Size = new System.Drawing.Size(128, 20);
+            this.cbAuthIDFPPW.TabIndex = 75;
+            // 
+            // cbTAClockInTime
+            // 
+            this.cbTAClockInTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbTAClockInTime.FormattingEnabled = true;
+            this.cbTAClockInTime.Location = new System.Drawing.Point(138, 163);
+            this.cbTAClockInTime.Name = "cbTAClockInTime";
+            this.cbTAClockInTime.Size = new System.Drawing.Size(128, 20);
+            this.cbTAClockInTime.TabIndex = 91;
+            // 
+            // tbSystemID
+            // 
+            this.tbSystemID.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.tbSystemID.Location = new System.Drawing.Point(70, 17);
+            this.tbSystemID.Name = "tbSystemID";
+            this.tbSystemID.Size = new System.Drawing.Size(100, 21);
+            this.tbSystemID.TabIndex = 52;
+            // 
+            // lbTAMode
+            // 
+            this.lbTAMode.AutoSize = true;
+            this.lbTAMode.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbTAMode.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbTAMode.Location = new System.Drawing.Point(55, 140);
+            this.lbTAMode.Name = "lbTAMode";
+            this.lbTAMode.Size = new System.Drawing.Size(77, 12);
+            this.lbTAMode.TabIndex = 71;
+            this.lbTAMode.Text = "근태종류설정";
+            this.lbTAMode.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // lbTAFixedKey
+            // 
+            this.lbTAFixedKey.AutoSize = true;
+            this.lbTAFixedKey.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbTAFixedKey.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbTAFixedKey.Location = new System.Drawing.Point(216, 140);
+            this.lbTAFixedKey.Name = "lbTAFixedKey";
+            this.lbTAFixedKey.Size = new System.Drawing.Size(81, 12);
+            this.lbTAFixedKey.TabIndex = 73;
+            this.lbTAFixedKey.Text = "고정시 설정키";
+            this.lbTAFixedKey.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // lbTAClockInTime
+            // 
+            this.lbTAClockInTime.AutoSize = true;
+            this.lbTAClockInTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbTAClockInTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbTAClockInTime.Location = new System.Drawing.Point(42, 166);
+            this.lbTAClockInTime.Name = "lbTAClockInTime";
+            this.lbTAClockInTime.Size = new System.Drawing.Size(89, 12);
+            this.lbTAClockInTime.TabIndex = 75;
+            this.lbTAClockInTime.Text = "출근모드타임존";
+            this.lbTAClockInTime.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // cbAuthCardPW
+            // 
+            this.cbAuthCardPW.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbAuthCardPW.FormattingEnabled = true;
+            this.cbAuthCardPW.Location = new System.Drawing.Point(433, 88);
+            this.cbAuthCardPW.Name = "cbAuthCardPW";
+            this.cbAuthCardPW.Size = new System.Drawing.Size(128, 20);
+            this.cbAuthCardPW.TabIndex = 74;
+            // 
+            // cbTAFixedKey
+            // 
+            this.cbTAFixedKey.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbTAFixedKey.FormattingEnabled = true;
+            this.cbTAFixedKey.Items.AddRange(new object[] {
+            "출근",
+            "퇴근",
+            "외출",
+            "복귀"});
+            this.cbTAFixedKey.Location = new System.Drawing.Point(303, 137);
+            this.cbTAFixedKey.Name = "cbTAFixedKey";
+            this.cbTAFixedKey.Size = new System.Drawing.Size(60, 20);
+            this.cbTAFixedKey.TabIndex = 74;
+            // 
+            // cbTAMode
+            // 
+            this.cbTAMode.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbTAMode.FormattingEnabled = true;
+            this.cbTAMode.Items.AddRange(new object[] {
+            "미사용",
+            "수동",
+            "근태버튼",
+            "자동",
+            "고정",
+            "입실",
+            "퇴실",
+            "출근귀사",
+            "퇴근외출",
+            "키스위치"});
+            this.cbTAMode.Location = new System.Drawing.Point(139, 137);
+            this.cbTAMode.Name = "cbTAMode";
+            this.cbTAMode.Size = new System.Drawing.Size(60, 20);
+            this.cbTAMode.TabIndex = 72;
+            this.cbTAMode.SelectedIndexChanged += new System.EventHandler(this.cbTAMode_SelectedIndexChanged);
+            // 
+            // lbTAClockOutTime
+            // 
+            this.lbTAClockOutTime.AutoSize = true;
+            this.lbTAClockOutTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbTAClockOutTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbTAClockOutTime.Location = new System.Drawing.Point(338, 166);
+            this.lbTAClockOutTime.Name = "lbTAClockOutTime";
+            this.lbTAClockOutTime.Size = new System.Drawing.Size(89, 12);
+            this.lbTAClockOutTime.TabIndex = 77;
+            this.lbTAClockOutTime.Text = "퇴근모드타임존";
+            this.lbTAClockOutTime.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // cbMainType
+            // 
+            this.cbMainType.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbMainType.FormattingEnabled = true;
+            this.cbMainType.Items.AddRange(new object[] {
+            "미사용",
+            "F3",
+            "RB-3000V4.0",
+            "RB-3000V5.0",
+            "AD-3010",
+            "AS-3010",
+            "AS-3010V2.4",
+            "RB-3010",
+            "RB-3020",
+            "RB-3900V4.5",
+            "RB-3900V5.0",
+            "RB-480V2.0",
+            "UB-N6300",
+            "SMART-A1",
+            "U5000",
+            "M3",
+            "SMART-N808",
+            "ECLO",
+            "WOOJOO",
+            "NM3",
+            "SMART-A3",
+            "SMART-A1V5.X",
+            "SMART-A1V6.0"});
+            this.cbMainType.Location = new System.Drawing.Point(228, 17);
+            this.cbMainType.Name = "cbMainType";
+            this.cbMainType.Size = new System.Drawing.Size(109, 20);
+            this.cbMainType.TabIndex = 26;
+            // 
+            // cbAuthCardFP
+            // 
+            this.cbAuthCardFP.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbAuthCardFP.FormattingEnabled = true;
+            this.cbAuthCardFP.Location = new System.Drawing.Point(138, 88);
+            this.cbAuthCardFP.Name = "cbAuthCardFP";
+            this.cbAuthCardFP.Size = new System.Drawing.Size(128, 20);
+            this.cbAuthCardFP.TabIndex = 73;
+            // 
+            // lbMainType
+            // 
+            this.lbMainType.AutoSize = true;
+            this.lbMainType.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbMainType.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbMainType.Location = new System.Drawing.Point(185, 21);
+            this.lbMainType.Name = "lbMainType";
+            this.lbMainType.Size = new System.Drawing.Size(41, 12);
+            this.lbMainType.TabIndex = 25;
+            this.lbMainType.Text = "주장치";
+            // 
+            // lbTAGoingOutTime
+            // 
+            this.lbTAGoingOutTime.AutoSize = true;
+            this.lbTAGoingOutTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbTAGoingOutTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbTAGoingOutTime.Location = new System.Drawing.Point(42, 192);
+            this.lbTAGoingOutTime.Name = "lbTAGoingOutTime";
+            this.lbTAGoingOutTime.Size = new System.Drawing.Size(89, 12);
+            this.lbTAGoingOutTime.TabIndex = 79;
+            this.lbTAGoingOutTime.Text = "외출모드타임존";
+            this.lbTAGoingOutTime.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // cbAuthIDPW
+            // 
+            this.cbAuthIDPW.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbAuthIDPW.FormattingEnabled = true;
+            this.cbAuthIDPW.Location = new System.Drawing.Point(433, 65);
+            this.cbAuthIDPW.Name = "cbAuthIDPW";
+            this.cbAuthIDPW.Size = new System.Drawing.Size(128, 20);
+            this.cbAuthIDPW.TabIndex = 72;
+            // 
+            // lbFingerprintInputEvent
+            // 
+            this.lbFingerprintInputEvent.AutoSize = true;
+            this.lbFingerprintInputEvent.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbFingerprintInputEvent.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbFingerprintInputEvent.Location = new System.Drawing.Point(531, 21);
+            this.lbFingerprintInputEvent.Name = "lbFingerprintInputEvent";
+            this.lbFingerprintInputEvent.Size = new System.Drawing.Size(65, 12);
+            this.lbFingerprintInputEvent.TabIndex = 69;
+            this.lbFingerprintInputEvent.Text = "지문이벤트";
+            this.lbFingerprintInputEvent.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // lbTAReturnTime
+            // 
+            this.lbTAReturnTime.AutoSize = true;
+            this.lbTAReturnTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbTAReturnTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbTAReturnTime.Location = new System.Drawing.Point(338, 192);
+            this.lbTAReturnTime.Name = "lbTAReturnTime";
+            this.lbTAReturnTime.Size = new System.Drawing.Size(89, 12);
+            this.lbTAReturnTime.TabIndex = 81;
+            this.lbTAReturnTime.Text = "복귀모드타임존";
+            this.lbTAReturnTime.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // cbAuthIDFP
+            // 
+            this.cbAuthIDFP.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbAuthIDFP.FormattingEnabled = true;
+            this.cbAuthIDFP.Location = new System.Drawing.Point(138, 65);
+            this.cbAuthIDFP.Name = "cbAuthIDFP";
+            this.cbAuthIDFP.Size = new System.Drawing.Size(128, 20);
+            this.cbAuthIDFP.TabIndex = 71;
+            // 
+            // cbFingerprintInputEvent
+            // 
+            this.cbFingerprintInputEvent.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbFingerprintInputEvent.FormattingEnabled = true;
+            this.cbFingerprintInputEvent.Items.AddRange(new object[] {
+            "미사용",
+            "자동",
+            "근태버튼",
+            "자동+근태버튼"});
+            this.cbFingerprintInputEvent.Location = new System.Drawing.Point(602, 17);
+            this.cbFingerprintInputEvent.Name = "cbFingerprintInputEvent";
+            this.cbFingerprintInputEvent.Size = new System.Drawing.Size(102, 20);
+            this.cbFingerprintInputEvent.TabIndex = 70;
+            // 
+            // cbAuthCard
+            // 
+            this.cbAuthCard.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbAuthCard.FormattingEnabled = true;
+            this.cbAuthCard.Location = new System.Drawing.Point(433, 43);
+            this.cbAuthCard.Name = "cbAuthCard";
+            this.cbAuthCard.Size = new System.Drawing.Size(128, 20);
+            this.cbAuthCard.TabIndex = 70;
+            // 
+            // tbSystemMasterPassword
+            // 
+            this.tbSystemMasterPassword.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.tbSystemMasterPassword.Location = new System.Drawing.Point(433, 17);
+            this.tbSystemMasterPassword.MaxLength = 20;
+            this.tbSystemMasterPassword.Name = "tbSystemMasterPassword";
+            this.tbSystemMasterPassword.Size = new System.Drawing.Size(90, 21);
+            this.tbSystemMasterPassword.TabIndex = 52;
+            this.tbSystemMasterPassword.UseSystemPasswordChar = true;
+            // 
+            // cbAuthFP
+            // 
+            this.cbAuthFP.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbAuthFP.FormattingEnabled = true;
+            this.cbAuthFP.Location = new System.Drawing.Point(138, 43);
+            this.cbAuthFP.Name = "cbAuthFP";
+            this.cbAuthFP.Size = new System.Drawing.Size(128, 20);
+            this.cbAuthFP.TabIndex = 69;
+            // 
+            // lbSystemMasterPassword
+            // 
+            this.lbSystemMasterPassword.AutoSize = true;
+            this.lbSystemMasterPassword.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbSystemMasterPassword.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbSystemMasterPassword.Location = new System.Drawing.Point(358, 21);
+            this.lbSystemMasterPassword.Name = "lbSystemMasterPassword";
+            this.lbSystemMasterPassword.Size = new System.Drawing.Size(69, 12);
+            this.lbSystemMasterPassword.TabIndex = 51;
+            this.lbSystemMasterPassword.Text = "시스템 암호";
+            // 
+            // lbAuthFP
+            // 
+            this.lbAuthFP.AutoSize = true;
+            this.lbAuthFP.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbAuthFP.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbAuthFP.Location = new System.Drawing.Point(43, 46);
+            this.lbAuthFP.Name = "lbAuthFP";
+            this.lbAuthFP.Size = new System.Drawing.Size(89, 12);
+            this.lbAuthFP.TabIndex = 53;
+            this.lbAuthFP.Text = "지문인증타임존";
+            // 
+            // lbAuthCard
+            // 
+            this.lbAuthCard.AutoSize = true;
+            this.lbAuthCard.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbAuthCard.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbAuthCard.Location = new System.Drawing.Point(338, 46);
+            this.lbAuthCard.Name = "lbAuthCard";
+            this.lbAuthCard.Size = new System.Drawing.Size(89, 12);
+            this.lbAuthCard.TabIndex = 55;
+            this.lbAuthCard.Text = "카드인증타임존";
+            // 
+            // lbAuthCardFPPW
+            // 
+            this.lbAuthCardFPPW.AutoSize = true;
+            this.lbAuthCardFPPW.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbAuthCardFPPW.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbAuthCardFPPW.Location = new System.Drawing.Point(290, 112);
+            this.lbAuthCardFPPW.Name = "lbAuthCardFPPW";
+            this.lbAuthCardFPPW.Size = new System.Drawing.Size(137, 12);
+            this.lbAuthCardFPPW.TabIndex = 67;
+            this.lbAuthCardFPPW.Text = "카드지문암호인증타임존";
+            // 
+            // lbAuthIDFP
+            // 
+            this.lbAuthIDFP.AutoSize = true;
+            this.lbAuthIDFP.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbAuthIDFP.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbAuthIDFP.Location = new System.Drawing.Point(32, 68);
+            this.lbAuthIDFP.Name = "lbAuthIDFP";
+            this.lbAuthIDFP.Size = new System.Drawing.Size(100, 12);
+            this.lbAuthIDFP.TabIndex = 57;
+            this.lbAuthIDFP.Text = "ID지문인증타임존";
+            // 
+            // lbAuthIDFPPW
+            // 
+            this.lbAuthIDFPPW.AutoSize = true;
+            this.lbAuthIDFPPW.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbAuthIDFPPW.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbAuthIDFPPW.Location = new System.Drawing.Point(8, 112);
+            this.lbAuthIDFPPW.Name = "lbAuthIDFPPW";
+            this.lbAuthIDFPPW.Size = new System.Drawing.Size(124, 12);
+            this.lbAuthIDFPPW.TabIndex = 65;
+            this.lbAuthIDFPPW.Text = "ID지문암호인증타임존";
+            // 
+            // lbAuthIDPW
+            // 
+            this.lbAuthIDPW.AutoSize = true;
+            this.lbAuthIDPW.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbAuthIDPW.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbAuthIDPW.Location = new System.Drawing.Point(327, 68);
+            this.lbAuthIDPW.Name = "lbAuthIDPW";
+            this.lbAuthIDPW.Size = new System.Drawing.Size(100, 12);
+            this.lbAuthIDPW.TabIndex = 59;
+            this.lbAuthIDPW.Text = "ID암호인증타임존";
+            // 
+            // lbAuthCardPW
+            // 
+            this.lbAuthCardPW.AutoSize = true;
+            this.lbAuthCardPW.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbAuthCardPW.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbAuthCardPW.Location = new System.Drawing.Point(314, 89);
+            this.lbAuthCardPW.Name = "lbAuthCardPW";
+            this.lbAuthCardPW.Size = new System.Drawing.Size(113, 12);
+            this.lbAuthCardPW.TabIndex = 63;
+            this.lbAuthCardPW.Text = "카드암호인증타임존";
+            // 
+            // lbAuthCardFP
+            // 
+            this.lbAuthCardFP.AutoSize = true;
+            this.lbAuthCardFP.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbAuthCardFP.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbAuthCardFP.Location = new System.Drawing.Point(19, 89);
+            this.lbAuthCardFP.Name = "lbAuthCardFP";
+            this.lbAuthCardFP.Size = new System.Drawing.Size(113, 12);
+            this.lbAuthCardFP.TabIndex = 61;
+            this.lbAuthCardFP.Text = "카드지문인증타임존";
+            // 
+            // gbUserInfoButton
+            // 
+            this.gbUserInfoButton.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.gbUserInfoButton.Controls.Add(this.btnSaveUserInfo);
+            this.gbUserInfoButton.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.gbUserInfoButton.Location = new System.Drawing.Point(9, 552);
+            this.gbUserInfoButton.Name = "gbUserInfoButton";
+            this.gbUserInfoButton.Size = new System.Drawing.Size(139, 38);
+            this.gbUserInfoButton.TabIndex = 152;
+            this.gbUserInfoButton.TabStop = false;
+            // 
+            // btnSaveUserInfo
+            // 
+            this.btnSaveUserInfo.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.btnSaveUserInfo.Location = new System.Drawing.Point(7, 13);
+            this.btnSaveUserInfo.Name = "btnSaveUserInfo";
+            this.btnSaveUserInfo.Size = new System.Drawing.Size(124, 21);
+            this.btnSaveUserInfo.TabIndex = 160;
+            this.btnSaveUserInfo.Text = "저장";
+            this.btnSaveUserInfo.UseVisualStyleBackColor = true;
+            this.btnSaveUserInfo.Click += new System.EventHandler(this.btnSaveUserInfo_Click);
+            // 
+            // gbDevice
+            // 
+            this.gbDevice.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.gbDevice.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.gbDevice.Controls.Add(this.nudDoorOpenAlramTime);
+            this.gbDevice.Controls.Add(this.lbDoorOpenAlramTime);
+            this.gbDevice.Controls.Add(this.nudRelayDuration);
+            this.gbDevice.Controls.Add(this.lbRelayDuration);
+            this.gbDevice.Controls.Add(this.cbRelayUnlockTime);
+            this.gbDevice.Controls.Add(this.cbRelayLockTime);
+            this.gbDevice.Controls.Add(this.cbUseDisconnectCheck);
+            this.gbDevice.Controls.Add(this.lbRelayLockTime);
+            this.gbDevice.Controls.Add(this.lbRFCardType);
+            this.gbDevice.Controls.Add(this.cbRFCardType);
+            this.gbDevice.Controls.Add(this.label2);
+            this.gbDevice.Controls.Add(this.lbRelayUnlockTime);
+            this.gbDevice.Controls.Add(this.lbRelayDriveEvent);
+            this.gbDevice.Controls.Add(this.cbAlarmUse);
+            this.gbDevice.Controls.Add(this.cbRelayDriveEvent);
+            this.gbDevice.Controls.Add(this.nudTamperSWAlarmTime);
+            this.gbDevice.Controls.Add(this.nudDoorForceOpenAlarmTime);
+            this.gbDevice.Controls.Add(this.lbDoorForceOpenAlarmTime);
+            this.gbDevice.Controls.Add(this.lbTamperSWAlarmTime);
+            this.gbDevice.Controls.Add(this.nudFingerprintTimeout);
+            this.gbDevice.Controls.Add(this.lbFingerprintTimeout);
+            this.gbDevice.Controls.Add(this.cbFingerprintView);
+            this.gbDevice.Controls.Add(this.lbFingerprintView);
+            this.gbDevice.Controls.Add(this.cbSecurityLevel);
+            this.gbDevice.Controls.Add(this.lbSecurityLevel);
+            this.gbDevice.Controls.Add(this.lbIntruderAlarm);
+            this.gbDevice.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.gbDevice.Location = new System.Drawing.Point(9, 426);
+            this.gbDevice.Name = "gbDevice";
+            this.gbDevice.Size = new System.Drawing.Size(713, 124);
+            this.gbDevice.TabIndex = 1;
+            this.gbDevice.TabStop = false;
+            this.gbDevice.Text = "장치";
+            // 
+            // nudDoorOpenAlramTime
+            // 
+            this.nudDoorOpenAlramTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudDoorOpenAlramTime.Location = new System.Drawing.Point(274, 96);
+            this.nudDoorOpenAlramTime.Maximum = new decimal(new int[] {
+            3600,
+            0,
+            0,
+            0});
+            this.nudDoorOpenAlramTime.Name = "nudDoorOpenAlramTime";
+            this.nudDoorOpenAlramTime.Size = new System.Drawing.Size(52, 21);
+            this.nudDoorOpenAlramTime.TabIndex = 46;
+            this.nudDoorOpenAlramTime.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            // 
+            // lbDoorOpenAlramTime
+            // 
+            this.lbDoorOpenAlramTime.AutoSize = true;
+            this.lbDoorOpenAlramTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbDoorOpenAlramTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbDoorOpenAlramTime.Location = new System.Drawing.Point(166, 98);
+            this.lbDoorOpenAlramTime.Name = "lbDoorOpenAlramTime";
+            this.lbDoorOpenAlramTime.Size = new System.Drawing.Size(101, 12);
+            this.lbDoorOpenAlramTime.TabIndex = 45;
+            this.lbDoorOpenAlramTime.Text = "문 열림 경고 시간";
+            // 
+            // nudRelayDuration
+            // 
+            this.nudRelayDuration.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudRelayDuration.Location = new System.Drawing.Point(82, 94);
+            this.nudRelayDuration.Maximum = new decimal(new int[] {
+            3600,
+            0,
+            0,
+            0});
+            this.nudRelayDuration.Name = "nudRelayDuration";
+            this.nudRelayDuration.Size = new System.Drawing.Size(55, 21);
+            this.nudRelayDuration.TabIndex = 44;
+            this.nudRelayDuration.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            // 
+            // lbRelayDuration
+            // 
+            this.lbRelayDuration.AutoSize = true;
+            this.lbRelayDuration.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbRelayDuration.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbRelayDuration.Location = new System.Drawing.Point(8, 98);
+            this.lbRelayDuration.Name = "lbRelayDuration";
+            this.lbRelayDuration.Size = new System.Drawing.Size(73, 12);
+            this.lbRelayDuration.TabIndex = 43;
+            this.lbRelayDuration.Text = "문 열림 시간";
+            // 
+            // cbRelayUnlockTime
+            // 
+            this.cbRelayUnlockTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbRelayUnlockTime.FormattingEnabled = true;
+            this.cbRelayUnlockTime.Location = new System.Drawing.Point(594, 68);
+            this.cbRelayUnlockTime.Name = "cbRelayUnlockTime";
+            this.cbRelayUnlockTime.Size = new System.Drawing.Size(104, 20);
+            this.cbRelayUnlockTime.TabIndex = 50;
+            // 
+            // cbRelayLockTime
+            // 
+            this.cbRelayLockTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbRelayLockTime.FormattingEnabled = true;
+            this.cbRelayLockTime.Location = new System.Drawing.Point(418, 68);
+            this.cbRelayLockTime.Name = "cbRelayLockTime";
+            this.cbRelayLockTime.Size = new System.Drawing.Size(106, 20);
+            this.cbRelayLockTime.TabIndex = 49;
+            // 
+            // cbUseDisconnectCheck
+            // 
+            this.cbUseDisconnectCheck.FormattingEnabled = true;
+            this.cbUseDisconnectCheck.Items.AddRange(new object[] {
+            "미사용",
+            "사용"});
+            this.cbUseDisconnectCheck.Location = new System.Drawing.Point(527, 39);
+            this.cbUseDisconnectCheck.Name = "cbUseDisconnectCheck";
+            this.cbUseDisconnectCheck.Size = new System.Drawing.Size(71, 20);
+            this.cbUseDisconnectCheck.TabIndex = 91;
+            // 
+            // lbRelayLockTime
+            // 
+            this.lbRelayLockTime.AutoSize = true;
+            this.lbRelayLockTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbRelayLockTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbRelayLockTime.Location = new System.Drawing.Point(355, 71);
+            this.lbRelayLockTime.Name = "lbRelayLockTime";
+            this.lbRelayLockTime.Size = new System.Drawing.Size(57, 12);
+            this.lbRelayLockTime.TabIndex = 39;
+            this.lbRelayLockTime.Text = "닫힘 시간";
+            // 
+            // lbRFCardType
+            // 
+            this.lbRFCardType.AutoSize = true;
+            this.lbRFCardType.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbRFCardType.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbRFCardType.Location = new System.Drawing.Point(17, 71);
+            this.lbRFCardType.Name = "lbRFCardType";
+            this.lbRFCardType.Size = new System.Drawing.Size(44, 12);
+            this.lbRFCardType.TabIndex = 47;
+            this.lbRFCardType.Text = "RF카드";
+            this.lbRFCardType.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // cbRFCardType
+            // 
+            this.cbRFCardType.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbRFCardType.FormattingEnabled = true;
+            this.cbRFCardType.Items.AddRange(new object[] {
+            "미사용",
+            "125KHz",
+            "13.56MHz",
+            "공무원발급번호"});
+            this.cbRFCardType.Location = new System.Drawing.Point(71, 68);
+            this.cbRFCardType.Name = "cbRFCardType";
+            this.cbRFCardType.Size = new System.Drawing.Size(82, 20);
+            this.cbRFCardType.TabIndex = 48;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.label2.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.label2.Location = new System.Drawing.Point(415, 44);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(97, 12);
+            this.label2.TabIndex = 90;
+            this.label2.Text = "리더기 단선 체크";
+            // 
+            // lbRelayUnlockTime
+            // 
+            this.lbRelayUnlockTime.AutoSize = true;
+            this.lbRelayUnlockTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbRelayUnlockTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbRelayUnlockTime.Location = new System.Drawing.Point(531, 71);
+            this.lbRelayUnlockTime.Name = "lbRelayUnlockTime";
+            this.lbRelayUnlockTime.Size = new System.Drawing.Size(57, 12);
+            this.lbRelayUnlockTime.TabIndex = 41;
+            this.lbRelayUnlockTime.Text = "열림 시간";
+            // 
+            // lbRelayDriveEvent
+            // 
+            this.lbRelayDriveEvent.AutoSize = true;
+            this.lbRelayDriveEvent.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbRelayDriveEvent.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbRelayDriveEvent.Location = new System.Drawing.Point(166, 71);
+            this.lbRelayDriveEvent.Name = "lbRelayDriveEvent";
+            this.lbRelayDriveEvent.Size = new System.Drawing.Size(85, 12);
+            this.lbRelayDriveEvent.TabIndex = 37;
+            this.lbRelayDriveEvent.Text = "문 열림 이벤트";
+            // 
+            // cbAlarmUse
+            // 
+            this.cbAlarmUse.FormattingEnabled = true;
+            this.cbAlarmUse.Items.AddRange(new object[] {
+            "미사용",
+            "사용"});
+            this.cbAlarmUse.Location = new System.Drawing.Point(316, 40);
+            this.cbAlarmUse.Name = "cbAlarmUse";
+            this.cbAlarmUse.Size = new System.Drawing.Size(67, 20);
+            this.cbAlarmUse.TabIndex = 89;
+            // 
+            // cbRelayDriveEvent
+            // 
+            this.cbRelayDriveEvent.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbRelayDriveEvent.FormattingEnabled = true;
+            this.cbRelayDriveEvent.Items.AddRange(new object[] {
+            "미사용",
+            "인증",
+            "근태",
+            "근태+인증",
+            "상시"});
+            this.cbRelayDriveEvent.Location = new System.Drawing.Point(257, 68);
+            this.cbRelayDriveEvent.Name = "cbRelayDriveEvent";
+            this.cbRelayDriveEvent.Size = new System.Drawing.Size(87, 20);
+            this.cbRelayDriveEvent.TabIndex = 38;
+            // 
+            // nudTamperSWAlarmTime
+            // 
+            this.nudTamperSWAlarmTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudTamperSWAlarmTime.Location = new System.Drawing.Point(657, 14);
+            this.nudTamperSWAlarmTime.Maximum = new decimal(new int[] {
+            99,
+            0,
+            0,
+            0});
+            this.nudTamperSWAlarmTime.Name = "nudTamperSWAlarmTime";
+            this.nudTamperSWAlarmTime.Size = new System.Drawing.Size(41, 21);
+            this.nudTamperSWAlarmTime.TabIndex = 36;
+            // 
+            // nudDoorForceOpenAlarmTime
+            // 
+            this.nudDoorForceOpenAlarmTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudDoorForceOpenAlarmTime.Location = new System.Drawing.Point(113, 40);
+            this.nudDoorForceOpenAlarmTime.Maximum = new decimal(new int[] {
+            99,
+            0,
+            0,
+            0});
+            this.nudDoorForceOpenAlarmTime.Name = "nudDoorForceOpenAlarmTime";
+            this.nudDoorForceOpenAlarmTime.Size = new System.Drawing.Size(40, 21);
+            this.nudDoorForceOpenAlarmTime.TabIndex = 88;
+            // 
+            // lbDoorForceOpenAlarmTime
+            // 
+            this.lbDoorForceOpenAlarmTime.AutoSize = true;
+            this.lbDoorForceOpenAlarmTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbDoorForceOpenAlarmTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbDoorForceOpenAlarmTime.Location = new System.Drawing.Point(10, 43);
+            this.lbDoorForceOpenAlarmTime.Name = "lbDoorForceOpenAlarmTime";
+            this.lbDoorForceOpenAlarmTime.Size = new System.Drawing.Size(97, 12);
+            this.lbDoorForceOpenAlarmTime.TabIndex = 87;
+            this.lbDoorForceOpenAlarmTime.Text = "외부인 침입 경보";
+            this.lbDoorForceOpenAlarmTime.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // lbTamperSWAlarmTime
+            // 
+            this.lbTamperSWAlarmTime.AutoSize = true;
+            this.lbTamperSWAlarmTime.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbTamperSWAlarmTime.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbTamperSWAlarmTime.Location = new System.Drawing.Point(524, 18);
+            this.lbTamperSWAlarmTime.Name = "lbTamperSWAlarmTime";
+            this.lbTamperSWAlarmTime.Size = new System.Drawing.Size(125, 12);
+            this.lbTamperSWAlarmTime.TabIndex = 35;
+            this.lbTamperSWAlarmTime.Text = "케이스 열림 알람 시간";
+            // 
+            // nudFingerprintTimeout
+            // 
+            this.nudFingerprintTimeout.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.nudFingerprintTimeout.Location = new System.Drawing.Point(465, 16);
+            this.nudFingerprintTimeout.Maximum = new decimal(new int[] {
+            20,
+            0,
+            0,
+            0});
+            this.nudFingerprintTimeout.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.nudFingerprintTimeout.Name = "nudFingerprintTimeout";
+            this.nudFingerprintTimeout.Size = new System.Drawing.Size(47, 21);
+            this.nudFingerprintTimeout.TabIndex = 34;
+            this.nudFingerprintTimeout.Value = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            // 
+            // lbFingerprintTimeout
+            // 
+            this.lbFingerprintTimeout.AutoSize = true;
+            this.lbFingerprintTimeout.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbFingerprintTimeout.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbFingerprintTimeout.Location = new System.Drawing.Point(358, 18);
+            this.lbFingerprintTimeout.Name = "lbFingerprintTimeout";
+            this.lbFingerprintTimeout.Size = new System.Drawing.Size(85, 12);
+            this.lbFingerprintTimeout.TabIndex = 33;
+            this.lbFingerprintTimeout.Text = "지문 읽기 시간";
+            // 
+            // cbFingerprintView
+            // 
+            this.cbFingerprintView.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbFingerprintView.FormattingEnabled = true;
+            this.cbFingerprintView.Items.AddRange(new object[] {
+            "미표시",
+            "표시"});
+            this.cbFingerprintView.Location = new System.Drawing.Point(276, 15);
+            this.cbFingerprintView.Name = "cbFingerprintView";
+            this.cbFingerprintView.Size = new System.Drawing.Size(58, 20);
+            this.cbFingerprintView.TabIndex = 32;
+            // 
+            // lbFingerprintView
+            // 
+            this.lbFingerprintView.AutoSize = true;
+            this.lbFingerprintView.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbFingerprintView.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbFingerprintView.Location = new System.Drawing.Point(191, 20);
+            this.lbFingerprintView.Name = "lbFingerprintView";
+            this.lbFingerprintView.Size = new System.Drawing.Size(77, 12);
+            this.lbFingerprintView.TabIndex = 31;
+            this.lbFingerprintView.Text = "지문표시여부";
+            // 
+            // cbSecurityLevel
+            // 
+            this.cbSecurityLevel.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.cbSecurityLevel.FormattingEnabled = true;
+            this.cbSecurityLevel.Items.AddRange(new object[] {
+            "낮음",
+            "보통",
+            "높음"});
+            this.cbSecurityLevel.Location = new System.Drawing.Point(82, 15);
+            this.cbSecurityLevel.Name = "cbSecurityLevel";
+            this.cbSecurityLevel.Size = new System.Drawing.Size(71, 20);
+            this.cbSecurityLevel.TabIndex = 30;
+            // 
+            // lbSecurityLevel
+            // 
+            this.lbSecurityLevel.AutoSize = true;
+            this.lbSecurityLevel.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbSecurityLevel.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbSecurityLevel.Location = new System.Drawing.Point(17, 20);
+            this.lbSecurityLevel.Name = "lbSecurityLevel";
+            this.lbSecurityLevel.Size = new System.Drawing.Size(53, 12);
+            this.lbSecurityLevel.TabIndex = 29;
+            this.lbSecurityLevel.Text = "보안레벨";
+            // 
+            // lbIntruderAlarm
+            // 
+            this.lbIntruderAlarm.AutoSize = true;
+            this.lbIntruderAlarm.BackColor = System.Drawing.Color.LightSkyBlue;
+            this.lbIntruderAlarm.Font = new System.Drawing.Font("굴림", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.lbIntruderAlarm.Location = new System.Drawing.Point(196, 43);
+            this.lbIntruderAlarm.Name = "lbIntruderAlarm";
+            this.lbIntruderAlarm.Size = new System.Drawing.Size(113, 12);
+            this.lbIntruderAlarm.TabIndex = 27;
+            this.lbIntruderAlarm.Text = "침입 알람 사용 유무";
+            // 
+            // SystemConfigForm
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(737, 602);
+            this.Controls.Add(this.gbUserInfo);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "SystemConfigForm";
+            this.Padding = new System.Windows.Forms.Padding(2);
+            this.Text = "시스템 설정";
+            this.gbUserInfo.ResumeLayout(false);
+            this.gbNetwork.ResumeLayout(false);
+            this.gbNetwork.PerformLayout();
+            this.gbScreen.ResumeLayout(false);
+            this.gbScreen.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudPasswordTimeout)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudMessageTimeOut)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudLogoInterval)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudSoundVolume)).EndInit();
+            this.gbSystem.ResumeLayout(false);
+            this.gbSystem.PerformLayout();
+            this.gbUserInfoButton.ResumeLayout(false);
+            this.gbDevice.ResumeLayout(false);
+            this.gbDevice.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDoorOpenAlramTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudRelayDuration)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTamperSWAlarmTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDoorForceOpenAlarmTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudFingerprintTimeout)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.GroupBox gbUserInfo;
+        private System.Windows.Forms.GroupBox gbUserInfoButton;
+        private System.Windows.Forms.Button btnSaveUserInfo;
+        private System.Windows.Forms.GroupBox gbDevice;
+        private System.Windows.Forms.Label lbLanguage;
+        private System.Windows.Forms.ComboBox cbLanguage;
+        private System.Windows.Forms.ComboBox cbLogoUse;
+        private System.Windows.Forms.Label lbBackground;
+        private System.Windows.Forms.Label lbSetupTimeout;
+        private System.Windows.Forms.TextBox tbTCPIPPort;
+        private System.Windows.Forms.Label lbPCPIPPort;
+        private System.Windows.Forms.NumericUpDown nudSoundVolume;
+        private System.Windows.Forms.Label lbSoundVolume;
+        private System.Windows.Forms.ComboBox cbTCPIPMaxConnection;
+        private System.Windows.Forms.Label lbTCPIPMaxConnection;
+        private System.Windows.Forms.ComboBox cbDHCP;
+        private System.Windows.Forms.Label lbDHCP;
+        private System.Windows.Forms.Label lbSubnetMask;
+        private System.Windows.Forms.TextBox tbGateway;
+        private System.Windows.Forms.Label lbGateway;
+        private System.Windows.Forms.Label lbMainType;
+        private System.Windows.Forms.TextBox tbMacAddress;
+        private System.Windows.Forms.Label lbMACAddress;
+        private System.Windows.Forms.TextBox tbSubnetMask;
+        private System.Windows.Forms.ComboBox cbMainType;
+        private System.Windows.Forms.Label lbIntruderAlarm;
+        private System.Windows.Forms.ComboBox cbSecurityLevel;
+        private System.Windows.Forms.Label lbSecurityLevel;
+        private System.Windows.Forms.Label lbFingerprintTimeout;
+        private System.Windows.Forms.ComboBox cbFingerprintView;
+        private System.Windows.Forms.Label lbFingerprintView;
+        private System.Windows.Forms.NumericUpDown nudFingerprintTimeout;
+        private System.Windows.Forms.NumericUpDown nudTamperSWAlarmTime;
+        private System.Windows.Forms.Label lbTamperSWAlarmTime;
+        private System.Windows.Forms.ComboBox cbRelayDriveEvent;
+        private System.Windows.Forms.Label lbRelayDriveEvent;
+        private System.Windows.Forms.Label lbRelayLockTime;
+        private System.Windows.Forms.Label lbRelayDuration;
+        private System.Windows.Forms.Label lbRelayUnlockTime;
+        private System.Windows.Forms.NumericUpDown nudRelayDuration;
+        private System.Windows.Forms.NumericUpDown nudDoorOpenAlramTime;
+        private System.Windows.Forms.Label lbDoorOpenAlramTime;
+        private System.Windows.Forms.Label lbRFCardType;
+        private System.Windows.Forms.ComboBox cbRFCardType;
+        private System.Windows.Forms.TextBox tbSystemMasterPassword;
+        private System.Windows.Forms.Label lbSystemMasterPassword;
+        private System.Windows.Forms.Label lbAuthFP;
+        private System.Windows.Forms.Label lbAuthIDFP;
+        private System.Windows.Forms.Label lbAuthCard;
+        private System.Windows.Forms.Label lbAuthIDPW;
+        private System.Windows.Forms.Label lbAuthCardPW;
+        private System.Windows.Forms.Label lbAuthCardFP;
+        private System.Windows.Forms.Label lbAuthCardFPPW;
+        private System.Windows.Forms.Label lbAuthIDFPPW;
+        private System.Windows.Forms.ComboBox cbFingerprintInputEvent;
+        private System.Windows.Forms.Label lbFingerprintInputEvent;
+        private System.Windows.Forms.ComboBox cbTAMode;
+        private System.Windows.Forms.Label lbTAMode;
+        private System.Windows.Forms.ComboBox cbTAFixedKey;
+        private System.Windows.Forms.Label lbTAFixedKey;
+        private System.Windows.Forms.Label lbTAGoingOutTime;
+        private System.Windows.Forms.Label lbTAClockOutTime;
+        private System.Windows.Forms.Label lbTAClockInTime;
+        private System.Windows.Forms.Label lbSlideShowInterval;
+        private System.Windows.Forms.Label lbTAReturnTime;
+        private System.Windows.Forms.NumericUpDown nudDoorForceOpenAlarmTime;
+        private System.Windows.Forms.Label lbDoorForceOpenAlarmTime;
+        private System.Windows.Forms.NumericUpDown nudLogoInterval;
+        private System.Windows.Forms.NumericUpDown nudPasswordTimeout;
+        private System.Windows.Forms.Label lbPasswordTimeout;
+        private System.Windows.Forms.ComboBox cbSetupTimeout;
+        private System.Windows.Forms.Label lbMessageTimeOut;
+        private System.Windows.Forms.NumericUpDown nudMessageTimeOut;
+        private System.Windows.Forms.TextBox tbIPAddress;
+        private System.Windows.Forms.Label lbIPAddress;
+        private System.Windows.Forms.ComboBox cbAuthFP;
+        private System.Windows.Forms.ComboBox cbTAReturnTime;
+        private System.Windows.Forms.ComboBox cbTAGoingOutTime;
+        private System.Windows.Forms.ComboBox cbTAClockOutTime;
+        private System.Windows.Forms.ComboBox cbTAClockInTime;
+        private System.Windows.Forms.ComboBox cbAuthCardFPPW;
+        private System.Windows.Forms.ComboBox cbAuthIDFPPW;
+        private System.Windows.Forms.ComboBox cbAuthCardPW;
+        private System.Windows.Forms.ComboBox cbAuthCardFP;
+        private System.Windows.Forms.ComboBox cbAuthIDPW;
+        private System.Windows.Forms.ComboBox cbAuthIDFP;
+        private System.Windows.Forms.ComboBox cbAuthCard;
+        private System.Windows.Forms.ComboBox cbRelayUnlockTime;
+        private System.Windows.Forms.ComboBox cbRelayLockTime;
+        private System.Windows.Forms.GroupBox gbSystem;
+        private System.Windows.Forms.Label lbSystemID;
+        private System.Windows.Forms.TextBox tbSystemID;
+        private System.Windows.Forms.GroupBox gbScreen;
+        private System.Windows.Forms.Label lbGreeting;
+        private System.Windows.Forms.ComboBox cbGreeting;
+        private System.Windows.Forms.GroupBox gbNetwork;
+        private System.Windows.Forms.CheckBox cbTARelayEventRT;
+        private System.Windows.Forms.CheckBox cbTARelayEventGO;
+        private System.Windows.Forms.CheckBox cbTARelayEventCO;
+        private System.Windows.Forms.CheckBox cbTARelayEventCI;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cbAlarmUse;
+        private System.Windows.Forms.ComboBox cbUseDisconnectCheck;
+        private System.Windows.Forms.Label label2;
+    }
+}
