@@ -4,4 +4,20 @@
 // a class that exists, at the fullest class.
 global using DoorManager;
 global using ZenneLix.NTimekeeper3;
+global using ZenneLix.NTimekeeper3.Overtime;
+global using ZenneLix.TimeKeeper;
+global using ZenneLix.TimeKeeper.Forms;
+
+global using FPClient = ZenneLix.TimeKeeper.FPClient;
 global using DBManager = ZenneLix.NTimekeeper3.DBManager;
+global using FormFindDevice = DoorManager.FindDeviceForm;
+global using NICListForm = ZenneLix.NTimekeeper3.FormNICList;
+global using DoubleBufferedPanel = ZenneLix.NTimekeeper3.BufferedPanel;
+global using LoginManagement = ZenneLix.NTimekeeper3.FormLoginMgmt;
+global using ModuleUploadForm = ZenneLix.NTimekeeper3.FormModuleUpload;
+global using UploadManagerForm = ZenneLix.NTimekeeper3.FormUploadManager;
+global using UserPeriodicReportForm = ZenneLix.NTimekeeper3.FormUserPeriodicReport;
+global using userPeriodicStaticReportForm = ZenneLix.NTimekeeper3.FormUserPeriodicStatics;
+global using userDailyPeriodicForm = ZenneLix.NTimekeeper3.FormUserDailyPeriodic;
+global using RetiredUserForm = ZenneLix.NTimekeeper3.FormRetiredUser;
+global using MealPeriodicReportForm = ZenneLix.NTimekeeper3.FormMealPeriodicReport;
