@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.Windows.Forms;
-using C1.Win.C1FlexGrid;
 
 namespace ZenneLix.NTimekeeper3
 {

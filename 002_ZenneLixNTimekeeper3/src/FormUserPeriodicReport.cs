@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using C1.Win.C1FlexGrid;
 using System.Data;
 
 using NLog;
-using C1.Win.C1FlexGrid.Util;
 using System.Diagnostics;
 
 namespace ZenneLix.NTimekeeper3

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Security.Principal;
 
 using WeifenLuo.WinFormsUI.Docking;
-using NLog;
-using Oracle.DataAccess.Client;
 
 using ZenneLix.TimeKeeper.Properties;
 

@@ -1,7 +1,4 @@
-using C1.Win.C1Ribbon;
-using ZenneLix.Util;
 using NLog;
-using Spire.PdfViewer.Forms;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

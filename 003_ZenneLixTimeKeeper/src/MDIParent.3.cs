@@ -9,18 +9,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Ionic.Zip;
-using C1.Win.C1Ribbon;
-using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
-using NPOI.SS.UserModel;
-using Spire.Pdf;
-using Spire.PdfViewer.Forms;
 using Newtonsoft.Json;
-using MySql.Data.MySqlClient;
-using Oracle.DataAccess.Client;
-using WeifenLuo.WinFormsUI.Docking;
-using NLog;
 
 
 namespace ZenneLix.TimeKeeper

@@ -10,14 +10,8 @@ using System.Threading;
 using System.Data.SqlClient;
 using System.Runtime.Serialization.Json;
 
-using MySql.Data.MySqlClient;
-using C1.Win.C1Ribbon;
 using WeifenLuo.WinFormsUI.Docking;
-using CyberLogitec.FR.Device;
-using CyberLogitec.FR.Model;
-using ZenneLix.Usbcom;
 using ZenneLix.TimeKeeper.Forms;
-using NPOI.SS.Formula.Functions;
 
 namespace ZenneLix.TimeKeeper
 {

@@ -2,30 +2,14 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.Data.SQLite;
 using System.Data;
-using CMDSUtil;
-using TalroZa.Registry;
 using System.Threading;
 using System.Threading.Tasks;
 using System.IO;
-using ZenneLix.TimeKeeper.BasicInformations;
 using NLog;
 using System.Net;
-using ZenneLix.TimeKeeper.Databases;
-using ZenneLix.TimeKeeper.Databases.MySql.Controller;
-using Excel = Microsoft.Office.Interop.Excel;
-using C1.Win.C1Ribbon;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using System.Data.SqlClient;
 using System.Linq;
-using Spire.Pdf;
-using Microsoft.Reporting.WinForms;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using DGVEHtmlExporting;
-using DGVEPdfExporting;
 
 namespace ZenneLix.TimeKeeper
 {

@@ -7,20 +7,10 @@ namespace ZenneLix.TimeKeeper
     using System.Security.Cryptography;
     using System.Windows.Forms;
 
-    using C1.Win.C1FlexGrid;
-    using ZenneLix.AdminMaster;
-    using ZenneLix.Common;
-    using ZenneLix.FPReader;
-    using ZenneLix.TNA;
 
     using NLog;
-    using DGVEHtmlExporting;
-    using DataGridViewExtension;
-    using Interop.UDSPPURIOX5COMMLib;
     using Formatting = Newtonsoft.Json.Formatting;
     using Newtonsoft.Json;
-	using Newtonsoft.Json.Linq;
-    using Ionic.Zip;
 
     public partial class MDIParent : Form
     {

@@ -2238,29 +2238,5 @@ namespace ZenneLix.TimeKeeper
             this.tabStrip1.PerformLayout();
             base.ResumeLayout(false);
         }
-
-        private IContainer components;
-        public WeifenLuo.WinFormsUI.Docking.DockPanel dockPanel;
-        internal Tab tabDoorControl;
-        internal Tab tabHome;
-        internal Tab tabModuleManagment;
-        internal Tab tabPayroll;
-        internal Tab tabShiftManagement;
-        internal Tab tabUpload;
-        internal Tab tabUserMealReport;
-        internal Tab tabUserWorkReport;
-        internal TabStrip tabStrip1;
-        internal TabStripPage tabStripPage0;
-        internal TabStripPage tabStripPage1;
-        internal TabStripPage tabStripPage2;
-        internal TabStripPage tabStripPage3;
-        internal TabStripPage tabStripPage4;
-        internal TabStripPage tabStripPage5;
-        internal TabStripPage tabStripPage6;
-        internal TabStripPage tabStripPage7;
-        internal TabStripPage tabStripPage8;
-        private Panel panelMenu;
-        private TabPageSwitcher tabPageSwitcher1;
-        private ToolTip toolTipMDIForm;
     }
 }

@@ -17,7 +17,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using ZenneLix.TimeKeeper.Forms;
 using System.Globalization;
 
-using UDSPPURIOX5COMMLib;
 using System.Diagnostics;
 using NLog;
 using System.Threading.Tasks;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using WeifenLuo.WinFormsUI.Docking;
-using C1.Win.C1Ribbon;
 
 namespace ZenneLix.TimeKeeper
 {

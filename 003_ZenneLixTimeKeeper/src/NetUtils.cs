@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using NetFwTypeLib;
-using ZenneLix.FPReader;
 
 namespace ZenneLix.TimeKeeper
 {

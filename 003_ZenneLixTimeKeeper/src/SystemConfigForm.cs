@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Diagnostics;
-using MySql.Data.MySqlClient;
 
 namespace ZenneLix.TimeKeeper
 {

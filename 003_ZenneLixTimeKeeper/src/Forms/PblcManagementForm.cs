@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NLog;
 using System.Configuration;
 
 namespace ZenneLix.TimeKeeper.Forms
