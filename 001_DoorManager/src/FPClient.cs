@@ -47,9 +47,7 @@ namespace DoorManager
             this.CompanyName = CompanyName;
             this.FPSystemID = FPSystemID;
             this.FPIP = FPIP;
-            // Convert.ToInt16 throws OverflowException for ports above 32767, so only 0..32767 can
-            // be set.
-            this.port = Convert.ToInt16(FPPort);
+            this.port = Convert.ToInt32(FPPort);
             this.FPLocation = FPLocation;
             
             // Every frame is header (9 bytes, byte 8 holds the command code), then body, then tail
@@ -79,7 +77,7 @@ namespace DoorManager
             this.CompanyName = CompanyName;
             this.FPSystemID = FPSystemID;
             this.FPIP = FPIP;
-            this.port = Convert.ToInt16(FPPort);
+            this.port = Convert.ToInt32(FPPort);
             this.FPLocation = FPLocation;
             this.FPUseType = FPUseType;
             header = new byte[9];
@@ -125,7 +123,7 @@ namespace DoorManager
         public FPClient(string FPIP , string FPPort)
         {
             this.FPIP = FPIP;
-            this.port = Convert.ToInt16(FPPort); 
+            this.port = Convert.ToInt32(FPPort); 
             header = new byte[9];
             header[0] = 0x16;
             header[1] = 0x01;

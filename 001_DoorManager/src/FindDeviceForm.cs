@@ -426,9 +426,16 @@ namespace DoorManager
             remove { saveModuleListEvent -= value; }
         }
 
+        /// <summary>
+        /// NTimekeeper3 pauses its terminal polling while this form is open: false on open, true on close.
+        /// </summary>
+        public static event ToggleCommStatus updateCommState;
+
         public FindDeviceForm()
         {
             InitializeComponent();
+            if (updateCommState != null) updateCommState(false);
+            this.FormClosing += new FormClosingEventHandler(FindDeviceForm_FormClosing);
             FPClient.findDeviceListenerHandlerAction += new FPClient.findDeviceListenerHandler(FPClient_findDeviceListenerHandlerAction);
             dgvRegisteredDeviceList.KeyDown += new KeyEventHandler(dgvRegisteredDeviceList_KeyDown);
 
@@ -441,6 +448,11 @@ namespace DoorManager
             fpc = new FPClient();
 
             loadInitValue();
+        }
+
+        private void FindDeviceForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (updateCommState != null) updateCommState(true);
         }
 
         /// <summary>
@@ -707,17 +719,23 @@ namespace DoorManager
 
                             FPInfo fpInfo = new FPInfo("", deviceID, deviceIP, devicePort, deviceLocation, time, isBlocked, isNewCard, extcfg, false);
                             int result = dbm.insertFPList(fpInfo);
+                            if (result <= 0)
+                            {
+                                MessageBox.Show("장비 추가에 실패했습니다");
+                            }
+                            else
+                            {
+                                DataGridViewRow dataRow = new DataGridViewRow();
+                                dataRow.CreateCells(dgvRegisteredDeviceList);
+                                dataRow.Cells[0].Value = deviceID;
+                                dataRow.Cells[1].Value = deviceIP;
+                                dataRow.Cells[2].Value = devicePort;
+                                dataRow.Cells[3].Value = deviceLocation;
 
-                            DataGridViewRow dataRow = new DataGridViewRow();
-                            dataRow.CreateCells(dgvRegisteredDeviceList);
-                            dataRow.Cells[0].Value = deviceID;
-                            dataRow.Cells[1].Value = deviceIP;
-                            dataRow.Cells[2].Value = devicePort;
-                            dataRow.Cells[3].Value = deviceLocation;
+                                dgvRegisteredDeviceList.Rows.Add(dataRow);
 
-                            dgvRegisteredDeviceList.Rows.Add(dataRow);
-
-                            OnSaveModuleListHandlerAction();
+                                OnSaveModuleListHandlerAction();
+                            }
                         }
                         else
                         {

@@ -39,9 +39,9 @@ namespace DoorManager
                 string logFileName = logPath + "\\log[" + today + "].log";
                 if (!File.Exists(logFileName))
                 {
-                    using (StreamWriter txt = File.CreateText(logFileName))
+                    using (StreamWriter txt = new StreamWriter(logFileName, false, Encoding.Default))
                     {
-                        txt.WriteLine(curTime.ToString(datePatt1) + log + "\r\n", Encoding.Default);
+                        txt.Write(curTime.ToString(datePatt1) + log + "\r\n");
                     }
                 }
                 else
@@ -72,9 +72,9 @@ namespace DoorManager
                 string logFileName = logPath + "\\log[" + today + "].log";
                 if (!File.Exists(logFileName))
                 {
-                    using (StreamWriter txt = File.CreateText(logFileName))
+                    using (StreamWriter txt = new StreamWriter(logFileName, false, Encoding.Default))
                     {
-                        txt.WriteLine(curTime.ToString(datePatt1) + log + "\r\n", Encoding.Default);
+                        txt.Write(curTime.ToString(datePatt1) + log + "\r\n");
                     }
                 }
                 else
