@@ -43,14 +43,13 @@ namespace ZenneLix.NTimekeeper3
                 if (rbWorkData.Checked == true)
                 {
                     excelFileName += "근태기록.xls";
-                    // The end bound is midnight after the chosen end day, so the whole end day is
-                    // included. For example, an end day of the 15th becomes 00:00 on the 16th.
-                    ds = dbm.backupFPEventData(FPTypeEnums.IN_OUT_TIME_FP, dtpSearchStartDay.Value, Convert.ToDateTime(dtpSearchEndDay.Value.AddDays(1).ToString("yyyy-MM-dd 00:00:00")));
+                    // backupFPEventData itself includes the whole end day.
+                    ds = dbm.backupFPEventData(FPTypeEnums.IN_OUT_TIME_FP, dtpSearchStartDay.Value, dtpSearchEndDay.Value);
                 }
                 else
                 {
                     excelFileName += "식수기록.xls";
-                    ds = dbm.backupFPEventData(FPTypeEnums.MEAL_FP, dtpSearchStartDay.Value, Convert.ToDateTime(dtpSearchEndDay.Value.AddDays(1).ToString("yyyy-MM-dd 00:00:00")));
+                    ds = dbm.backupFPEventData(FPTypeEnums.MEAL_FP, dtpSearchStartDay.Value, dtpSearchEndDay.Value);
                 }
 
                 // This keeps the export below the 65,536-row limit of an .xls sheet.
@@ -217,6 +216,7 @@ namespace ZenneLix.NTimekeeper3
                             alData.Add(tmp);
                         }
 
+                        dbm.deleteEventInfo(rbRestoreWorkData.Checked ? FPTypeEnums.TA_MODE : FPTypeEnums.FS_MODE, sd, ed);
                         // If neither restore option is checked, no insert runs and result stays 0.
                         if (rbRestoreWorkData.Checked == true) result = dbm.insertInOutEvent(alData, ref abnormalData);
                         else if (rbRestoreMealData.Checked == true) result = dbm.insertMealEvent(alData, ref abnormalData);

@@ -13,8 +13,6 @@ using CompletIT.Windows.Forms.Export.Html;
 using CompletIT.Windows.Forms.Export.Pdf;
 
 using System.Data.Odbc;
-using MySql.Data;
-using MySql.Data.MySqlClient;
 using System.Data.OleDb;
 
 using System.Collections.Concurrent ;
@@ -27,9 +25,6 @@ using System.Security.Cryptography;
 
 using System.Net.Sockets ;
 
-using NPOI.XSSF.UserModel;
-using NPOI.HSSF.Util;
-using NPOI.SS.UserModel;
 
 namespace ZenneLix.TimeKeeper
 {
@@ -583,6 +578,23 @@ namespace ZenneLix.TimeKeeper
 
         public static void ExportExcel(string title, DataGridView dataGridView)
         {
+            SaveFileDialog dlgSave = new SaveFileDialog();
+            dlgSave.Filter = "xls files (*.xls)|*.xls";
+            dlgSave.FileName = title;
+            if (dlgSave.ShowDialog() == DialogResult.OK)
+            {
+                // The grid's columns by name, headed by their header text.
+                System.Data.DataTable dt = new System.Data.DataTable();
+                foreach (DataGridViewColumn col in dataGridView.Columns) dt.Columns.Add(col.Name).Caption = col.HeaderText;
+                foreach (DataGridViewRow row in dataGridView.Rows)
+                {
+                    if (row.IsNewRow) continue;
+                    object[] values = new object[dt.Columns.Count];
+                    for (int i = 0; i < values.Length; i++) values[i] = row.Cells[i].Value;
+                    dt.Rows.Add(values);
+                }
+                if (Export2Excel.exportToExcel(dt, dlgSave.FileName)) MessageBox.Show("저장 완료!");
+            }
         }
 
 

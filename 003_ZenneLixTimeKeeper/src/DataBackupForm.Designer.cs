@@ -1,5 +1,3 @@
-using DGVEHtmlExporting;
-using DGVEPdfExporting;
 namespace ZenneLix.TimeKeeper
 {
     partial class DataBackupForm

@@ -187,6 +187,7 @@ namespace ZenneLix.TimeKeeper
                         arData.Add(row2);
 
                     }
+                    dbm.deleteEventInfo(rbRestoreWorkData.Checked ? FPTypeEnums.TA_MODE : FPTypeEnums.FS_MODE, startDay, endDay);
                     // Only the attendance insert fills errorData. The meal insert reports failure
                     // only through retNum.
                     if(rbRestoreWorkData.Checked ) retNum = dbm.insertInOutEvent(arData, ref errorData);

@@ -648,6 +648,7 @@ namespace ZenneLix.TimeKeeper {
 					uInfo.YearUnionDue = YearUnionDue;
 					uInfo.YearRRSP = YearRRSP;
 					uInfo.YearOtherAmounts = YearOtherAmounts;
+					uInfo.YearOverall = YearOverall;
 				}
 			} catch (Exception ex) {
 				fdm.logAdder(ex.StackTrace.ToString() + "\n" + ex.Message + "\n" + ex.Source);
@@ -1382,15 +1383,11 @@ namespace ZenneLix.TimeKeeper {
 				uInfo.payYearTotal = payYearTotal;
 				uInfo.YearCPP = YearCPP;
 				uInfo.YearEI = YearEI;
-				uInfo.userK1 = YearT1;
-				uInfo.userT2 = YearT2;
-				// From here on, userRPP, userUnionDue, userRRSP and userOtherAmounts hold the
-				// summed amounts as "N" text (two decimals with group separators). This replaces
-				// the per-period settings they held before.
-				uInfo.userRPP = YearRPP.ToString("N");
-				uInfo.userUnionDue = YearUnionDue.ToString("N");
-				uInfo.userRRSP = YearRRSP.ToString("N");
-				uInfo.userOtherAmounts = YearOtherAmounts.ToString("N");
+				uInfo.YearT2 = YearT2;
+				uInfo.YearRPP = YearRPP;
+				uInfo.YearUnionDue = YearUnionDue;
+				uInfo.YearRRSP = YearRRSP;
+				uInfo.YearOtherAmounts = YearOtherAmounts;
 				uInfo.YearOverall = YearOverall;
 			} catch (Exception ex) {
 				fileDataManager.logWriter(ex.StackTrace.ToString() + "\n" + ex.Message + "\n" + ex.Source);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using C1.Win.C1Ribbon;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 

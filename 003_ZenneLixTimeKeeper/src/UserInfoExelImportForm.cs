@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using System.Windows.Forms.VisualStyles;
 

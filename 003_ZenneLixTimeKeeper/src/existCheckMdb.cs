@@ -15,7 +15,7 @@ namespace ZenneLix.TimeKeeper
         /// </summary>
         public existCheckMdb()
         {
-            path = "./db/VelvavanTimeKeeper.mdb";
+            path = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"db\VelvavanTimeKeeper.mdb";
             cpFile();
         }
 
