@@ -25,7 +25,6 @@ using System.Security.Cryptography;
 
 using System.Net.Sockets ;
 
-
 namespace ZenneLix.TimeKeeper
 {
     /// <summary>

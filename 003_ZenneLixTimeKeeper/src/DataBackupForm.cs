@@ -95,7 +95,7 @@ namespace ZenneLix.TimeKeeper
                     OleDbConnection objConn = new OleDbConnection(connString);
                     objConn.Open();
                     DataTable dtSchema = objConn.GetSchema("COLUMNS");
-                    DataRow[] drColumns = (dtSchema.Select("TABLE_NAME='[Sheet1$]' AND COLUMN_NAME='FPSystemID'"));
+                    DataRow[] drColumns = (dtSchema.Select("TABLE_NAME='Sheet1$' AND COLUMN_NAME='FPSystemID'"));
                     if (drColumns.Length != 0)
                     {
                         // Cells are read by index 0 to 9 when saving, so this column order must
