@@ -4,7 +4,7 @@ namespace DoorManager
     /// Holds one row of the FPInfo table. DeviceIP and DevicePort together select the rows that
     /// deleteFPList removes.
     /// </summary>
-    class FPInfo
+    public class FPInfo
     {
         public string CompanyName;
         public string DeviceID;
@@ -16,6 +16,20 @@ namespace DoorManager
         public bool enhancedSecurity;
         public bool photoSupported;
         public string passcode;
+        public int DeviceType;
+
+        // NTimekeeper3 and TimeKeeper read the row through these names as well.
+        public int ID;
+        public bool UseNsokIP;
+        public string RealIP { get; set; }
+        public bool PhotoSupported { get { return photoSupported; } set { photoSupported = value; } }
+        public bool EnhancedSecurity { get { return enhancedSecurity; } set { enhancedSecurity = value; } }
+        public string Passcode { get { return passcode; } set { passcode = value; } }
+        public bool IsActivated { get { return FPActivation; } set { FPActivation = value; } }
+        /// <summary>
+        /// Set by the code that links the live terminal connection to this row.
+        /// </summary>
+        public bool IsConnected { get; set; }
 
         /// <summary>
         /// Leaves passcode null, which is then passed as the Passcord value on insert.
@@ -47,6 +61,14 @@ namespace DoorManager
             this.enhancedSecurity = enhancedSecurity;
             this.photoSupported = photoSupported;
             this.passcode = passcode;
+        }
+        /// <summary>
+        /// getFPList(companyName) adds the DeviceType column (0 fingerprint, 1 face).
+        /// </summary>
+        public FPInfo(string CompanyName, string DeviceID, string DeviceIP, string DevicePort, string Location, string UseType, bool photoSupported, bool enhancedSecurity, string passcode, bool FPActivation, int DeviceType)
+            : this(CompanyName, DeviceID, DeviceIP, DevicePort, Location, UseType, photoSupported, enhancedSecurity, passcode, FPActivation)
+        {
+            this.DeviceType = DeviceType;
         }
         public FPInfo()
         {

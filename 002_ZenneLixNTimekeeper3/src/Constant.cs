@@ -135,7 +135,12 @@ namespace ZenneLix.NTimekeeper3
     {
         TA_MODE,
         FS_MODE,
-        AC_MODE
+        AC_MODE,
+        // The backup and log-history screens name the two event tables: FPEvent and FPMealEvent.
+        WORK_TYPE = TA_MODE,
+        IN_OUT_TIME_FP = TA_MODE,
+        MEAL_TYPE = FS_MODE,
+        MEAL_FP = FS_MODE
     }
 
    public delegate void SetDeviceListUpdate();

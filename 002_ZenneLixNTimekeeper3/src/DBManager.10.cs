@@ -2,18 +2,10 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
-using C1.C1Excel;
-using C1.Win.C1FlexGrid;
 using System.Collections.Generic;
-using NPOI.SS.UserModel;
-using C1.Win.C1FlexGrid.Util;
 using System.Windows.Forms;
 using NLog;
-using ZenneLix.NTimekeeper3.Attendance;
-using ZenneLix.NTimekeeper3.Main;
 using ZenneLix.NTimekeeper3.Overtime;
-using ZenneLix.NTimekeeper3.Shift;
-using ZenneLix.NTimekeeper3.T_Auth;
 
 namespace ZenneLix.NTimekeeper3
 {

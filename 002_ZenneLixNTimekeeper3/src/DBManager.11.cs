@@ -5,10 +5,8 @@ using System.Linq;
 using System.Data;
 using System.Data.SQLite;
 using System.Data.Common;
-using Microsoft.Win32; // Registry
 using System.Windows.Forms;
 
-using ZenneLix.Shared;
 using ZenneLix.NTimekeeper3;
 
 using ZenneLix.NTimekeeper3.Overtime;

@@ -37,7 +37,7 @@ namespace ZenneLix.NTimekeeper3
                 DBParam param2 = new DBParam("@dtStartDate", dtStartDate);
                 // Adding a day makes the upper bound the midnight after the end date, exclusive,
                 // so events on the whole last day are included.
-                DBParam param3 = new DBParam("@dtEndDate", dtEndDate.AddDays(1).ToString());
+                DBParam param3 = new DBParam("@dtEndDate", dtEndDate.AddDays(1).ToString(Utils.DATE_LONG));
 
                 using (DataTable dt = ExecuteQuery(CommandType.Text, sqlText, new DBParam[] { param1, param2, param3 }).Tables[0])
                 {
@@ -883,7 +883,8 @@ namespace ZenneLix.NTimekeeper3
                             // come back userInfo must hold entries up to index 4.
                             temp.stAuthID = userInfo[1];
                             temp.userName = userInfo[2];
-                            temp.eventType = row.ItemArray[2].ToString();
+                            temp.TA = row.ItemArray[2].ToString();
+                            temp.eventType = row.ItemArray[6].ToString();
                             temp.companyName = userInfo[3];
                             temp.department = userInfo[4];
                             temp.logID = row.ItemArray[0].ToString();

@@ -433,10 +433,10 @@ namespace ZenneLix.NTimekeeper3
                                 }
 
                                 //조기 출근인 경우, 기본 근무 시간 계산
-                                if (shiftInfo[3] == "True")
+                                if (shiftInfo[3] == "1" || shiftInfo[3] == "True")
                                 {
                                     // Early work is only counted when the shift's early-work flag
-                                    // is the string "True". It is capped at shiftInfo[4] minutes,
+                                    // is set ("1" or "True"). It is capped at shiftInfo[4] minutes,
                                     // for example IN 07:30 for a 09:00 start with a cap of 60
                                     // gives 01:00:00. wholeWorkTime stays zero otherwise and is
                                     // added into the total below.

@@ -703,7 +703,9 @@ namespace ZenneLix.NTimekeeper3
                     db6 = new DBParam("@info", eventUpdateInfo);
                     db7 = new DBParam("@id", ID);
 
-                    ExecuteNonQuery(CommandType.Text, sSQL, db1, db2, db3, db4, db5, db6, db7);
+                    // A TA outside those five leaves the labels unset; the update fails and 0 is returned.
+                    if (ExecuteNonQuery(CommandType.Text, sSQL, db1, db2, db3, db4, db5, db6, db7) < 0)
+                        return iRtn;
                 }
                 else if (FPUseType == "002")
                 {

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using ZenneLix.NTimekeeper3.Properties;
-using Utility;
 
 namespace ZenneLix.NTimekeeper3
 {

@@ -271,12 +271,12 @@ namespace ZenneLix.NTimekeeper3
             try
             {
                 sCode =
-                ("SELECT x.userID, x.userFPAuthID, x.userName, x.privateID, x.OvertimeDate, x.StartDate, x.EndDate, x.PermittedOvertime, ");
+                ("SELECT x.userID, x.userFPAuthID, x.userName, x.userContractType, x.privateID, x.OvertimeDate, x.StartDate, x.EndDate, x.PermittedOvertime ");
 
                 sCode +=
                 ("FROM ( ");
                 sCode +=
-                ("     SELECT a.userID, c.userFPAuthID, b.userName, b.privateID, a.OvertimeDate, a.StartDate, a.EndDate, a.PermittedOvertime ");
+                ("     SELECT a.userID, c.userFPAuthID, b.userName, b.userContractType, b.privateID, a.OvertimeDate, a.StartDate, a.EndDate, a.PermittedOvertime ");
                 sCode +=
                 ("     FROM OvertimeSchedule a INNER JOIN userInfo b ON b.userID = a.userID INNER JOIN userFPInfo c ON c.userID = a.userID " );
                 sCode +=
@@ -351,9 +351,9 @@ namespace ZenneLix.NTimekeeper3
             var dtEndDate4AM = dtEndDate.AddHours(4);
             try
             {
-                sCode += (" SELECT a.userID, c.userFPAuthID, b.userName, b.privateID, a.OvertimeDate, a.StartDate, a.EndDate, a.PermittedOvertime ");
+                sCode += (" SELECT a.userID, c.userFPAuthID, b.userName, b.userContractType, b.privateID, a.OvertimeDate, a.StartDate, a.EndDate, a.PermittedOvertime ");
                 sCode += (" FROM OvertimeSchedule a INNER JOIN userInfo b ON b.userID = a.userID INNER JOIN userFPInfo c ON c.userID = a.userID ");
-                sCode += (" WHERE a.OvertimeDate >= @dtStartDate AND a.OvertimeDate < @dtEndDate AND userID = @userID ");
+                sCode += (" WHERE a.OvertimeDate >= @dtStartDate AND a.OvertimeDate < @dtEndDate AND a.userID = @userID ");
 
                 DBParam startDateParam = new DBParam("@dtStartDate", dtStartDate.ToString(Utils.DATE_SHORT));
                 DBParam endDateParam = new DBParam("@dtEndDate", dtEndDate.ToString(Utils.DATE_SHORT));

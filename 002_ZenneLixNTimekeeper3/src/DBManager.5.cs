@@ -1,15 +1,10 @@
-using C1.C1Excel;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using ZenneLix.NTimekeeper3.CAS;
-using ZenneLix.NTimekeeper3.Generals;
 using ZenneLix.NTimekeeper3.Overtime;
-using ZenneLix.NTimekeeper3.Parking;
 
 namespace ZenneLix.NTimekeeper3
 {

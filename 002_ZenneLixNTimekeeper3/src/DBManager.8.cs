@@ -1,6 +1,3 @@
-using Ionic.Zip;
-using Ionic.Zlib;
-using Microsoft.Reporting.WinForms;
 using NLog;
 using System;
 using System.Collections.Generic;

@@ -73,7 +73,7 @@ namespace ZenneLix.NTimekeeper3
                 dbParameters.Add(dateParamEndDate);
 
                 //조회TA정보
-                if ((searchTA != null && searchTA.Length > 0) || etcSignal == true)
+                if (searchTA != null && searchTA.Length > 0)
                 {
                     // The OR list of TA values is parenthesised so it binds as one condition
                     // beside the date range and the status filter.
@@ -447,7 +447,7 @@ namespace ZenneLix.NTimekeeper3
 
             try
             {
-                sqlSentence = "SELECT a.userID, a.userFPAuthID FROM userFPInfo a INNER JOIN userInfo b ON a.userID = b.userID AND a.userFPAuthID = @authID";
+                sqlSentence = "SELECT a.userID, a.userFPAuthID FROM userFPInfo a INNER JOIN userInfo b ON a.userID = b.userID AND a.userFPAuthID = @authID AND b.userCompanyName = @companyName";
 
                 DBParam paramCompany = new DBParam("@companyName", userCompanyName);
                 DBParam paramDB = new DBParam("@authID", userFPAuthID);
@@ -994,7 +994,7 @@ namespace ZenneLix.NTimekeeper3
                 // Events for all users are loaded once here. The same table is passed whole to
                 // getUserReportBasedOnDaily for every employee instead of running one query per
                 // employee.
-                sqlSentence = "SELECT a.userAuthID, a.eventTime, a.TA, a.FPSystemID, b.CompanyName FROM FPEvent a INNER JOIN dbo.FPInfo b ON b.FPSystemID = a.FPSystemID ";
+                sqlSentence = "SELECT a.userAuthID, a.eventTime, a.TA, a.FPSystemID, b.CompanyName FROM FPEvent a INNER JOIN FPInfo b ON b.FPSystemID = a.FPSystemID ";
                 // Only events with TA '1' or '2' and eventStatus '0' are loaded.
                 sqlSentence += "WHERE (a.TA = '1' OR a.TA = '2') and a.eventStatus = '0' ";
                 // The window runs from the day before the report day to two days after it, both

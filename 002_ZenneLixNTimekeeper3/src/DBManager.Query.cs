@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenneLix.NTimekeeper3.Overtime;
-using ZenneLix.NTimekeeper3.Visitor.Report;
 
 namespace ZenneLix.NTimekeeper3 {
 	public partial class DBManager : IDisposable {
@@ -217,7 +216,7 @@ namespace ZenneLix.NTimekeeper3 {
 				stQuery += " 				) aa  ";
 				stQuery += " 			) b  ";
 				stQuery += " 		) c  ";
-				stQuery += " 		LEFT OUTER JOIN UserDailyDeduction ud ON ud.date = c.workDate  ";
+				stQuery += " 		LEFT OUTER JOIN UserDailyDeduction ud ON ud.date = c.workDate AND ud.privateID = (SELECT privateID FROM userInfo WHERE userID = c.userID)  ";
 				stQuery += " 		ORDER BY c.workDate, c.IsPartTime  ";
 				stQuery += " 	) d  ";
 				stQuery += " ) rt  ";
@@ -314,7 +313,7 @@ namespace ZenneLix.NTimekeeper3 {
 				stQuery = "SELECT eventTime FROM FPMealEvent WHERE userAuthID = @userAuthID AND eventTime >= @dtStartDate AND eventTime < @dtEndDate ORDER BY eventTime ASC ";
 				DBParam p_userAuthID = new DBParam("@userAuthID", stUserAuthID);
 				DBParam p_dtStartDate = new DBParam("@dtStartDate", dtStartDate);
-				DBParam p_dtEndDate = new DBParam("@dtEndDate", dtEndDate.AddDays(1).ToString());
+				DBParam p_dtEndDate = new DBParam("@dtEndDate", dtEndDate.ToString(Utils.DATE_LONG));
 
 				using (DataTable dt = this.ExecuteQuery(CommandType.Text, stQuery, p_userAuthID, p_dtStartDate, p_dtEndDate).Tables[0]) {
 					if (dt.Rows.Count > 0) {

@@ -24,10 +24,10 @@ namespace ZenneLix.NTimekeeper3
         private static readonly string dbFile = "name.db";
 
         /// <summary>
-        /// execPath from BaseDirectory normally ends with a directory separator, so none is
-        /// inserted before dbPath. For a base of C:\App\ this gives C:\App\Database\name.db.
+        /// For a base of C:\App\ this gives C:\App\Database\name.db; Path.Combine puts the
+        /// platform's separator in, which the SQLite engine needs as it opens the file itself.
         /// </summary>
-        private static readonly string dbFilePath = execPath + dbPath + @"\" + dbFile;
+        private static readonly string dbFilePath = Path.Combine(execPath, dbPath, dbFile);
         private static readonly string conStr = @"Data Source=" + dbFilePath + ";Version=3;";
 
         private byte[] KEY = null;
@@ -60,7 +60,10 @@ namespace ZenneLix.NTimekeeper3
         int rest = 0;
         SQLiteTransaction trans = null;
 
-        public DBManager() { }
+        /// <summary>
+        /// Opens the connection, so callers that never call OpenDatabase can query at once.
+        /// </summary>
+        public DBManager() { OpenDatabase(); }
         ~DBManager()
         {
             CloseDatabase();

@@ -130,9 +130,8 @@ namespace ZenneLix.NTimekeeper3
             {
                 strSQL = "UPDATE FPEvent SET PhotoData = @PhotoData WHERE eventTime = @eventTime AND userAuthID = @authID";
                 DBParam param01 = new DBParam("@PhotoData", photoInfo.Photo);
-                // eventTime is matched as a DATE_SHORT string. A stored event time in any other
-                // text form will not match, and nothing is updated.
-                DBParam param02 = new DBParam("@eventTime", photoInfo.dtEventDate.ToString(Utils.DATE_SHORT));
+                // eventTime is matched as the DATE_LONG string the event inserts store.
+                DBParam param02 = new DBParam("@eventTime", photoInfo.dtEventDate.ToString(Utils.DATE_LONG));
                 DBParam param03 = new DBParam("@authID", photoInfo.stAuthID);
 
                 this.ExecuteNonQuery(CommandType.Text, strSQL, param01, param02, param03);

@@ -922,6 +922,15 @@ namespace ZenneLix.TimeKeeper
         }
 
         /// <summary>
+        /// NTimekeeper3's form, without userID.
+        /// </summary>
+        public eventInfo(string FPtype, DateTime dtEventDate, string eventType, string stMode, string stStatus,
+            string stTA, string stAuthID, string FPIP, string FPLocation, string PhotoID, string userRFID, string FPSystemID)
+            : this(FPtype, dtEventDate, eventType, stMode, stStatus, stTA, stAuthID, null, FPIP, FPLocation, PhotoID, userRFID, FPSystemID)
+        {
+        }
+
+        /// <summary>
         /// Only the date and photo are set; every other field stays null.
         /// </summary>
         public eventInfo(DateTime dtEventDate, byte[] Photo)

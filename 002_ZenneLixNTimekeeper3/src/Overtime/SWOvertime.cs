@@ -3,9 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text;
 using System.Collections.Generic;
-using Newtonsoft.Json;
 using System.IO;
-using C1.C1Excel;
 using NLog;
 
 namespace ZenneLix.NTimekeeper3.Overtime
