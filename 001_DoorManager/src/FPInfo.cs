@@ -51,5 +51,20 @@ namespace DoorManager
         public FPInfo()
         {
         }
+
+        // Server mode (002): the terminal's live connection to FPServer, if it has dialled in.
+        public FPDevice dev;
+
+        /// <summary>
+        /// Takes a new connection of this terminal; an older one is closed. The address it dialled
+        /// in from becomes DeviceIP.
+        /// </summary>
+        public void SetFPDevice(FPDevice dev)
+        {
+            if (this.dev != null && this.dev != dev)
+                this.dev.Close();
+            this.dev = dev;
+            this.DeviceIP = dev.IP_ADDR;
+        }
     }
 }

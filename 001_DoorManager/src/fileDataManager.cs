@@ -213,5 +213,18 @@ namespace DoorManager
             
             return tmpArr;
         }
+
+        // 003 calls these through fileDataManager; DUZONManager holds the working copies.
+        public static byte[] long2Byte(long data, int length) { return DUZONManager.long2Byte(data, length); }
+        public static byte[] Hex2ByteforCardID(string data) { return DUZONManager.Hex2ByteforCardID(data); }
+        public static string hexConvertforCardID(byte[] data, int offset, int count) { return DUZONManager.hexConvertforCardID(data, offset, count); }
+        public static byte[] getDateTimeToByte(string eventTime) { return DUZONManager.getDateTimeToByte(eventTime); }
+        public static byte[] getDateTimeToByteForSetTime(string eventTime) { return DUZONManager.getDateTimeToByteForSetTime(eventTime); }
+        public static string getDateTimeFromMessage(byte[] dateTime, int offset, int count) { return DUZONManager.getDateTimeFromMessage(dateTime, offset, count); }
+        public static string timeSpan2String(TimeSpan ts, string formatType) { return DUZONManager.timeSpan2String(ts, formatType); }
+        public static string HexToAddress(byte[] data, int offset, int count) { return DUZONManager.HexToAddress(data, offset, count); }
+        public static string HexToMacAddress(byte[] data, int offset, int count) { return DUZONManager.HexToMacAddress(data, offset, count); }
+        public static byte[] AddressToHex(string address) { return DUZONManager.AddressToHex(address); }
+        public static byte[] MacAddressToHex(string address) { return DUZONManager.MacAddressToHex(address); }
     }
 }

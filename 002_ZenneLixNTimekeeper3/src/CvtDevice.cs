@@ -87,6 +87,8 @@ namespace ZenneLix.NTimekeeper3
             }
 
             string responseString = string.Empty;
+            // Runs on a timer thread: an exception left here would end the process.
+            try {
             using (var client = new WebClient())
             {
                 /// 레이더 설정의 일시 수동변경
@@ -108,6 +110,9 @@ namespace ZenneLix.NTimekeeper3
                 {
                     log.Error("FR58 [{0}:{1}] time-set req fail", FR_IP, FR_PORT);
                 }
+            }
+            } catch (Exception exp) {
+                log.Error("FR58 [{0}:{1}] time-set req fail [{2}]", FR_IP, FR_PORT, exp.Message);
             }
         }
 

@@ -1,9 +1,5 @@
-using C1.C1Excel;
-using C1.Win.C1FlexGrid;
 using System.Windows.Forms;
-using System.Data.SQLite;
 using NLog;
-using Microsoft.Reporting.WinForms;
 
 namespace ZenneLix.NTimekeeper3
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ZenneLix.Framework.Library;
 
 namespace ZenneLix.NTimekeeper3
 {

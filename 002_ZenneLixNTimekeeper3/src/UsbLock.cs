@@ -1,4 +1,3 @@
-using C1.Win.C1FlexGrid;
 using NLog;
 using System;
 using System.Runtime.InteropServices;

@@ -265,18 +265,18 @@ namespace ZenneLix.TimeKeeper
                         Buffer.BlockCopy(data_out, 0, fixed_array, 0, data_out.Length);
                         string name = HexConverter.ByteArrayToHexString(fixed_array);
 
-                        // timeCodeDay needs at least 7 entries. Entry 0 fills the Monday column,
-                        // following the zone column order.
+                        // timeCodeDay holds seven 4-byte little-endian codes. The first fills the
+                        // Monday column, following the zone column order.
                         comm.CommandText = string.Format(INSERT_WEEKLY_TIMEZONE_TEMPLATE,
                             item.timeZoneIndex,
                             name,
-                            item.timeCodeDay[0],
-                            item.timeCodeDay[1],
-                            item.timeCodeDay[2],
-                            item.timeCodeDay[3],
-                            item.timeCodeDay[4],
-                            item.timeCodeDay[5],
-                            item.timeCodeDay[6]);
+                            BitConverter.ToInt32(item.timeCodeDay, 0),
+                            BitConverter.ToInt32(item.timeCodeDay, 4),
+                            BitConverter.ToInt32(item.timeCodeDay, 8),
+                            BitConverter.ToInt32(item.timeCodeDay, 12),
+                            BitConverter.ToInt32(item.timeCodeDay, 16),
+                            BitConverter.ToInt32(item.timeCodeDay, 20),
+                            BitConverter.ToInt32(item.timeCodeDay, 24));
                         comm.ExecuteNonQuery();
                     }
                 }

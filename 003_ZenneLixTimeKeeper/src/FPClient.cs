@@ -6,11 +6,8 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Collections.Generic;
-using Ionic.Zip;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Oracle.DataAccess.Client;
-using Oracle.DataAccess.Types;
 using Newtonsoft.Json.Linq;
 
 namespace ZenneLix.TimeKeeper
@@ -58,7 +55,7 @@ namespace ZenneLix.TimeKeeper
 
     private string datePatt = "yyyy-MM-dd HH:mm:ss";
 
-    private static byte[] data = null;
+    private byte[] data = null;
     private Thread findDeviceTh = null;
     private DBManager dbm;
 
@@ -274,6 +271,42 @@ namespace ZenneLix.TimeKeeper
       tail[2] = (byte)0x30;
       tail[3] = (byte)0x37;
       tail[4] = (byte)0x04;
+    }
+
+    /// <summary>
+    /// 002: the FPInfo's terminal. When it has dialled in (server mode, FPInfo.dev), requests go
+    /// over that connection and initConnection/endConnection are not used; otherwise this is a
+    /// client for its address and port, like the string constructors.
+    /// </summary>
+    public FPClient(FPInfo info) : this(info.DeviceIP, "0")
+    {
+      this.CompanyName = info.CompanyName;
+      this.FPSystemID = info.DeviceID;
+      this.FPLocation = info.Location;
+      this.FPUseType = info.UseType;
+      int.TryParse(info.DevicePort, out this.port);
+      if (info.dev != null)
+        this.commSocket = info.dev.Sock;
+
+      dbm = new DBManager();
+    }
+
+    // Set for a new client: 002 sets the terminal's clock once per connection, then clears it.
+    private bool firstFlag = true;
+
+    public bool IsFirst()
+    {
+      return firstFlag;
+    }
+
+    public void ClearFlag()
+    {
+      firstFlag = false;
+    }
+
+    public bool Connected
+    {
+      get { return commSocket != null && commSocket.Connected; }
     }
 
     Socket newsock = null;
@@ -839,6 +872,7 @@ namespace ZenneLix.TimeKeeper
                   {
                     uFPDepartment = uInfoSummary.userDepartmentName;
                     uFPName = uInfoSummary.userName;
+                    userID = uInfoSummary.userID;
 
                     // 입실퇴실 이벤트 핸들
                     if (eventType.Equals("145") || eventType.Equals("146"))
@@ -2979,8 +3013,8 @@ namespace ZenneLix.TimeKeeper
 
             commSocket.Send(header, 0, header.Length, SocketFlags.None);
 
-            byte[] loadFile = new byte[packetSize];
-            int count = sendFile.Read(loadFile, 0, packetSize);
+            byte[] loadFile = new byte[1024 * 128];
+            int count = sendFile.Read(loadFile, 0, loadFile.Length);
 
             overPackData = long2Byte(packetLength);
 
@@ -4179,11 +4213,13 @@ namespace ZenneLix.TimeKeeper
           byte[] responseData1 = new byte[393216];
           j = 0;
 
-          while (commSocket.Available > 0)
+          int n;
+          do
           {
-            System.Console.WriteLine("Remain bytes [{0}]", commSocket.Available);
-            j += commSocket.Receive(responseData1, 0, responseData1.Length, SocketFlags.None);
+            n = commSocket.Receive(responseData1, j, responseData1.Length - j, SocketFlags.None);
+            j += n;
           }
+          while (n > 0 && (j < 13 || j < System.BitConverter.ToInt32(responseData1, 9) + 19));
 
           flagData = new byte[1];
           Buffer.BlockCopy(responseData1, 13, flagData, 0, 1);

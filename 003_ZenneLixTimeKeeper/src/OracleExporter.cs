@@ -1,4 +1,3 @@
-using MySql.Data.MySqlClient;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
 using System;

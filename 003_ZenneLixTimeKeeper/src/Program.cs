@@ -147,12 +147,4 @@ namespace ZenneLix.TimeKeeper
             }
         }
     }
-
-    public class OracleLog
-    {
-        public OracleLog()
-        {
-    
-        }
-    }
 }

@@ -9,10 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Media;
 using System.Diagnostics;
-using Microsoft.Office.Interop.Excel;
-using C1.Win.C1Ribbon;
-using MySql.Data.MySqlClient;
-using NLog;
 #endregion using
 
 namespace ZenneLix.TimeKeeper

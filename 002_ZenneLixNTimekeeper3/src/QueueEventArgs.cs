@@ -1,0 +1,17 @@
+using System;
+
+namespace ZenneLix.NTimekeeper3
+{
+    /// <summary>
+    /// The item just enqueued, for UBQueueBase.Enqueued (002's and 003's copy alike).
+    /// </summary>
+    public class QueueEventArgs<T> : EventArgs
+    {
+        public T Item { get; private set; }
+
+        public QueueEventArgs(T item)
+        {
+            this.Item = item;
+        }
+    }
+}

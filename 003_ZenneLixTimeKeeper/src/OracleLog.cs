@@ -1,0 +1,10 @@
+namespace ZenneLix.TimeKeeper
+{
+    public class OracleLog
+    {
+        public OracleLog()
+        {
+    
+        }
+    }
+}
