@@ -12,6 +12,7 @@ global using FPClient = ZenneLix.TimeKeeper.FPClient;
 global using DBManager = ZenneLix.NTimekeeper3.DBManager;
 global using FormFindDevice = DoorManager.FindDeviceForm;
 global using NICListForm = ZenneLix.NTimekeeper3.FormNICList;
+global using DoubleBufferedPanel = ZenneLix.NTimekeeper3.BufferedPanel;
 global using LoginManagement = ZenneLix.NTimekeeper3.FormLoginMgmt;
 global using ModuleUploadForm = ZenneLix.NTimekeeper3.FormModuleUpload;
 global using UploadManagerForm = ZenneLix.NTimekeeper3.FormUploadManager;
