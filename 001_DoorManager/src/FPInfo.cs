@@ -26,10 +26,7 @@ namespace DoorManager
         public bool EnhancedSecurity { get { return enhancedSecurity; } set { enhancedSecurity = value; } }
         public string Passcode { get { return passcode; } set { passcode = value; } }
         public bool IsActivated { get { return FPActivation; } set { FPActivation = value; } }
-        /// <summary>
-        /// Set by the code that links the live terminal connection to this row.
-        /// </summary>
-        public bool IsConnected { get; set; }
+        public bool IsConnected { get { return dev != null && dev.Connected; } }
 
         /// <summary>
         /// Leaves passcode null, which is then passed as the Passcord value on insert.
