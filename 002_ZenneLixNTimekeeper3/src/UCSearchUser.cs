@@ -241,7 +241,7 @@ namespace ZenneLix.NTimekeeper3
             // 
             this.clbTA.CheckOnClick = true;
             this.clbTA.Items.AddRange(new object[] { "출근", "퇴근", "외출", "귀사" });
-            this.clbTA.Location = new System.Drawing.Point(14, 48);
+            this.clbTA.Location = new System.Drawing.Point(200, 48);
             this.clbTA.Name = "clbTA";
             this.clbTA.Size = new System.Drawing.Size(120, 68);
             this.clbTA.TabIndex = 6;
@@ -249,7 +249,7 @@ namespace ZenneLix.NTimekeeper3
             // lblReport
             // 
             this.lblReport.AutoSize = true;
-            this.lblReport.Location = new System.Drawing.Point(150, 52);
+            this.lblReport.Location = new System.Drawing.Point(12, 52);
             this.lblReport.Name = "lblReport";
             this.lblReport.TabIndex = 7;
             this.lblReport.Text = "파일출력";
@@ -258,7 +258,7 @@ namespace ZenneLix.NTimekeeper3
             // 
             this.cbReport.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbReport.Items.AddRange(new object[] { "Excel", "CSV" });
-            this.cbReport.Location = new System.Drawing.Point(218, 48);
+            this.cbReport.Location = new System.Drawing.Point(80, 48);
             this.cbReport.Name = "cbReport";
             this.cbReport.Size = new System.Drawing.Size(100, 20);
             this.cbReport.TabIndex = 8;
