@@ -36,7 +36,7 @@ namespace DoorManager
                 string today = day.ToString(datePatt);
                 // The daily file is named log[yyyy-MM-dd].log. deleteOldLogFile relies on the date
                 // starting at character 4.
-                string logFileName = logPath + "\\log[" + today + "].log";
+                string logFileName = Path.Combine(logPath, "log[" + today + "].log");
                 if (!File.Exists(logFileName))
                 {
                     using (StreamWriter txt = new StreamWriter(logFileName, false, Encoding.Default))
@@ -69,7 +69,7 @@ namespace DoorManager
                 DateTime day = System.DateTime.Now;
                 DateTime curTime = System.DateTime.Now;
                 string today = day.ToString(datePatt);
-                string logFileName = logPath + "\\log[" + today + "].log";
+                string logFileName = Path.Combine(logPath, "log[" + today + "].log");
                 if (!File.Exists(logFileName))
                 {
                     using (StreamWriter txt = new StreamWriter(logFileName, false, Encoding.Default))
@@ -113,7 +113,7 @@ namespace DoorManager
 
                 if (logFileDate < compareDate)
                 {
-                    fileName = "log\\" + fileName;
+                    fileName = Path.Combine("log", fileName);
                     if (File.Exists(fileName))
                     {
                         File.Delete(fileName);
