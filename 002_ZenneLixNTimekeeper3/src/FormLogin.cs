@@ -58,7 +58,7 @@ namespace ZenneLix.NTimekeeper3
                 else
                 {
                     MessageBox.Show("로그인 정보가 올바르지 않습니다. 확인하시고 다시 시도해 주세요.", "안내");
-                    bAuthed = true;
+                    DialogResult = DialogResult.None;
                 }
                 this.Cursor = Cursors.Default;
             } catch (Exception ex) {
