@@ -61,7 +61,7 @@ namespace ZenneLix.TimeKeeper
                 // One file per event date, e.g. DUZON\20150715.txt. Lines are ID, date, time and
                 // code, separated by tabs.
                 string fileName = eInfo.dtEventDate.ToString(datePatt1);
-                string fullPath = logPath + @"\" +fileName+".txt";
+                string fullPath = Path.Combine(logPath, fileName + ".txt");
                 // A 16-character RFID is written as is. Otherwise stAuthID is zero-padded to 16
                 // digits, so 1234 becomes "0000000000001234". A non-numeric ID throws, and the
                 // event is logged, not written.
@@ -129,7 +129,7 @@ namespace ZenneLix.TimeKeeper
                                         
                     if (tmDate < todayDate)
                     {
-                        fileName = logPath + @"\" + fileName;
+                        fileName = Path.Combine(logPath, fileName);
                         if (File.Exists(fileName))
                         {
                             File.Delete(fileName);

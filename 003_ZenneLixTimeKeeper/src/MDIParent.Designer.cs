@@ -2201,8 +2201,8 @@ namespace ZenneLix.TimeKeeper
             this.tabPayroll.Visible = false;
             base.AutoScaleMode = AutoScaleMode.None;
             this.ClientSize = new Size(0x3f0, 0x2d9);
-            base.Controls.Add(this.panelMenu);
             base.Controls.Add(this.dockPanel);
+            base.Controls.Add(this.panelMenu);
             this.DoubleBuffered = true;
             base.Icon = (Icon) manager.GetObject("$this.Icon");
             base.IsMdiContainer = true;

@@ -77,7 +77,7 @@ namespace ZenneLix.TimeKeeper
         private PblcManagementForm pmf;
         private UsbBackupForm usbbf;
         private FormInOutDevices inoutf;
-        private static NLog.Logger logger;
+        private static NLog.Logger logger = LogManager.GetCurrentClassLogger();
         private static bool UseAccessPlus;
         private static int AP_Port;
         private PrintDocument printDoc = new PrintDocument();

@@ -138,14 +138,14 @@ namespace ZenneLix.TimeKeeper
                         if (status)
                         {
                             
-                            tn = tvWorkModuleMap.Nodes.Add(companyName, companyName, 0);
+                            tn = tn.Nodes.Add(devListKey, devListKey, 0);
                             tn.ImageIndex = 1;
 
                         }
                         else
                         {
 
-                            tn = tvWorkModuleMap.Nodes.Add(companyName, companyName, 0);
+                            tn = tn.Nodes.Add(devListKey, devListKey, 0);
                             tn.ImageIndex = 2;
                         }
 
@@ -226,14 +226,14 @@ namespace ZenneLix.TimeKeeper
                         if (status)
                         {
 
-                            tn = tvMealModuleMap.Nodes.Add(companyName, companyName, 0);
+                            tn = tn.Nodes.Add(devListKey, devListKey, 0);
                             tn.ImageIndex = 1;
 
                         }
                         else
                         {
 
-                            tn = tvMealModuleMap.Nodes.Add(companyName, companyName, 0);
+                            tn = tn.Nodes.Add(devListKey, devListKey, 0);
                             tn.ImageIndex = 2;
                         }
 
