@@ -54,6 +54,7 @@ namespace ZenneLix.NTimekeeper3
                 if (cLoginResult.bLogined) {
                     dbm.UpdateLogin(tbID.Text);
                     bAuthed = true;
+                    DialogResult = DialogResult.OK;
                 }
                 else
                 {
