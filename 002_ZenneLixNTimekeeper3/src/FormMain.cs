@@ -207,6 +207,7 @@ namespace ZenneLix.NTimekeeper3
 
             // DB 초기화
             InitDB();
+            if (!DBM.IsDbOpened) return;
 
             // login dialog
             if (IS_FIRST)
@@ -1147,7 +1148,6 @@ namespace ZenneLix.NTimekeeper3
                             userDepartment = userInfo.userDepartmentName;
                             userName = userInfo.userName;
                             userID = userInfo.userID;
-                            userID = userInfo.userName;
                         }
                         else
                         {
@@ -1415,6 +1415,7 @@ namespace ZenneLix.NTimekeeper3
             Console.WriteLine("rbFindDevice_Click");
             frmFindDevice = new FormFindDevice();
             frmFindDevice.ShowDialog();
+            frmFindDevice.Dispose();
         }
 
         private void rbDataInterwork_Click(object sender, EventArgs e)
@@ -1888,17 +1889,6 @@ namespace ZenneLix.NTimekeeper3
                 {
                     // client 새로 생성 socket connect
                     fp = new FPClient(companyName, deviceID, deviceIP, devicePort, location, useType);
-                    connSocket = fp.initConnection();
-                    connectArray[num] = fp;
-                }
-
-                if (connectArray[num] != null)
-                {
-                    connSocket = true;
-                    fp = connectArray[num];
-                }
-                else
-                {
                     connSocket = fp.initConnection();
                     connectArray[num] = fp;
                 }
