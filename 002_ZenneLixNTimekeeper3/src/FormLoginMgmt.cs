@@ -44,7 +44,7 @@ namespace ZenneLix.NTimekeeper3
             if (alCompanyList.Count == 0)
             {
                 MessageBox.Show("회사코드를 먼저 등록해주세요.");
-                this.Close();
+                this.BeginInvoke(new MethodInvoker(this.Close));
             }
         }
 
@@ -281,7 +281,7 @@ namespace ZenneLix.NTimekeeper3
             alLoginList = dbm.getLoginList();
             foreach (string[] strArr in alLoginList)
             {
-                dgvLoginManagement.Rows.Add(strArr);
+                dgvLoginManagement.Rows.Add(strArr[0], strArr[1]);
                 key = strArr[0] + strArr[1];/*strArr[0] : 회사명  strArr[1] : 아이디*/
                 if (htLoginId[key] == null)
                     htLoginId[key] = strArr[3];
