@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -20,7 +21,7 @@ namespace ZenneLix.Tests
     /// docked layout (T1), one polling round against the terminal stand-in (T2), and the status
     /// tree after a registration (T3/T4). Networked parts run inside `unshare -n`.
     /// </summary>
-    public class TimeKeeperTests
+    public class TimeKeeperTests : IDisposable
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
@@ -33,7 +34,21 @@ namespace ZenneLix.Tests
         static MDIParent NewMainWindow()
         {
             MDIParent.closeLoginFormHandlerAction += NoLoginForm;
-            return new MDIParent();
+            MDIParent mdi = new MDIParent();
+            windows.Add(mdi);
+            return mdi;
+        }
+
+        static readonly List<MDIParent> windows = new List<MDIParent>();
+
+        // The program makes one MDIParent, which keeps FPClient's static event to the end; the other
+        // tests' polling must not reach the windows made here.
+        public void Dispose()
+        {
+            foreach (MDIParent mdi in windows)
+                ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandlerAction -= (ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandler)Delegate.CreateDelegate(
+                    typeof(ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandler), mdi, "FPClient_UpdateEventToMainListHandlerAction");
+            windows.Clear();
         }
 
         static void NoLoginForm()
