@@ -8,12 +8,9 @@ namespace ZenneLix.NTimekeeper3
     /// </summary>
     public class FormCheckSignal : Form
     {
-        PrintDocument printDoc;
-
         public FormCheckSignal(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

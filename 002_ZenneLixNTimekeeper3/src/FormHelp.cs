@@ -8,12 +8,9 @@ namespace ZenneLix.NTimekeeper3
     /// </summary>
     public class FormHelp : Form
     {
-        string pdfPath;
-
         public FormHelp(string pdfPath, string title)
         {
             InitializeComponent();
-            this.pdfPath = pdfPath;
             this.Text = title;
         }
 

@@ -9,12 +9,9 @@ namespace ZenneLix.NTimekeeper3
     /// </summary>
     public class FormMealPeriodicStatics : Form
     {
-        PrintDocument printDoc;
-
         public FormMealPeriodicStatics(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

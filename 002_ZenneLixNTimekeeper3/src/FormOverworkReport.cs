@@ -9,12 +9,9 @@ namespace ZenneLix.NTimekeeper3
     /// </summary>
     public class FormOverworkReport : Form
     {
-        PrintDocument printDoc;
-
         public FormOverworkReport(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

@@ -9,14 +9,9 @@ namespace ZenneLix.NTimekeeper3
     /// </summary>
     public class FormUserAccessLog : Form
     {
-        PrintDocument printDoc;
-        string userType;
-
         public FormUserAccessLog(PrintDocument printDoc, string userType)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
-            this.userType = userType;
         }
 
         #region Windows Form Designer generated code

@@ -9,12 +9,9 @@ namespace ZenneLix.NTimekeeper3
     /// </summary>
     public class FormUserDetailedWork : Form
     {
-        PrintDocument printDoc;
-
         public FormUserDetailedWork(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

@@ -14,12 +14,9 @@ namespace ZenneLix.NTimekeeper3
         public delegate void setCodeManagerHandler(String initType);
         public static event setCodeManagerHandler setCodeManagerHandlerAction;
 
-        PrintDocument printDoc;
-
         public FormUserMgmt(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

@@ -8,12 +8,9 @@ namespace ZenneLix.TimeKeeper
     /// </summary>
     public class GuardSignalForm : Form
     {
-        PrintDocument printDoc;
-
         public GuardSignalForm(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

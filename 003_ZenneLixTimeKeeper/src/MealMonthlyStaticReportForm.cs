@@ -8,12 +8,9 @@ namespace ZenneLix.TimeKeeper
     /// </summary>
     public class MealMonthlyStaticReportForm : Form
     {
-        PrintDocument printDoc;
-
         public MealMonthlyStaticReportForm(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

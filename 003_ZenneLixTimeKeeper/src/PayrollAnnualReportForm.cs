@@ -8,12 +8,9 @@ namespace ZenneLix.TimeKeeper
     /// </summary>
     public class PayrollAnnualReportForm : Form
     {
-        PrintDocument printDoc;
-
         public PayrollAnnualReportForm(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

@@ -8,12 +8,9 @@ namespace ZenneLix.TimeKeeper
     /// </summary>
     public class PayrollCostingSummaryForm : Form
     {
-        PrintDocument printDoc;
-
         public PayrollCostingSummaryForm(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

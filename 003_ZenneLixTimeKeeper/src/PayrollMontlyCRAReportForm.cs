@@ -8,12 +8,9 @@ namespace ZenneLix.TimeKeeper
     /// </summary>
     public class PayrollMontlyCRAReportForm : Form
     {
-        PrintDocument printDoc;
-
         public PayrollMontlyCRAReportForm(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

@@ -8,12 +8,9 @@ namespace ZenneLix.TimeKeeper
     /// </summary>
     public class UserDailyReportForm : Form
     {
-        PrintDocument printDoc;
-
         public UserDailyReportForm(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code

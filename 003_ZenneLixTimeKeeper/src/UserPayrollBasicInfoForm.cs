@@ -8,12 +8,9 @@ namespace ZenneLix.TimeKeeper
     /// </summary>
     public class UserPayrollBasicInfoForm : Form
     {
-        PrintDocument printDoc;
-
         public UserPayrollBasicInfoForm(PrintDocument printDoc)
         {
             InitializeComponent();
-            this.printDoc = printDoc;
         }
 
         #region Windows Form Designer generated code
