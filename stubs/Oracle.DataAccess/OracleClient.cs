@@ -17,8 +17,7 @@ namespace Oracle.DataAccess.Client
 
     public sealed class OracleConnection : IDisposable
     {
-        public OracleConnection(string connectionString) { ConnectionString = connectionString; }
-        public string ConnectionString { get; set; }
+        public OracleConnection(string connectionString) { }
         public ConnectionState State => ConnectionState.Closed;
         public void Open() { throw new OracleException("Open"); }
         public void Close() { }

@@ -63,18 +63,12 @@ namespace WeifenLuo.WinFormsUI.Docking
     public class DockContent : Form, IDockContent
     {
         bool m_visible;
-        string m_tabText;
 
         public DockState ShowHint { get; set; } = DockState.Unknown;
-        public bool HideOnClose { get; set; }
-        public string TabText { get => m_tabText ?? Text; set => m_tabText = value; }
         public DockPanel DockPanel => Parent as DockPanel;
         public bool IsHidden => DockPanel != null && !m_visible;
-        public DockState DockState => DockPanel == null ? DockState.Unknown : IsHidden ? DockState.Hidden : VisibleState;
         internal DockState VisibleState { get; private set; } = DockState.Unknown;
-        internal string PersistString => GetPersistString();
-
-        protected virtual string GetPersistString() => GetType().ToString();
+        internal string PersistString => GetType().ToString();
 
         // Shows the content again in its state when it is already in this panel, else in its ShowHint.
         public void Show(DockPanel dockPanel)
@@ -112,16 +106,6 @@ namespace WeifenLuo.WinFormsUI.Docking
         {
             m_visible = value;
             base.SetVisibleCore(value);
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            if (HideOnClose && DockPanel != null && e.CloseReason == CloseReason.UserClosing)
-            {
-                e.Cancel = true;
-                Hide();
-            }
-            base.OnFormClosing(e);
         }
     }
 
