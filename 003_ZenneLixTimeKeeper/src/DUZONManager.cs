@@ -584,15 +584,18 @@ namespace ZenneLix.TimeKeeper
             {
                 // The grid's columns by name, headed by their header text.
                 System.Data.DataTable dt = new System.Data.DataTable();
-                foreach (DataGridViewColumn col in dataGridView.Columns) dt.Columns.Add(col.Name).Caption = col.HeaderText;
+                foreach (DataGridViewColumn col in dataGridView.Columns)
+                    dt.Columns.Add(col.Name).Caption = col.HeaderText;
                 foreach (DataGridViewRow row in dataGridView.Rows)
                 {
                     if (row.IsNewRow) continue;
                     object[] values = new object[dt.Columns.Count];
-                    for (int i = 0; i < values.Length; i++) values[i] = row.Cells[i].Value;
+                    for (int i = 0; i < values.Length; i++)
+                        values[i] = row.Cells[i].Value;
                     dt.Rows.Add(values);
                 }
-                if (Export2Excel.exportToExcel(dt, dlgSave.FileName)) MessageBox.Show("저장 완료!");
+                if (Export2Excel.exportToExcel(dt, dlgSave.FileName))
+                    MessageBox.Show("저장 완료!");
             }
         }
 
