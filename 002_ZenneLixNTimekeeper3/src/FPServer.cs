@@ -9,18 +9,11 @@ namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
     /// Server mode (IS_SERVER=Y): terminals connect to the PC on SERVER_PORT, announce themselves,
-    /// and the connection is then used like a client-mode one (the PC sends requests, the terminal
-    /// answers). Every announcement raises updateDeviceHandlerAction.
-    ///
-    /// Announcement (the code holds no trace of the original one, so this is the plainest frame of
-    /// the terminal protocol): right after connecting, the terminal sends one frame
-    ///   16 01 52 46 50 02 00 00 10 | LEN (u32 LE) | payload | CHK | 03 34 30 37 04
-    /// with command 0x10 (the discovery command) and a payload of the 39-byte device block of the
-    /// UDP discovery reply (deviceData: ID u16 LE, port u16 LE, IP, gateway, subnet, max
-    /// connections, MAC, application version 16 bytes NUL-padded), followed by the core version
-    /// (16 bytes, NUL-padded). LEN = 55 (39 is accepted; the core version is then empty).
-    /// CHK = sum of the LEN and payload bytes, not checked. The PC sends no reply.
-    /// TA_ID is the device ID in decimal, IP_ADDR the address the connection came from.
+    /// and the connection is then used like a client-mode one. Every announcement raises
+    /// updateDeviceHandlerAction. The code holds no trace of the original announcement, so it is the
+    /// plainest frame of the terminal protocol: command 0x10 (discovery), payload the 39-byte device
+    /// block of the UDP discovery reply (deviceData), then the core version (16 bytes, NUL-padded;
+    /// LEN 55, or 39 without it). The checksum is not checked; the PC sends no reply.
     /// </summary>
     public class FPServer
     {
