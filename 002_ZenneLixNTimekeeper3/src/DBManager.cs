@@ -61,13 +61,11 @@ namespace ZenneLix.NTimekeeper3
         SQLiteTransaction trans = null;
 
         /// <summary>
-        /// Opens the connection, so callers that never call OpenDatabase can query at once.
+        /// Opens the connection, so callers that never call OpenDatabase can query at once. There is no
+        /// finalizer: the connection closes in its own, which may run before this object's, and at exit
+        /// the console is closed; CloseDatabase closes it while both live.
         /// </summary>
         public DBManager() { OpenDatabase(); }
-        ~DBManager()
-        {
-            CloseDatabase();
-        }
 
         /// <summary>
         /// Db파일이 존재하는 지 체크

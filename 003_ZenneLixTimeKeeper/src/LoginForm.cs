@@ -36,7 +36,6 @@ namespace ZenneLix.TimeKeeper
                     tbPassword.Clear();
                     return;
                 }
-                dbm.UpdateLogin(tbID.Text);
 
                 // 002 화면들이 보는 로그인 정보
                 ZenneLix.NTimekeeper3.FormMain.LoginInfo = result;
