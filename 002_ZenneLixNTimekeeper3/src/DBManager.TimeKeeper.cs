@@ -272,38 +272,76 @@ namespace ZenneLix.NTimekeeper3
             return result;
         }
 
-        // TimeKeeper's Excel import: its values go to the same columns, in the same order, as
-        // NTimekeeper3's import methods of the same shape.
-        internal int updateUserInfoToAccessDBWithNoShiftCodeWithWholeInfo(string userID, string userName, string userCompanyName, string userDepartmentName, string userPosition, string userContractType, string userAddress,
-            string userPhone1, string userPhone2)
+        // TimeKeeper's Excel import. Its sheet's 소속(팀) is the department, 직급 the position
+        // (userPosition) and 사번 the privateID; 직위, group, 기관기호 and the two job classes have no
+        // column here. The name comes with the fingerprint record below.
+        internal int updateUserInfoToAccessDBWithNoShiftCodeWithWholeInfo(string userCode, string part, string station, string positionInfo, string userGroup, string orgSymbol,
+            string sabun, string jobInfo, string jobInfo2)
         {
-            return updateUserInfoToDBWithNoShiftCodeWithWholeInfo(userID, userName, userCompanyName, userDepartmentName, userPosition, userContractType, userAddress, userPhone1, userPhone2, null);
+            int result = 0;
+
+            try
+            {
+                ExecuteNonQuery(CommandType.Text, "UPDATE userInfo SET userDepartmentName = @part, userPosition = @station, privateID = @sabun WHERE userID = @userID",
+                    new DBParam("@part", part), new DBParam("@station", station), new DBParam("@sabun", sabun), new DBParam("@userID", userCode));
+                result = 1;
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+            }
+
+            return result;
         }
 
-        internal int insertUserInfoToAccessDBWithNoShiftCode(string userID, string userName, string userCompanyName, string userDepartmentName, string userPosition, string userContractType, string userAddress,
-            string userPhone1, string userPhone2)
+        internal int insertUserInfoToAccessDBWithNoShiftCode(string userCode, string part, string station, string positionInfo, string userGroup, string orgSymbol,
+            string sabun, string jobInfo, string jobInfo2)
         {
-            return insertUserInfoToDBWithNoShiftCode(userID, userName, userCompanyName, userDepartmentName, userPosition, userContractType, userAddress, userPhone1, userPhone2);
+            return insertUserInfoToDBWithNoShiftCode(userCode, "", "", part, station, "", "", "", "", sabun);
         }
 
-        internal int updateUserFPInfoToAccessDB(string userID, string userFPAuthID, string userFPPassword, string userRFCardUse, string userRFID, string userAuthStartDate,
-            string userAuthEndDate, string userDailyLimit, string userSecurityLevel, string userTimeZoneIndex, string userValidation, string userManagementType,
-            bool DPhoto, bool DNotice, bool DLog, string userAuthWithFP, string userAuthWithCard, string userAuthWithIDAndFP, string userAuthWithIDAndPW,
-            string userAuthwithIDFPAndPW, string userAuthWithCardFPAndPW, string userAuthWithCardAndFP, string userAuthWithCardAndPW)
+        // The fingerprint record of TimeKeeper's import: the name goes to userInfo, the template flag
+        // (EotYN) to fingerprint authentication, the registration and change dates to the two auth
+        // dates. The sheet gives no terminal user number, card or password; an existing record keeps
+        // its own. The template text, shift, work and account values have no column here.
+        internal int updateUserFPInfoToAccessDB(string userCode, string userName, string FPSampleInfo, string EotYN, string FPTemplateInfo, string regDate, string chgDate,
+            string defaultShiftCode, string workKind, string workStation, string useTimeRestrict, string fingerCheckKind, bool hasCompany, bool hasOrg, bool hasPosition,
+            string confirmNo, string landbAccountID, string LDAPAccountID, string GWAccountID, string EACAccountID, string IPCAccountID, string MailGWAccountID, string BarCodeNo)
         {
-            return updateUserFPInfoToDB(userID, userFPAuthID, userFPPassword, userRFCardUse, userRFID, userAuthStartDate, userAuthEndDate, userDailyLimit, userSecurityLevel, userTimeZoneIndex,
-                userValidation, userManagementType, DPhoto, DNotice, DLog, userAuthWithFP, userAuthWithCard, userAuthWithIDAndFP, userAuthWithIDAndPW, userAuthwithIDFPAndPW,
-                userAuthWithCardFPAndPW, userAuthWithCardAndFP, userAuthWithCardAndPW);
+            int result = 0;
+
+            try
+            {
+                ExecuteNonQuery(CommandType.Text, "UPDATE userInfo SET userName = @userName WHERE userID = @userID", new DBParam("@userName", userName), new DBParam("@userID", userCode));
+                ExecuteNonQuery(CommandType.Text, "UPDATE userFPInfo SET userAuthWithFP = @eot, userAuthStartDate = @regDate, userAuthEndDate = @chgDate WHERE userID = @userID",
+                    new DBParam("@eot", EotYN), new DBParam("@regDate", regDate), new DBParam("@chgDate", chgDate), new DBParam("@userID", userCode));
+                result = 1;
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+            }
+
+            return result;
         }
 
-        internal int insertUserFPInfoToAccessDB(string userID, string userFPAuthID, string userFPPassword, string userRFCardUse, string userRFID, string userAuthStartDate,
-            string userAuthEndDate, string userDailyLimit, string userSecurityLevel, string userTimeZoneIndex, string userValidation, string userManagementType,
-            bool DPhoto, bool DNotice, bool DLog, string userAuthWithFP, string userAuthWithCard, string userAuthWithIDAndFP, string userAuthWithIDAndPW,
-            string userAuthwithIDFPAndPW, string userAuthWithCardFPAndPW, string userAuthWithCardAndFP, string userAuthWithCardAndPW)
+        internal int insertUserFPInfoToAccessDB(string userCode, string userName, string FPSampleInfo, string EotYN, string FPTemplateInfo, string regDate, string chgDate,
+            string defaultShiftCode, string workKind, string workStation, string useTimeRestrict, string fingerCheckKind, bool hasCompany, bool hasOrg, bool hasPosition,
+            string confirmNo, string landbAccountID, string LDAPAccountID, string GWAccountID, string EACAccountID, string IPCAccountID, string MailGWAccountID, string BarCodeNo)
         {
-            return insertUserFPInfoToDB(userID, userFPAuthID, userFPPassword, userRFCardUse, userRFID, userAuthStartDate, userAuthEndDate, userDailyLimit, userSecurityLevel, userTimeZoneIndex,
-                userValidation, userManagementType, DPhoto, DNotice, DLog, userAuthWithFP, userAuthWithCard, userAuthWithIDAndFP, userAuthWithIDAndPW, userAuthwithIDFPAndPW,
-                userAuthWithCardFPAndPW, userAuthWithCardAndFP, userAuthWithCardAndPW);
+            int result = 0;
+
+            try
+            {
+                ExecuteNonQuery(CommandType.Text, "UPDATE userInfo SET userName = @userName WHERE userID = @userID", new DBParam("@userName", userName), new DBParam("@userID", userCode));
+                result = insertUserFPInfoToDB(userCode, "", "", "0", "", regDate, chgDate, "0", "0", "0", "1", "0", false, false, false, EotYN, "0", "0", "0", "0", "0", "0", "0");
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+            }
+
+            return result;
         }
 
         internal int insertUserWorkInfoToAccessDB(userWorkInfo workInfo)

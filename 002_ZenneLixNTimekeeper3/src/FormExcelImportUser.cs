@@ -147,24 +147,34 @@ namespace ZenneLix.NTimekeeper3
                             {
                                 // The existing record decides update versus insert, so importing
                                 // the same sheet twice updates rather than duplicates.
+                                // Each sheet column goes to the userInfo column of its name: the name,
+                                // the department name, the grade as 직급 (userPosition) and the phone.
+                                // The columns the sheet does not hold keep their stored values.
                                 string[] userInfo = dbm.getUserInfo(empID);
                                 if (userInfo != null)
                                 {
-                                    dbm.updateUserInfoToDBWithNoShiftCodeWithWholeInfo(empID, workCode, userName, deptCode, deptName, nightSpan, grade, workPart, workGroup, phoneNumer);
+                                    dbm.updateUserInfoToDBWithNoShiftCodeWithWholeInfo(empID, userName, userInfo[2], deptName, grade, userInfo[5], userInfo[6], phoneNumer, userInfo[8], userInfo[9]);
                                 }
                                 else
                                 {
-                                    dbm.insertUserInfoToDBWithNoShiftCode(empID, workCode, userName, deptCode, deptName, nightSpan, grade, workPart, workGroup, phoneNumer);
+                                    dbm.insertUserInfoToDBWithNoShiftCode(empID, userName, "", deptName, grade, "", "", phoneNumer, "");
                                 }
 
+                                // The card number is the terminal's user number (userFPAuthID, which the
+                                // events carry), the validity dates go to the two auth dates, the
+                                // security level and validity flag to theirs. A new record gets no
+                                // authentication mode, card, password or display flag; an existing one
+                                // keeps its own.
+                                string fpValidation = fpValid ? "1" : "0";
                                 string[] userFPInfo = dbm.getUserFPInfo(empID);
                                 if (userFPInfo != null)
                                 {
-                                    dbm.updateUserFPInfoToDB(empID, cardNo, birthday, photo, photoPath, validStartDate, validEndDate, fpVersion, fpContinousCnt, fpContinousTime, fpAliveCheckLevel, fpSecu, fpUpdated, fpValid, fpRemoved, scan1TemplateLen, scan2TemplateLen, scan3TemplateLen, scan4TemplateLen, scan5TemplateLen, scan6TemplateLen, scan7TemplateLen, scan8TemplateLen);
+                                    dbm.updateUserFPInfoToDB(empID, cardNo, userFPInfo[2], userFPInfo[3], userFPInfo[4], validStartDate, validEndDate, userFPInfo[7], fpSecu, userFPInfo[9], fpValidation, userFPInfo[11],
+                                        userFPInfo[20] == "1", userFPInfo[21] == "1", userFPInfo[22] == "1", userFPInfo[12], userFPInfo[13], userFPInfo[14], userFPInfo[15], userFPInfo[16], userFPInfo[17], userFPInfo[18], userFPInfo[19]);
                                 }
                                 else
                                 {
-                                    dbm.insertUserFPInfoToDB(empID, cardNo, birthday, photo, photoPath, validStartDate, validEndDate, fpVersion, fpContinousCnt, fpContinousTime, fpAliveCheckLevel, fpSecu, fpUpdated, fpValid, fpRemoved, scan1TemplateLen, scan2TemplateLen, scan3TemplateLen, scan4TemplateLen, scan5TemplateLen, scan6TemplateLen, scan7TemplateLen, scan8TemplateLen);
+                                    dbm.insertUserFPInfoToDB(empID, cardNo, "", "0", "", validStartDate, validEndDate, "0", fpSecu, "0", fpValidation, "0", false, false, false, "0", "0", "0", "0", "0", "0", "0", "0");
                                 }
 
                                 // Work info is only created when none exists. An existing status

@@ -97,7 +97,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnBackup.Location = new System.Drawing.Point(369, 37);
             this.btnBackup.Name = "btnBackup";
-            this.btnBackup.Size = new System.Drawing.Size(87, 21);
+            this.btnBackup.Size = new System.Drawing.Size(87, 23);
             this.btnBackup.TabIndex = 76;
             this.btnBackup.Text = "백업";
             this.btnBackup.UseVisualStyleBackColor = true;
@@ -208,7 +208,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnSaveToDB.Location = new System.Drawing.Point(590, 18);
             this.btnSaveToDB.Name = "btnSaveToDB";
-            this.btnSaveToDB.Size = new System.Drawing.Size(87, 21);
+            this.btnSaveToDB.Size = new System.Drawing.Size(87, 23);
             this.btnSaveToDB.TabIndex = 5;
             this.btnSaveToDB.Text = "DB복원";
             this.btnSaveToDB.UseVisualStyleBackColor = true;
@@ -218,7 +218,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnImportData.Location = new System.Drawing.Point(359, 18);
             this.btnImportData.Name = "btnImportData";
-            this.btnImportData.Size = new System.Drawing.Size(87, 21);
+            this.btnImportData.Size = new System.Drawing.Size(87, 23);
             this.btnImportData.TabIndex = 4;
             this.btnImportData.Text = "가져오기";
             this.btnImportData.UseVisualStyleBackColor = true;

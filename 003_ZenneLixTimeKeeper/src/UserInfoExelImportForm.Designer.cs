@@ -50,7 +50,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnSaveToDB.Location = new System.Drawing.Point(625, 18);
             this.btnSaveToDB.Name = "btnSaveToDB";
-            this.btnSaveToDB.Size = new System.Drawing.Size(87, 21);
+            this.btnSaveToDB.Size = new System.Drawing.Size(87, 23);
             this.btnSaveToDB.TabIndex = 5;
             this.btnSaveToDB.Text = "DB저장";
             this.btnSaveToDB.UseVisualStyleBackColor = true;
@@ -60,7 +60,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnImportData.Location = new System.Drawing.Point(359, 18);
             this.btnImportData.Name = "btnImportData";
-            this.btnImportData.Size = new System.Drawing.Size(87, 21);
+            this.btnImportData.Size = new System.Drawing.Size(87, 23);
             this.btnImportData.TabIndex = 4;
             this.btnImportData.Text = "가져오기";
             this.btnImportData.UseVisualStyleBackColor = true;
