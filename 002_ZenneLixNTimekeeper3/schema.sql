@@ -75,6 +75,12 @@ CREATE TABLE [shiftAdjustmentCode] ([adjustmentCode] VARCHAR(3), [adjustmentReas
 
 CREATE TABLE [dailyTimeZone] ([timeZoneName] NVARCHAR(32), [timeZoneIndex] INT NOT NULL, [timeCodeHour] BLOB);
 CREATE TABLE [weeklyTimeZone] ([timeZoneName] NVARCHAR(32), [timeZoneIndex] INT NOT NULL, [timeCodeDay] BLOB);
+-- Time zones 0 and 1 are the terminal's own (never sent; the terminal configuration lists them first):
+-- 0 the whole day on every weekday, 1 no time at all. A weekly zone holds seven 4-byte daily indexes.
+INSERT INTO [dailyTimeZone] VALUES ('항상', 0, X'FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF');
+INSERT INTO [dailyTimeZone] VALUES ('사용안함', 1, X'000000000000000000000000000000000000000000000000');
+INSERT INTO [weeklyTimeZone] VALUES ('항상', 0, X'00000000000000000000000000000000000000000000000000000000');
+INSERT INTO [weeklyTimeZone] VALUES ('사용안함', 1, X'01000000010000000100000001000000010000000100000001000000');
 
 CREATE TABLE [ProgramConfig] ([ModuleInitConnection] BIT NOT NULL DEFAULT 0, [DUZONSupported] BIT NOT NULL DEFAULT 0, [maxDate] VARCHAR(5));
 
