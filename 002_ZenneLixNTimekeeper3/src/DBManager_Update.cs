@@ -645,8 +645,9 @@ namespace ZenneLix.NTimekeeper3
         }
 
         /// <summary>
-        /// Renames a user ID in userInfo only. Rows in userFPInfo, userFPData, userAdjustmentList
-        /// and OvertimeSchedule that use the old ID are not changed here.
+        /// Renames a user ID in userInfo and in the tables that hang on it (the ones deleteUserInfo
+        /// clears, and OvertimeSchedule), so the user keeps its card, fingerprint and work rows.
+        /// Returns userInfo's result.
         /// </summary>
         internal int updateUserID(string userID, string newUserID)
         {
@@ -662,6 +663,12 @@ namespace ZenneLix.NTimekeeper3
                 strSQL = "UPDATE userInfo SET userID = @newUserID WHERE userID = @userID";
 
                 iRtnValue = this.ExecuteNonQuery(CommandType.Text, strSQL, param09, param10);
+
+                foreach (string table in new[] { "userFPInfo", "userFPData", "userWorkInfo", "userFRData", "userAdjustmentList", "shiftAssignedSchedule", "OvertimeSchedule" })
+                {
+                    if (iRtnValue > 0)
+                        this.ExecuteNonQuery(CommandType.Text, "UPDATE " + table + " SET userID = @newUserID WHERE userID = @userID", param09, param10);
+                }
             }
 
             catch (Exception ex)
@@ -670,6 +677,30 @@ namespace ZenneLix.NTimekeeper3
             }
 
             return iRtnValue;
+        }
+
+        /// <summary>
+        /// The update counterpart of insertUserWorkInfoToDB (the user form changes the work status,
+        /// hiring and resignation), with the dates stored the same way.
+        /// </summary>
+        internal int updateUserWorkInfoToDB(userWorkInfo workInfo)
+        {
+            int nResult = 0;
+
+            try
+            {
+                string strSQL = "UPDATE userWorkInfo SET userWorkStatus = @userWorkStatus, userHiredDate = @userHiredDate, userResignationStatus = @userResignationStatus, userResignationDate = @userResignationDate WHERE userID = @userID";
+
+                nResult = this.ExecuteNonQuery(CommandType.Text, strSQL, new DBParam("@userWorkStatus", workInfo.userWorkStatus),
+                    new DBParam("@userHiredDate", workInfo.userHiredDate.ToString(Utils.DATE_SHORT)), new DBParam("@userResignationStatus", workInfo.userResignationStatus),
+                    new DBParam("@userResignationDate", workInfo.userResignationDate.ToString(Utils.DATE_SHORT)), new DBParam("@userID", workInfo.userID));
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+            }
+
+            return nResult;
         }
 
         /// <summary>
