@@ -631,7 +631,7 @@ namespace ZenneLix.NTimekeeper3
             // cbAuthCardFPPW
             // 
             this.cbAuthCardFPPW.AutoSize = true;
-            this.cbAuthCardFPPW.Location = new System.Drawing.Point(170, 130);
+            this.cbAuthCardFPPW.Location = new System.Drawing.Point(200, 130);
             this.cbAuthCardFPPW.Name = "cbAuthCardFPPW";
             this.cbAuthCardFPPW.TabIndex = 15;
             this.cbAuthCardFPPW.Text = "카드+지문+비번";
@@ -639,7 +639,7 @@ namespace ZenneLix.NTimekeeper3
             // cbAuthCardFP
             // 
             this.cbAuthCardFP.AutoSize = true;
-            this.cbAuthCardFP.Location = new System.Drawing.Point(290, 130);
+            this.cbAuthCardFP.Location = new System.Drawing.Point(330, 130);
             this.cbAuthCardFP.Name = "cbAuthCardFP";
             this.cbAuthCardFP.TabIndex = 16;
             this.cbAuthCardFP.Text = "카드+지문";
@@ -647,7 +647,7 @@ namespace ZenneLix.NTimekeeper3
             // cbAuthCardPW
             // 
             this.cbAuthCardPW.AutoSize = true;
-            this.cbAuthCardPW.Location = new System.Drawing.Point(390, 130);
+            this.cbAuthCardPW.Location = new System.Drawing.Point(430, 130);
             this.cbAuthCardPW.Name = "cbAuthCardPW";
             this.cbAuthCardPW.TabIndex = 17;
             this.cbAuthCardPW.Text = "카드+비번";

@@ -329,7 +329,7 @@ namespace ZenneLix.NTimekeeper3
                 return;
             }
             string authOwner = dbm.getUserFPInfoUserIDByFPUserAuthID(authID);
-            if (authOwner != null && authOwner != selectedUserID)
+            if (!string.IsNullOrEmpty(authOwner) && authOwner != selectedUserID)
             {
                 MessageBox.Show("존재하는 인증번호입니다.");
                 return;
