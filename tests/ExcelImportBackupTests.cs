@@ -91,6 +91,13 @@ namespace ZenneLix.Tests
             return row.Take(count).ToArray();
         }
 
+        // NTimekeeper3's forms use FormMain's connection, which FormMain's Load opens (and its exit closes).
+        static DBManager NTimekeeper3Database()
+        {
+            ZenneLix.NTimekeeper3.FormMain.DBM.OpenDatabase();
+            return ZenneLix.NTimekeeper3.FormMain.DBM;
+        }
+
         static string[] Listed(DBManager dbm, string userID)
         {
             return dbm.getUserListWithDetailInfo("", "", "", "", "", false).Cast<string[]>().SingleOrDefault(u => u[0] == userID);
@@ -100,7 +107,7 @@ namespace ZenneLix.Tests
         public void N11_SheetOfThreeUsersLandsColumnByColumnAndAShortSheetIsRefused()
         {
             string[] ids = { "x11a", "x11b", "x11c", "x11d" };
-            DBManager dbm = ZenneLix.NTimekeeper3.FormMain.DBM;
+            DBManager dbm = NTimekeeper3Database();
             foreach (string id in ids)
                 dbm.deleteUserInfo(id);
             // x11a exists already: the import updates it and keeps what the sheet does not hold.
@@ -243,7 +250,7 @@ namespace ZenneLix.Tests
         public void N12_BackupOfAPeriodRestoresIntoAnEmptyTableOnceOnly()
         {
             using (FormDataBackup form = new FormDataBackup())
-                BackupAndRestoreTwice(form, ZenneLix.NTimekeeper3.FormMain.DBM, FPTypeEnums.TA_MODE, "20020401-20020403근태기록.xls");
+                BackupAndRestoreTwice(form, NTimekeeper3Database(), FPTypeEnums.TA_MODE, "20020401-20020403근태기록.xls");
         }
 
         [Fact]
