@@ -1,16 +1,23 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using NLog;
 
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// Search panel at the top of the report forms: the period, the report options and the
-    /// search, print and export controls. A report form reads the period and alUsers (string[6]:
-    /// id, auth id, name, company, department, position) when one of the search events arrives.
+    /// Search panel at the top of the report forms: company, department and name pick the users
+    /// listed from the DB (retired ones when bRetireUsers is set), 전체 searches every listed user,
+    /// 개인 the selected one, over the period; the report type exports and 인쇄 prints. A report
+    /// form reads the period and alUsers (string[6]: id, auth id, name, company, department,
+    /// position) when one of the search events arrives.
     /// </summary>
-    public class UCSearchUser : UserControl
+    public partial class UCSearchUser : UserControl
     {
+        private static Logger logger = LogManager.GetCurrentClassLogger();
+
+        const string ALL = "전체";
+
         public delegate void SearchSelectedUser(userInfoSummary ui, bool bOvercheck);
         public delegate void SearchAllUsers(bool bOvercheck);
         public delegate void ExportReport(ReportTypeEnums type);
@@ -39,18 +46,31 @@ namespace ZenneLix.NTimekeeper3
             InitializeComponent();
 
             alUsers = new ArrayList();
-            bSearchAll = true;
             dtpStartDate.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             dtpEndDate.Value = DateTime.Today;
         }
 
         #region Properties
+        /// <summary>
+        /// The users of the last 전체 search, string[6] each.
+        /// </summary>
         public ArrayList alUsers { get; set; }
 
-        public bool bSearchAll { get; set; }
+        public bool bSearchAll
+        {
+            get { return rbAll.Checked; }
+            set { rbAll.Checked = value; rbPerson.Checked = !value; }
+        }
 
-        public bool bSelectedUser { get; set; }
+        public bool bSelectedUser
+        {
+            get { return rbPerson.Checked; }
+            set { rbPerson.Checked = value; rbAll.Checked = !value; }
+        }
 
+        /// <summary>
+        /// Lists retired users (userWorkInfo.userResignationStatus) instead of working ones.
+        /// </summary>
         public bool bRetireUsers { get; set; }
 
         public bool EnableSearchBtn
@@ -120,28 +140,133 @@ namespace ZenneLix.NTimekeeper3
 
         #region Methods
         /// <summary>
-        /// The report covers one person at a time.
+        /// The report covers one person at a time: 전체 is not offered.
         /// </summary>
         public void SetPersonOnly()
         {
-            bSearchAll = false;
             bSelectedUser = true;
+            rbAll.Enabled = false;
         }
 
         /// <summary>
-        /// Called when FormCodeMgmt changed the codes; the panel keeps no code lists yet.
+        /// Reloads the company and department lists (FormCodeMgmt changed the codes), keeping the
+        /// chosen entries where they still exist, and lists the users again.
         /// </summary>
         public void UpdateCodes()
         {
+            string company = cbCompany.Text;
+            string department = cbDepartment.Text;
+
+            cbCompany.Items.Clear();
+            if (FormMain.IS_ADMIN)
+            {
+                cbCompany.Items.Add(ALL);
+                foreach (string[] code in FormMain.DBM.getCompanyList())
+                    cbCompany.Items.Add(code[1]);
+            }
+            else
+            {
+                // Other accounts see only their own company's people.
+                cbCompany.Items.Add(FormMain.LoginedCompanyName);
+            }
+            cbCompany.Enabled = cbCompany.Items.Count > 1;
+
+            cbDepartment.Items.Clear();
+            cbDepartment.Items.Add(ALL);
+            foreach (string[] code in FormMain.DBM.getDepartmentList())
+                cbDepartment.Items.Add(code[1]);
+
+            cbCompany.SelectedIndex = Math.Max(0, cbCompany.Items.IndexOf(company));
+            cbDepartment.SelectedIndex = Math.Max(0, cbDepartment.Items.IndexOf(department));
+
+            LoadUsers();
         }
 
         public void ClearReportType()
         {
             cbReport.SelectedIndex = -1;
         }
+
+        /// <summary>
+        /// Lists the users of the chosen company and department whose name holds tbName's text.
+        /// </summary>
+        void LoadUsers()
+        {
+            try
+            {
+                string company = (cbCompany.Text == ALL) ? "" : cbCompany.Text;
+                string department = (cbDepartment.Text == ALL) ? "" : cbDepartment.Text;
+                dgvUsers.DataSource = FormMain.DBM.getSimpleUserList(company, department, "", "", tbName.Text.Trim(), "", bRetireUsers);
+            }
+            catch (Exception err)
+            {
+                logger.Error(err.StackTrace + Environment.NewLine + err.Message + Environment.NewLine + err.Source);
+            }
+        }
+
+        static string[] ToUserInfo(SimpleUserInfo u)
+        {
+            return new string[6] { u.userID.ToString(), u.userFPAuthID.ToString(), u.userName, u.userCompanyName, u.userDepartmentName, u.userPosition };
+        }
         #endregion
 
         #region Events
+        private void UCSearchUser_Load(object sender, EventArgs e)
+        {
+            // The designer of a form sets bRetireUsers after the constructor, so the lists are
+            // read once the panel is shown.
+            UpdateCodes();
+        }
+
+        private void cbCode_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            LoadUsers();
+        }
+
+        private void btnFindUser_Click(object sender, EventArgs e)
+        {
+            LoadUsers();
+        }
+
+        private void tbName_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                LoadUsers();
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            if (bSearchAll)
+            {
+                alUsers = new ArrayList();
+                foreach (DataGridViewRow row in dgvUsers.Rows)
+                    alUsers.Add(ToUserInfo((SimpleUserInfo)row.DataBoundItem));
+
+                if (SearchAllUsersEvent != null)
+                    SearchAllUsersEvent(cbOvercheck.Checked);
+            }
+            else
+            {
+                if (dgvUsers.CurrentRow == null)
+                {
+                    MessageBox.Show("사원을 선택해 주십시오");
+                    return;
+                }
+
+                string[] user = ToUserInfo((SimpleUserInfo)dgvUsers.CurrentRow.DataBoundItem);
+                userInfoSummary ui = new userInfoSummary();
+                ui.userID = user[0];
+                ui.userAuthID = user[1];
+                ui.userName = user[2];
+                ui.userCompanyName = user[3];
+                ui.userDepartmentName = user[4];
+                ui.userPosition = user[5];
+
+                if (SearchSelectedUserEvent != null)
+                    SearchSelectedUserEvent(ui, cbOvercheck.Checked);
+            }
+        }
+
         private void cbTimeFormat_CheckedChanged(object sender, EventArgs e)
         {
             string format = cbTimeFormat.Checked ? "yyyy-MM-dd HH:mm" : "yyyy-MM-dd";
@@ -153,154 +278,6 @@ namespace ZenneLix.NTimekeeper3
         {
             if (cbReport.SelectedIndex >= 0 && ExportReportEvent != null)
                 ExportReportEvent((ReportTypeEnums)cbReport.SelectedIndex);
-        }
-        #endregion
-
-        #region Component Designer generated code
-        private Label lblPeriod;
-        private DateTimePicker dtpStartDate;
-        private Label lblTilde;
-        private DateTimePicker dtpEndDate;
-        private CheckBox cbTimeFormat;
-        private CheckBox cbOvercheck;
-        private CheckedListBox clbTA;
-        private Label lblReport;
-        private ComboBox cbReport;
-        private Button btnSearch;
-        private Button btnPrint;
-
-        private void InitializeComponent()
-        {
-            this.lblPeriod = new System.Windows.Forms.Label();
-            this.dtpStartDate = new System.Windows.Forms.DateTimePicker();
-            this.lblTilde = new System.Windows.Forms.Label();
-            this.dtpEndDate = new System.Windows.Forms.DateTimePicker();
-            this.cbTimeFormat = new System.Windows.Forms.CheckBox();
-            this.cbOvercheck = new System.Windows.Forms.CheckBox();
-            this.clbTA = new System.Windows.Forms.CheckedListBox();
-            this.lblReport = new System.Windows.Forms.Label();
-            this.cbReport = new System.Windows.Forms.ComboBox();
-            this.btnSearch = new System.Windows.Forms.Button();
-            this.btnPrint = new System.Windows.Forms.Button();
-            this.SuspendLayout();
-            // 
-            // lblPeriod
-            // 
-            this.lblPeriod.AutoSize = true;
-            this.lblPeriod.Location = new System.Drawing.Point(12, 17);
-            this.lblPeriod.Name = "lblPeriod";
-            this.lblPeriod.TabIndex = 0;
-            this.lblPeriod.Text = "검색기간";
-            // 
-            // dtpStartDate
-            // 
-            this.dtpStartDate.CustomFormat = "yyyy-MM-dd";
-            this.dtpStartDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dtpStartDate.Location = new System.Drawing.Point(80, 13);
-            this.dtpStartDate.Name = "dtpStartDate";
-            this.dtpStartDate.Size = new System.Drawing.Size(140, 21);
-            this.dtpStartDate.TabIndex = 1;
-            // 
-            // lblTilde
-            // 
-            this.lblTilde.AutoSize = true;
-            this.lblTilde.Location = new System.Drawing.Point(226, 17);
-            this.lblTilde.Name = "lblTilde";
-            this.lblTilde.TabIndex = 2;
-            this.lblTilde.Text = "~";
-            // 
-            // dtpEndDate
-            // 
-            this.dtpEndDate.CustomFormat = "yyyy-MM-dd";
-            this.dtpEndDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dtpEndDate.Location = new System.Drawing.Point(246, 13);
-            this.dtpEndDate.Name = "dtpEndDate";
-            this.dtpEndDate.Size = new System.Drawing.Size(140, 21);
-            this.dtpEndDate.TabIndex = 3;
-            // 
-            // cbTimeFormat
-            // 
-            this.cbTimeFormat.AutoSize = true;
-            this.cbTimeFormat.Location = new System.Drawing.Point(400, 15);
-            this.cbTimeFormat.Name = "cbTimeFormat";
-            this.cbTimeFormat.TabIndex = 4;
-            this.cbTimeFormat.Text = "시간지정";
-            this.cbTimeFormat.UseVisualStyleBackColor = true;
-            this.cbTimeFormat.CheckedChanged += new System.EventHandler(this.cbTimeFormat_CheckedChanged);
-            // 
-            // cbOvercheck
-            // 
-            this.cbOvercheck.AutoSize = true;
-            this.cbOvercheck.Location = new System.Drawing.Point(490, 15);
-            this.cbOvercheck.Name = "cbOvercheck";
-            this.cbOvercheck.TabIndex = 5;
-            this.cbOvercheck.Text = "연장근무확인";
-            this.cbOvercheck.UseVisualStyleBackColor = true;
-            // 
-            // clbTA
-            // 
-            this.clbTA.CheckOnClick = true;
-            this.clbTA.Items.AddRange(new object[] { "출근", "퇴근", "외출", "귀사" });
-            this.clbTA.Location = new System.Drawing.Point(200, 48);
-            this.clbTA.Name = "clbTA";
-            this.clbTA.Size = new System.Drawing.Size(120, 68);
-            this.clbTA.TabIndex = 6;
-            // 
-            // lblReport
-            // 
-            this.lblReport.AutoSize = true;
-            this.lblReport.Location = new System.Drawing.Point(12, 52);
-            this.lblReport.Name = "lblReport";
-            this.lblReport.TabIndex = 7;
-            this.lblReport.Text = "파일출력";
-            // 
-            // cbReport
-            // 
-            this.cbReport.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbReport.Items.AddRange(new object[] { "Excel", "CSV" });
-            this.cbReport.Location = new System.Drawing.Point(80, 48);
-            this.cbReport.Name = "cbReport";
-            this.cbReport.Size = new System.Drawing.Size(100, 20);
-            this.cbReport.TabIndex = 8;
-            this.cbReport.SelectedIndexChanged += new System.EventHandler(this.cbReport_SelectedIndexChanged);
-            // 
-            // btnSearch
-            // 
-            this.btnSearch.Location = new System.Drawing.Point(600, 10);
-            this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(90, 28);
-            this.btnSearch.TabIndex = 9;
-            this.btnSearch.Text = "검색";
-            this.btnSearch.UseVisualStyleBackColor = true;
-            // 
-            // btnPrint
-            // 
-            this.btnPrint.Location = new System.Drawing.Point(700, 10);
-            this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Size = new System.Drawing.Size(90, 28);
-            this.btnPrint.TabIndex = 10;
-            this.btnPrint.Text = "인쇄";
-            this.btnPrint.UseVisualStyleBackColor = true;
-            // 
-            // UCSearchUser
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.lblPeriod);
-            this.Controls.Add(this.dtpStartDate);
-            this.Controls.Add(this.lblTilde);
-            this.Controls.Add(this.dtpEndDate);
-            this.Controls.Add(this.cbTimeFormat);
-            this.Controls.Add(this.cbOvercheck);
-            this.Controls.Add(this.clbTA);
-            this.Controls.Add(this.lblReport);
-            this.Controls.Add(this.cbReport);
-            this.Controls.Add(this.btnSearch);
-            this.Controls.Add(this.btnPrint);
-            this.Name = "UCSearchUser";
-            this.Size = new System.Drawing.Size(838, 250);
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
         #endregion
     }

@@ -641,16 +641,14 @@ namespace ZenneLix.TimeKeeper
                         {
                             if (i != row.Cells.Count - 1)
                             {
-                                // A cell with a null Value throws. The catch logs it and no file
-                                // is saved.
-                                string txt = row.Cells[i].Value.ToString();
+                                string txt = Convert.ToString(row.Cells[i].Value);
                                 // Image cells are left out together with their separator.
                                 if (txt != "System.Drawing.Bitmap")
                                     sb.Append(txt + ",");
                             }
                             if (i == row.Cells.Count - 1)
                             {
-                                string txt = row.Cells[i].Value.ToString();
+                                string txt = Convert.ToString(row.Cells[i].Value);
                                 if (txt != "System.Drawing.Bitmap")
                                     sb.Append(txt);
                                 sb.Append(Environment.NewLine);
