@@ -105,3 +105,8 @@ INSERT INTO [ProgramConfig] ([ModuleInitConnection], [DUZONSupported], [maxDate]
 INSERT INTO [SMSConfig] ([UseSMS], [SendPhone], [ServerPort], [SMSEvents]) VALUES (0, '', 0, '00000');
 INSERT INTO [loginManagement] ([loginUserID], [loginUserPassword], [companyName])
   VALUES ('admin', 'ac9689e2272427085e35b9d3e3e8bed88cb3434828b43b86fc0596cad4c6e270', '전체');
+
+-- The remarks the attendance reports write (type '9': not offered as an adjustment): a normal day, resigned,
+-- a day the shift does not work, a public holiday, no shift assigned.
+INSERT INTO [shiftAdjustmentCode] ([adjustmentCode], [adjustmentReason], [adjustmentType]) VALUES
+  ('000', '정상', '9'), ('994', '퇴사', '9'), ('995', '휴무', '9'), ('998', '공휴일', '9'), ('999', '근무조없음', '9');

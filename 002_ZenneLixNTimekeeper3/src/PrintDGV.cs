@@ -8,7 +8,9 @@ namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
     /// Prints a report grid: the title, then the visible columns (in display order, scaled to the
-    /// page width) and the visible rows, page after page, with the page number at the foot.
+    /// page width together with the font) and the visible rows, page after page, with the page
+    /// number at the foot. The pages are shown in a preview first; its 인쇄 button closes it, and
+    /// the print dialog picks the printer. The page layout is the shared PrintDocument's (인쇄설정).
     /// </summary>
     public class PrintDGV
     {
@@ -20,8 +22,8 @@ namespace ZenneLix.NTimekeeper3
         int pageNo;
 
         /// <summary>
-        /// Shows the print preview of dgv on printDoc; printing starts from the preview. The page
-        /// handlers are removed again afterwards, because every report shares the one printDoc.
+        /// Shows the print preview of dgv on printDoc. The page handlers are removed again
+        /// afterwards, because every report shares the one printDoc.
         /// </summary>
         public void Print_DataGridView(DataGridView dgv, string title, PrintDocument printDoc)
         {
@@ -37,20 +39,60 @@ namespace ZenneLix.NTimekeeper3
             foreach (DataGridViewRow row in dgv.Rows)
                 if (row.Visible && !row.IsNewRow) rows.Add(row);
 
+            // The preview leaves its own controller on the document, so the original one is put
+            // back afterwards.
+            PrintController controller = printDoc.PrintController;
+            bool print = false;
+
             printDoc.DocumentName = title;
             printDoc.BeginPrint += printDoc_BeginPrint;
             printDoc.PrintPage += printDoc_PrintPage;
             try
             {
-                using (PrintPreviewDialog dlg = new PrintPreviewDialog())
+                using (Form preview = new Form())
+                using (PrintPreviewControl ppc = new PrintPreviewControl())
+                using (Panel bar = new Panel())
+                using (Button btnPrint = new Button())
+                using (Button btnClose = new Button())
                 {
-                    dlg.Document = printDoc;
-                    dlg.WindowState = FormWindowState.Maximized;
-                    dlg.ShowDialog();
+                    preview.Text = title;
+                    preview.WindowState = FormWindowState.Maximized;
+                    ppc.Dock = DockStyle.Fill;
+                    ppc.Document = printDoc;
+                    ppc.Zoom = 1.0;
+                    bar.Dock = DockStyle.Top;
+                    bar.Height = 36;
+                    btnPrint.Text = "인쇄";
+                    btnPrint.SetBounds(6, 4, 90, 28);
+                    btnPrint.Click += delegate { print = true; preview.Close(); };
+                    btnClose.Text = "닫기";
+                    btnClose.SetBounds(102, 4, 90, 28);
+                    btnClose.Click += delegate { preview.Close(); };
+                    bar.Controls.Add(btnPrint);
+                    bar.Controls.Add(btnClose);
+                    preview.Controls.Add(ppc);
+                    preview.Controls.Add(bar);
+                    preview.ShowDialog();
+                }
+
+                // Printing starts once the preview is closed: the printer is picked here.
+                if (print)
+                {
+                    using (PrintDialog dlg = new PrintDialog())
+                    {
+                        dlg.Document = printDoc;
+                        dlg.UseEXDialog = true;
+                        if (dlg.ShowDialog() == DialogResult.OK)
+                        {
+                            printDoc.PrintController = new StandardPrintController();
+                            printDoc.Print();
+                        }
+                    }
                 }
             }
             finally
             {
+                printDoc.PrintController = controller;
                 printDoc.BeginPrint -= printDoc_BeginPrint;
                 printDoc.PrintPage -= printDoc_PrintPage;
             }
@@ -65,31 +107,31 @@ namespace ZenneLix.NTimekeeper3
         void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
-            Rectangle m = e.MarginBounds;
+            // Drawn in points: Mono's printer graphics place text in points whatever the page
+            // unit, so the margins (hundredths of an inch) are turned into points as well.
+            g.PageUnit = GraphicsUnit.Point;
+            RectangleF m = new RectangleF(e.MarginBounds.X * 0.72F, e.MarginBounds.Y * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
             pageNo++;
 
-            using (Font titleFont = new Font(dgv.Font.FontFamily, 14F, FontStyle.Bold))
-            using (Font headerFont = new Font(dgv.Font, FontStyle.Bold))
-            using (StringFormat sf = new StringFormat())
-            {
-                sf.LineAlignment = StringAlignment.Center;
-                sf.Trimming = StringTrimming.EllipsisCharacter;
-                sf.FormatFlags = StringFormatFlags.NoWrap;
+            // Column widths follow the grid (a pixel is 0.75 point), scaled down with the font when
+            // the grid is wider than the page.
+            float total = 0;
+            foreach (DataGridViewColumn col in columns) total += col.Width;
+            float scale = Math.Min(0.75F, m.Width / total);
 
+            using (Font titleFont = new Font(dgv.Font.FontFamily, 14F, FontStyle.Bold))
+            using (Font font = new Font(dgv.Font.FontFamily, Math.Max(4F, dgv.Font.SizeInPoints * scale / 0.75F)))
+            using (Font headerFont = new Font(font, FontStyle.Bold))
+            {
                 float y = m.Top;
                 if (pageNo == 1)
                 {
-                    SizeF ts = g.MeasureString(title, titleFont, m.Width);
-                    sf.Alignment = StringAlignment.Center;
-                    g.DrawString(title, titleFont, Brushes.Black, new RectangleF(m.Left, y, m.Width, ts.Height), sf);
-                    y += ts.Height + 10;
+                    float titleHeight = titleFont.GetHeight(g) + 4;
+                    DrawCell(g, title, titleFont, new RectangleF(m.Left, y, m.Width, titleHeight), true);
+                    y += titleHeight + 10;
                 }
 
-                // Column widths follow the grid, scaled down when the grid is wider than the page.
-                float total = 0;
-                foreach (DataGridViewColumn col in columns) total += col.Width;
-                float scale = (total > m.Width) ? m.Width / total : 1F;
-                float rowHeight = dgv.Font.GetHeight(g) + 8;
+                float rowHeight = font.GetHeight(g) + 4;
 
                 float x = m.Left;
                 foreach (DataGridViewColumn col in columns)
@@ -97,8 +139,7 @@ namespace ZenneLix.NTimekeeper3
                     RectangleF cell = new RectangleF(x, y, col.Width * scale, rowHeight);
                     g.FillRectangle(Brushes.LightGray, cell);
                     g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                    sf.Alignment = StringAlignment.Center;
-                    g.DrawString(col.HeaderText, headerFont, Brushes.Black, cell, sf);
+                    DrawCell(g, col.HeaderText, headerFont, cell, true);
                     x += cell.Width;
                 }
                 y += rowHeight;
@@ -112,9 +153,7 @@ namespace ZenneLix.NTimekeeper3
                     {
                         RectangleF cell = new RectangleF(x, y, col.Width * scale, rowHeight);
                         g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                        object value = row.Cells[col.Index].FormattedValue;
-                        sf.Alignment = StringAlignment.Near;
-                        g.DrawString(Convert.ToString(value), dgv.Font, Brushes.Black, cell, sf);
+                        DrawCell(g, Convert.ToString(row.Cells[col.Index].FormattedValue), font, cell, false);
                         x += cell.Width;
                     }
                     y += rowHeight;
@@ -122,12 +161,34 @@ namespace ZenneLix.NTimekeeper3
                     printed++;
                 }
 
-                sf.Alignment = StringAlignment.Center;
-                g.DrawString(pageNo.ToString(), dgv.Font, Brushes.Black,
-                    new RectangleF(m.Left, m.Bottom + 5, m.Width, rowHeight), sf);
+                DrawCell(g, pageNo.ToString(), font, new RectangleF(m.Left, m.Bottom + 5, m.Width, rowHeight), true);
             }
 
             e.HasMorePages = rowIndex < rows.Count;
+        }
+
+        /// <summary>
+        /// Draws text inside cell, in a smaller font where it is wider than the cell. Drawn at a
+        /// point, unclipped: Mono's printer graphics drop text laid out in a rectangle or under a
+        /// clip.
+        /// </summary>
+        static void DrawCell(Graphics g, string text, Font font, RectangleF cell, bool center)
+        {
+            SizeF size = g.MeasureString(text, font);
+            if (size.Width > cell.Width - 2)
+            {
+                // Mono measures small text a little short, hence the tenth to spare.
+                float points = Math.Max(1F, font.SizeInPoints * 0.9F * (cell.Width - 2) / size.Width);
+                using (Font small = new Font(font.FontFamily, points, font.Style))
+                {
+                    size = g.MeasureString(text, small);
+                    g.DrawString(text, small, Brushes.Black, cell.X + 0.5F, cell.Y + (cell.Height - size.Height) / 2);
+                }
+                return;
+            }
+
+            float x = center ? cell.X + (cell.Width - size.Width) / 2 : cell.X + 1;
+            g.DrawString(text, font, Brushes.Black, x, cell.Y + (cell.Height - size.Height) / 2);
         }
     }
 }
