@@ -126,7 +126,7 @@ namespace ZenneLix.TimeKeeper
             this.btnSaveClaimCode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSaveClaimCode.Location = new System.Drawing.Point(296, 18);
             this.btnSaveClaimCode.Name = "btnSaveClaimCode";
-            this.btnSaveClaimCode.Size = new System.Drawing.Size(87, 21);
+            this.btnSaveClaimCode.Size = new System.Drawing.Size(87, 23);
             this.btnSaveClaimCode.TabIndex = 21;
             this.btnSaveClaimCode.Text = "Save All";
             this.btnSaveClaimCode.UseVisualStyleBackColor = true;
@@ -170,7 +170,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnClaimCodeUpdate.Location = new System.Drawing.Point(132, 18);
             this.btnClaimCodeUpdate.Name = "btnClaimCodeUpdate";
-            this.btnClaimCodeUpdate.Size = new System.Drawing.Size(87, 21);
+            this.btnClaimCodeUpdate.Size = new System.Drawing.Size(87, 23);
             this.btnClaimCodeUpdate.TabIndex = 1;
             this.btnClaimCodeUpdate.Text = "Update";
             this.btnClaimCodeUpdate.UseVisualStyleBackColor = true;

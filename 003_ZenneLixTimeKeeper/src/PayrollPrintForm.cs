@@ -184,7 +184,7 @@ namespace ZenneLix.TimeKeeper
             //
             this.btnPrintPreview.Location = new System.Drawing.Point(98, 17);
             this.btnPrintPreview.Name = "btnPrintPreview";
-            this.btnPrintPreview.Size = new System.Drawing.Size(83, 21);
+            this.btnPrintPreview.Size = new System.Drawing.Size(83, 23);
             this.btnPrintPreview.TabIndex = 87;
             this.btnPrintPreview.Text = "Preview";
             this.btnPrintPreview.UseVisualStyleBackColor = true;
@@ -194,7 +194,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnPageSetup.Location = new System.Drawing.Point(10, 17);
             this.btnPageSetup.Name = "btnPageSetup";
-            this.btnPageSetup.Size = new System.Drawing.Size(83, 21);
+            this.btnPageSetup.Size = new System.Drawing.Size(83, 23);
             this.btnPageSetup.TabIndex = 86;
             this.btnPageSetup.Text = "Page Setup";
             this.btnPageSetup.UseVisualStyleBackColor = true;
@@ -215,7 +215,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnPrint.Location = new System.Drawing.Point(187, 17);
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Size = new System.Drawing.Size(83, 21);
+            this.btnPrint.Size = new System.Drawing.Size(83, 23);
             this.btnPrint.TabIndex = 84;
             this.btnPrint.Text = "Print";
             this.btnPrint.UseVisualStyleBackColor = true;

@@ -20,19 +20,42 @@ namespace ZenneLix.TimeKeeper
             string text = Text;
             charTo = Math.Min(charTo, text.Length);
             if (charFrom >= charTo) return charTo;
-            text = text.Substring(charFrom, charTo - charFrom);
 
-            using (StringFormat format = new StringFormat(StringFormatFlags.LineLimit))
+            // Drawn in points, each piece of text at a point: Mono's printer graphics place text in
+            // points whatever the page unit, and drop text laid out in a rectangle. The margins
+            // (hundredths of an inch) are turned into points as well.
+            Graphics g = e.Graphics;
+            g.PageUnit = GraphicsUnit.Point;
+            RectangleF m = new RectangleF(e.MarginBounds.X * 0.72F, e.MarginBounds.Y * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
+            float lineHeight = Font.GetHeight(g);
+            // Tab stops every half inch, like the control's own.
+            const float tab = 36F;
+
+            float y = m.Top;
+            int pos = charFrom;
+            while (pos < charTo && (y + lineHeight <= m.Bottom || pos == charFrom))
             {
-                // Tab stops every half inch (page units are 1/100 inch), like the control's own.
-                format.SetTabStops(0, new float[] { 50 });
-                int charsFitted, linesFilled;
-                e.Graphics.MeasureString(text, Font, e.MarginBounds.Size, format, out charsFitted, out linesFilled);
-                // A page too small for one line would never advance: end the job instead.
-                if (charsFitted <= 0) return charTo;
-                e.Graphics.DrawString(text.Substring(0, charsFitted), Font, Brushes.Black, e.MarginBounds, format);
-                return charFrom + charsFitted;
+                int end = text.IndexOf('\n', pos, charTo - pos);
+                if (end < 0) end = charTo;
+                float x = m.Left;
+                string[] parts = text.Substring(pos, end - pos).Split('\t');
+                for (int i = 0; i < parts.Length; i++)
+                {
+                    if (i > 0) x = m.Left + ((int)((x - m.Left) / tab) + 1) * tab;
+                    float width = g.MeasureString(parts[i], Font).Width;
+                    // What runs past the right margin goes on under it, as the control wraps.
+                    if (x > m.Left && x + width > m.Right)
+                    {
+                        x = m.Left;
+                        y += lineHeight;
+                    }
+                    if (parts[i].Length > 0) g.DrawString(parts[i], Font, Brushes.Black, x, y);
+                    x += width;
+                }
+                y += lineHeight;
+                pos = end + 1;
             }
+            return Math.Min(pos, charTo);
         }
     }
 }

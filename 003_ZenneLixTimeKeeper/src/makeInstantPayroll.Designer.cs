@@ -510,7 +510,7 @@ namespace ZenneLix.TimeKeeper
             // 
             this.btnSaveUserPayrollInfo.Location = new System.Drawing.Point(7, 15);
             this.btnSaveUserPayrollInfo.Name = "btnSaveUserPayrollInfo";
-            this.btnSaveUserPayrollInfo.Size = new System.Drawing.Size(106, 21);
+            this.btnSaveUserPayrollInfo.Size = new System.Drawing.Size(106, 23);
             this.btnSaveUserPayrollInfo.TabIndex = 160;
             this.btnSaveUserPayrollInfo.Text = "Make Payroll";
             this.btnSaveUserPayrollInfo.UseVisualStyleBackColor = true;

@@ -171,6 +171,8 @@ namespace ZenneLix.TimeKeeper
                 ppHistory.OtherAmountsPayment = tbOtherAmountsPayment.Text;
                 ppHistory.Overall = tbOverall.Text;
                 ppHistory.paidDate = dtpPaidDate.Value;
+                ppHistory.payStart = uInfo.payStartDay;
+                ppHistory.payEnd = uInfo.payEndDay;
                 ppHistory.type = "instant";
 
                 // A count of 1 means no stored record was found, so the first print inserts and
