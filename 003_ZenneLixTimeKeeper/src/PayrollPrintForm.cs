@@ -29,7 +29,9 @@ namespace ZenneLix.TimeKeeper
         {
             InitializeComponent();
             // Margins are in hundredths of an inch, so 50 is half an inch and 40 is 0.4 inch.
-            printDocument1.DefaultPageSettings.PaperSize = printDocument1.PrinterSettings.PaperSizes[0];
+            // The printer's own paper: the first listed size is a "Custom" one of size 0 under Mono,
+            // on which the stub printed an empty page.
+            printDocument1.DefaultPageSettings.PaperSize = printDocument1.PrinterSettings.DefaultPageSettings.PaperSize;
             printDocument1.DefaultPageSettings.Margins.Bottom = 50;
             printDocument1.DefaultPageSettings.Margins.Top = 40;
             printDocument1.DefaultPageSettings.Margins.Left = 50;

@@ -21,9 +21,9 @@ namespace ZenneLix.TimeKeeper
             charTo = Math.Min(charTo, text.Length);
             if (charFrom >= charTo) return charTo;
 
-            // Drawn in points, each piece of text at a point: Mono's printer graphics place text in
-            // points whatever the page unit, and drop text laid out in a rectangle. The margins
-            // (hundredths of an inch) are turned into points as well.
+            // Drawn in points, line by line, each piece of text at a point: Mono's printer graphics
+            // place text in points whatever the page unit, and text laid out in a rectangle lost its
+            // last line there. The margins (hundredths of an inch) are turned into points as well.
             Graphics g = e.Graphics;
             g.PageUnit = GraphicsUnit.Point;
             RectangleF m = new RectangleF(e.MarginBounds.X * 0.72F, e.MarginBounds.Y * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
