@@ -236,56 +236,56 @@ namespace ZenneLix.TimeKeeper
             this.colRegPayment.HeaderText = "Regular";
             this.colRegPayment.Name = "colRegPayment";
             this.colRegPayment.ReadOnly = true;
-            this.colRegPayment.Width = 75;
+            this.colRegPayment.Width = 65;
             // 
             // colOTPayment
             // 
             this.colOTPayment.HeaderText = "Overtime";
             this.colOTPayment.Name = "colOTPayment";
             this.colOTPayment.ReadOnly = true;
-            this.colOTPayment.Width = 70;
+            this.colOTPayment.Width = 60;
             // 
             // colGross
             // 
             this.colGross.HeaderText = "Gross";
             this.colGross.Name = "colGross";
             this.colGross.ReadOnly = true;
-            this.colGross.Width = 80;
+            this.colGross.Width = 70;
             // 
             // colCPP
             // 
             this.colCPP.HeaderText = "CPP";
             this.colCPP.Name = "colCPP";
             this.colCPP.ReadOnly = true;
-            this.colCPP.Width = 65;
+            this.colCPP.Width = 55;
             // 
             // colEI
             // 
             this.colEI.HeaderText = "EI";
             this.colEI.Name = "colEI";
             this.colEI.ReadOnly = true;
-            this.colEI.Width = 60;
+            this.colEI.Width = 55;
             // 
             // colFedTax
             // 
             this.colFedTax.HeaderText = "Fed Tax";
             this.colFedTax.Name = "colFedTax";
             this.colFedTax.ReadOnly = true;
-            this.colFedTax.Width = 65;
+            this.colFedTax.Width = 60;
             // 
             // colProvTax
             // 
             this.colProvTax.HeaderText = "Prov Tax";
             this.colProvTax.Name = "colProvTax";
             this.colProvTax.ReadOnly = true;
-            this.colProvTax.Width = 65;
+            this.colProvTax.Width = 60;
             // 
             // colRPP
             // 
             this.colRPP.HeaderText = "RPP";
             this.colRPP.Name = "colRPP";
             this.colRPP.ReadOnly = true;
-            this.colRPP.Width = 55;
+            this.colRPP.Width = 50;
             // 
             // colUnionDue
             // 
@@ -299,21 +299,21 @@ namespace ZenneLix.TimeKeeper
             this.colRRSP.HeaderText = "RRSP";
             this.colRRSP.Name = "colRRSP";
             this.colRRSP.ReadOnly = true;
-            this.colRRSP.Width = 55;
+            this.colRRSP.Width = 50;
             // 
             // colOtherAmounts
             // 
             this.colOtherAmounts.HeaderText = "Other";
             this.colOtherAmounts.Name = "colOtherAmounts";
             this.colOtherAmounts.ReadOnly = true;
-            this.colOtherAmounts.Width = 55;
+            this.colOtherAmounts.Width = 50;
             // 
             // colOverall
             // 
             this.colOverall.HeaderText = "Net";
             this.colOverall.Name = "colOverall";
             this.colOverall.ReadOnly = true;
-            this.colOverall.Width = 80;
+            this.colOverall.Width = 70;
             // 
             // PayrollAnnualReportForm
             // 

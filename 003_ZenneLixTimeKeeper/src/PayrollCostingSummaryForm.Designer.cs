@@ -228,28 +228,28 @@ namespace ZenneLix.TimeKeeper
             this.colUserID.HeaderText = "User ID";
             this.colUserID.Name = "colUserID";
             this.colUserID.ReadOnly = true;
-            this.colUserID.Width = 60;
+            this.colUserID.Width = 55;
             // 
             // colUserName
             // 
             this.colUserName.HeaderText = "Name";
             this.colUserName.Name = "colUserName";
             this.colUserName.ReadOnly = true;
-            this.colUserName.Width = 80;
+            this.colUserName.Width = 75;
             // 
             // colDepartment
             // 
             this.colDepartment.HeaderText = "Department";
             this.colDepartment.Name = "colDepartment";
             this.colDepartment.ReadOnly = true;
-            this.colDepartment.Width = 80;
+            this.colDepartment.Width = 75;
             // 
             // colCount
             // 
             this.colCount.HeaderText = "Stubs";
             this.colCount.Name = "colCount";
             this.colCount.ReadOnly = true;
-            this.colCount.Width = 45;
+            this.colCount.Width = 40;
             // 
             // colRegHour
             // 
@@ -263,63 +263,63 @@ namespace ZenneLix.TimeKeeper
             this.colOTHour.HeaderText = "OT Hour";
             this.colOTHour.Name = "colOTHour";
             this.colOTHour.ReadOnly = true;
-            this.colOTHour.Width = 60;
+            this.colOTHour.Width = 55;
             // 
             // colRegPayment
             // 
             this.colRegPayment.HeaderText = "Regular";
             this.colRegPayment.Name = "colRegPayment";
             this.colRegPayment.ReadOnly = true;
-            this.colRegPayment.Width = 75;
+            this.colRegPayment.Width = 65;
             // 
             // colOTPayment
             // 
             this.colOTPayment.HeaderText = "Overtime";
             this.colOTPayment.Name = "colOTPayment";
             this.colOTPayment.ReadOnly = true;
-            this.colOTPayment.Width = 70;
+            this.colOTPayment.Width = 60;
             // 
             // colGross
             // 
             this.colGross.HeaderText = "Gross";
             this.colGross.Name = "colGross";
             this.colGross.ReadOnly = true;
-            this.colGross.Width = 80;
+            this.colGross.Width = 70;
             // 
             // colCPP
             // 
             this.colCPP.HeaderText = "CPP";
             this.colCPP.Name = "colCPP";
             this.colCPP.ReadOnly = true;
-            this.colCPP.Width = 65;
+            this.colCPP.Width = 55;
             // 
             // colEI
             // 
             this.colEI.HeaderText = "EI";
             this.colEI.Name = "colEI";
             this.colEI.ReadOnly = true;
-            this.colEI.Width = 60;
+            this.colEI.Width = 55;
             // 
             // colFedTax
             // 
             this.colFedTax.HeaderText = "Fed Tax";
             this.colFedTax.Name = "colFedTax";
             this.colFedTax.ReadOnly = true;
-            this.colFedTax.Width = 65;
+            this.colFedTax.Width = 60;
             // 
             // colProvTax
             // 
             this.colProvTax.HeaderText = "Prov Tax";
             this.colProvTax.Name = "colProvTax";
             this.colProvTax.ReadOnly = true;
-            this.colProvTax.Width = 65;
+            this.colProvTax.Width = 60;
             // 
             // colRPP
             // 
             this.colRPP.HeaderText = "RPP";
             this.colRPP.Name = "colRPP";
             this.colRPP.ReadOnly = true;
-            this.colRPP.Width = 55;
+            this.colRPP.Width = 50;
             // 
             // colUnionDue
             // 
@@ -333,21 +333,21 @@ namespace ZenneLix.TimeKeeper
             this.colRRSP.HeaderText = "RRSP";
             this.colRRSP.Name = "colRRSP";
             this.colRRSP.ReadOnly = true;
-            this.colRRSP.Width = 55;
+            this.colRRSP.Width = 50;
             // 
             // colOtherAmounts
             // 
             this.colOtherAmounts.HeaderText = "Other";
             this.colOtherAmounts.Name = "colOtherAmounts";
             this.colOtherAmounts.ReadOnly = true;
-            this.colOtherAmounts.Width = 55;
+            this.colOtherAmounts.Width = 50;
             // 
             // colOverall
             // 
             this.colOverall.HeaderText = "Net";
             this.colOverall.Name = "colOverall";
             this.colOverall.ReadOnly = true;
-            this.colOverall.Width = 80;
+            this.colOverall.Width = 70;
             // 
             // PayrollCostingSummaryForm
             // 
