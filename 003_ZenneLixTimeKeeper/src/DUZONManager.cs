@@ -641,14 +641,14 @@ namespace ZenneLix.TimeKeeper
                         {
                             if (i != row.Cells.Count - 1)
                             {
-                                string txt = Convert.ToString(row.Cells[i].Value);
+                                string txt = CsvField(row.Cells[i].Value);
                                 // Image cells are left out together with their separator.
                                 if (txt != "System.Drawing.Bitmap")
                                     sb.Append(txt + ",");
                             }
                             if (i == row.Cells.Count - 1)
                             {
-                                string txt = Convert.ToString(row.Cells[i].Value);
+                                string txt = CsvField(row.Cells[i].Value);
                                 if (txt != "System.Drawing.Bitmap")
                                     sb.Append(txt);
                                 sb.Append(Environment.NewLine);
@@ -679,6 +679,17 @@ namespace ZenneLix.TimeKeeper
             {
 				fileDataManager.logWriter( exp.StackTrace.ToString() + "\n" + exp.Message + "\n" + exp.Source );
             }
+        }
+
+        /// <summary>
+        /// A value holding a comma or a quote is quoted, so it stays one field.
+        /// </summary>
+        static string CsvField(object value)
+        {
+            string txt = Convert.ToString(value);
+            if (txt.IndexOfAny(new char[] { ',', '"' }) >= 0)
+                txt = "\"" + txt.Replace("\"", "\"\"") + "\"";
+            return txt;
         }
 
         public static void ExtractDataToHTML(string title, DataGridView dgv)

@@ -37,6 +37,9 @@ namespace ZenneLix.TimeKeeper {
 		private ArrayList alFederalTaxRateList = new ArrayList();
 
 		public PayrollManager() {
+			// NTimekeeper3's period statistics make one too, and TimeKeeper may not have run
+			// before to copy the database into db\.
+			new existCheckMdb();
 			fdm = new fileDataManager();
 			dbm = new DBManager();
 			dbm.loadShiftListData();

@@ -15,7 +15,7 @@ namespace ZenneLix.TimeKeeper
         /// </summary>
         public existCheckMdb()
         {
-            path = AppDomain.CurrentDomain.BaseDirectory.ToString() + @"db\VelvavanTimeKeeper.mdb";
+            path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "VelvavanTimeKeeper.mdb");
             cpFile();
         }
 
