@@ -233,7 +233,6 @@ namespace ZenneLix.NTimekeeper3
             this.dgvUsers.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvUsers.AutoGenerateColumns = false;
             this.dgvUsers.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dgvUsers.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colUserID,
@@ -254,7 +253,6 @@ namespace ZenneLix.NTimekeeper3
             // 
             // colUserID
             // 
-            this.colUserID.DataPropertyName = "userID";
             this.colUserID.HeaderText = "사번";
             this.colUserID.Name = "colUserID";
             this.colUserID.ReadOnly = true;
@@ -262,7 +260,6 @@ namespace ZenneLix.NTimekeeper3
             // 
             // colUserAuthID
             // 
-            this.colUserAuthID.DataPropertyName = "userFPAuthID";
             this.colUserAuthID.HeaderText = "인증";
             this.colUserAuthID.Name = "colUserAuthID";
             this.colUserAuthID.ReadOnly = true;
@@ -270,7 +267,6 @@ namespace ZenneLix.NTimekeeper3
             // 
             // colUserName
             // 
-            this.colUserName.DataPropertyName = "userName";
             this.colUserName.HeaderText = "사원명";
             this.colUserName.Name = "colUserName";
             this.colUserName.ReadOnly = true;
@@ -278,7 +274,6 @@ namespace ZenneLix.NTimekeeper3
             // 
             // colUserCompany
             // 
-            this.colUserCompany.DataPropertyName = "userCompanyName";
             this.colUserCompany.HeaderText = "회사명";
             this.colUserCompany.Name = "colUserCompany";
             this.colUserCompany.ReadOnly = true;
@@ -286,7 +281,6 @@ namespace ZenneLix.NTimekeeper3
             // 
             // colUserDepartment
             // 
-            this.colUserDepartment.DataPropertyName = "userDepartmentName";
             this.colUserDepartment.HeaderText = "부서명";
             this.colUserDepartment.Name = "colUserDepartment";
             this.colUserDepartment.ReadOnly = true;
@@ -294,7 +288,6 @@ namespace ZenneLix.NTimekeeper3
             // 
             // colUserPosition
             // 
-            this.colUserPosition.DataPropertyName = "userPosition";
             this.colUserPosition.HeaderText = "직책";
             this.colUserPosition.Name = "colUserPosition";
             this.colUserPosition.ReadOnly = true;

@@ -196,7 +196,11 @@ namespace ZenneLix.NTimekeeper3
             {
                 string company = (cbCompany.Text == ALL) ? "" : cbCompany.Text;
                 string department = (cbDepartment.Text == ALL) ? "" : cbDepartment.Text;
-                dgvUsers.DataSource = FormMain.DBM.getSimpleUserList(company, department, "", "", tbName.Text.Trim(), "", bRetireUsers);
+                dgvUsers.Rows.Clear();
+                foreach (string[] user in FormMain.DBM.getUserList(company, department, "", "", tbName.Text.Trim(), "", bRetireUsers))
+                    dgvUsers.Rows.Add(user[0], user[1], user[2], user[3], user[4], user[5]);
+                // No one is chosen until a row is clicked.
+                dgvUsers.CurrentCell = null;
             }
             catch (Exception err)
             {
@@ -204,9 +208,12 @@ namespace ZenneLix.NTimekeeper3
             }
         }
 
-        static string[] ToUserInfo(SimpleUserInfo u)
+        static string[] ToUserInfo(DataGridViewRow row)
         {
-            return new string[6] { u.userID.ToString(), u.userFPAuthID.ToString(), u.userName, u.userCompanyName, u.userDepartmentName, u.userPosition };
+            string[] user = new string[6];
+            for (int i = 0; i < user.Length; i++)
+                user[i] = Convert.ToString(row.Cells[i].Value);
+            return user;
         }
         #endregion
 
@@ -240,7 +247,7 @@ namespace ZenneLix.NTimekeeper3
             {
                 alUsers = new ArrayList();
                 foreach (DataGridViewRow row in dgvUsers.Rows)
-                    alUsers.Add(ToUserInfo((SimpleUserInfo)row.DataBoundItem));
+                    alUsers.Add(ToUserInfo(row));
 
                 if (SearchAllUsersEvent != null)
                     SearchAllUsersEvent(cbOvercheck.Checked);
@@ -253,7 +260,7 @@ namespace ZenneLix.NTimekeeper3
                     return;
                 }
 
-                string[] user = ToUserInfo((SimpleUserInfo)dgvUsers.CurrentRow.DataBoundItem);
+                string[] user = ToUserInfo(dgvUsers.CurrentRow);
                 userInfoSummary ui = new userInfoSummary();
                 ui.userID = user[0];
                 ui.userAuthID = user[1];
