@@ -17,12 +17,14 @@ namespace ZenneLix.TimeKeeper
         private static Logger logger = LogManager.GetCurrentClassLogger();
         private DBManager dbm = ZenneLix.NTimekeeper3.FormMain.DBM;
 
-        // MDIParent hands this report no PrintDocument: it prints on the default printer.
+        // MDIParent hands this report no PrintDocument: its own prints a page across, as the
+        // shared one does, to hold a column a day.
         private PrintDocument printDoc = new PrintDocument();
 
         public MonthReportTAForm()
         {
             InitializeComponent();
+            printDoc.DefaultPageSettings.Landscape = true;
 
             ucSearchUser.btnPrintClick += new EventHandler(ucSearchUser_btnPrintClick);
             ucSearchUser.SearchSelectedUserEvent += new UCSearchUser.SearchSelectedUser(ucSearchUser_SearchSelectedUserEvent);
