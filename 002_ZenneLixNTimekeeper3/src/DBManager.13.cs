@@ -876,7 +876,7 @@ namespace ZenneLix.NTimekeeper3
             foreach (userInfoSummary info in alAllList)
             {
                 // Each passed-in object is kept only for a rotation turn with no adjustment.
-                // workStartTime is set on the same object, so the input list sees the change too.
+                // workStartTime and workEndTime are set on the same object, so the input list sees the change too.
                 string[] shiftTurnInfo = getUserShiftTurnInfo(info.userID, info.shiftCode, Convert.ToDateTime(dtCheckDay.ToString(Utils.DATE_SHORT)));
 
                 string userAdjustmentInfo = getUserAdjustmentInfoWithDate(info.userID, dtCheckDay);
@@ -884,6 +884,7 @@ namespace ZenneLix.NTimekeeper3
                 if (shiftTurnInfo != null && userAdjustmentInfo == "000")
                 {
                     info.workStartTime = shiftTurnInfo[2];
+                    info.workEndTime = shiftTurnInfo[3];
                     alResult.Add(info);
                 }
             }

@@ -527,6 +527,15 @@ namespace ZenneLix.NTimekeeper3
             }
         }
 
+        /// <summary>
+        /// Writes the SMS settings row that LoadSMSInfo reads (SMS관리).
+        /// </summary>
+        internal int SaveSMSInfo(bool useSMS, string sendPhone, int serverPort, string smsEvents)
+        {
+            return ExecuteNonQuery(CommandType.Text, "UPDATE SMSConfig SET UseSMS = @use, SendPhone = @phone, ServerPort = @port, SMSEvents = @events",
+                new DBParam("@use", useSMS), new DBParam("@phone", sendPhone), new DBParam("@port", serverPort), new DBParam("@events", smsEvents));
+        }
+
         internal void LoadSMSReceivers()
         {
             lSMSReceiver = getSMSReceiverList(null);

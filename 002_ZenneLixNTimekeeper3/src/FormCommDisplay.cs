@@ -55,7 +55,7 @@ namespace ZenneLix.NTimekeeper3
             // target and method.
             FPClient.UpdateLogToListHandlerAction -= new FPClient.UpdateLogToListHandler(commManager_UpdateLogToListHandlerAction);
             FormMealMgmt.UpdateMealScheduleHandlerAction -= new FormMealMgmt.UpdateMealScheduleHandler(MealManagementForm_UpdateMealScheduleHandlerAction);
-
+            FormFindDevice.saveModuleListHandlerAction -= new FormFindDevice.saveModuleListHandler(FindDeviceForm_saveModuleListHandlerAction);
             FormMain.NewDeviceHandlerAction -= new FormMain.newDeviceHandler(FindDeviceForm_saveModuleListHandlerAction);
             FormMain.UpdateLogToListHandlerAction -= new FormMain.UpdateCvtLogToListHandler(commManager_UpdateLogToListHandlerAction);
         }

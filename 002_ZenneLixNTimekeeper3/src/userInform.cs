@@ -43,6 +43,8 @@ namespace ZenneLix.NTimekeeper3
 
         public string workStartTime;
 
+        public string workEndTime;
+
         public string privateID;
     }
 

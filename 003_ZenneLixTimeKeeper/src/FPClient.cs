@@ -64,7 +64,7 @@ namespace ZenneLix.TimeKeeper
 
     private MDIParent mdi = null;
 
-    private static string UrlNsokIP = "http://dash.nsok.co.kr/ddns/index.php?cust_id={0}&cmd=where";
+    private static string UrlNsokIP = System.Configuration.ConfigurationManager.AppSettings["NsokUrl"] ?? "http://dash.nsok.co.kr/ddns/index.php?cust_id={0}&cmd=where";
 
     public FPClient(string CompanyName, string FPSystemID, string FPIP, string FPPort, string FPLocation)
     {

@@ -49,6 +49,8 @@ namespace ZenneLix.TimeKeeper
                 MDIParent.closeLoginFormHandlerAction += MDIParent_closeLoginFormHandlerAction;
                 mdi.setLogin(userType);
                 mdi.Show();
+                // 근무편성의 자동 출퇴근: 지난 40일과 오늘 중 아직 만들지 않은 날의 출퇴근 기록
+                mdi.startGenerateWordData();
                 this.Hide();
             }
             catch (Exception ex)

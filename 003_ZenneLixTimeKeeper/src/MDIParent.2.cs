@@ -79,8 +79,9 @@ namespace ZenneLix.TimeKeeper
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
 
-                    if (workbook != null) Marshal.FinalReleaseComObject(workbook);
-                    Marshal.FinalReleaseComObject(application);
+                    // Only Excel's own objects are COM objects; the release of others throws.
+                    if (workbook != null && Marshal.IsComObject(workbook)) Marshal.FinalReleaseComObject(workbook);
+                    if (Marshal.IsComObject(application)) Marshal.FinalReleaseComObject(application);
                 }
             }
         }

@@ -395,8 +395,9 @@ namespace ZenneLix.TimeKeeper
 
             try
             {
-                // The port comes from the database setting dbm.SMSServerPort.
-                string strUrl = string.Format("https://api.bizppurio.com:{0}/v1/token", dbm.SMSServerPort);
+                // The gateway is the appSetting SMSServer (by default the real one), the port the
+                // database setting dbm.SMSServerPort; SendSMS posts to the same place.
+                string strUrl = string.Format("{0}:{1}/v1/token", ConfigurationManager.AppSettings["SMSServer"] ?? "https://api.bizppurio.com", dbm.SMSServerPort);
 
                 #region Create a request
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(strUrl);
@@ -703,7 +704,7 @@ namespace ZenneLix.TimeKeeper
                         string strType = "2";
                         foreach (userInfoSummary uis in alShiftUserList)
                         {
-                            string pDate = today.ToString("yyyy-MM-dd") + " " + uis.workStartTime + ":00";
+                            string pDate = today.ToString("yyyy-MM-dd") + " " + uis.workEndTime + ":00";
                             string uID = uis.userAuthID;
                             if (uID.Length > 0 && strType.Length > 0 && pDate.Length > 0)
                             {

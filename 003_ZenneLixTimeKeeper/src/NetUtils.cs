@@ -12,17 +12,19 @@ namespace ZenneLix.TimeKeeper
     {
         /// <summary>
         /// Adds a TCP port rule through the Windows Firewall COM manager. Only the current profile
-        /// is changed, so other firewall profiles keep their own settings.
+        /// is changed, so other firewall profiles keep their own settings. The manager and the port
+        /// are the interop's classes of HNetCfg.FwMgr and HNetCfg.FWOpenPort: COM activation by ProgID
+        /// exists on Windows alone.
         /// </summary>
         public static void OpenFirewallTCPPort(string name, int port)
         {
             // Firewall Manager
-            INetFwMgr fwMgr = (INetFwMgr)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwMgr"));
+            INetFwMgr fwMgr = (INetFwMgr)Activator.CreateInstance(typeof(NetFwMgrClass));
             // CurrentProfile
             INetFwProfile fwProfile = fwMgr.LocalPolicy.CurrentProfile;
 
             // OpenPort
-            INetFwOpenPort fwOpenPort = (INetFwOpenPort)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FWOpenPort"));
+            INetFwOpenPort fwOpenPort = (INetFwOpenPort)Activator.CreateInstance(typeof(NetFwOpenPortClass));
 
             fwOpenPort.Name = name; 
             // Scope ALL admits connections from any remote address, not only the local subnet.
@@ -40,7 +42,7 @@ namespace ZenneLix.TimeKeeper
         public static void CloseFirewallTCPPort(int port)
         {
             // Firewall Manager
-            INetFwMgr fwMgr = (INetFwMgr)Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwMgr"));            
+            INetFwMgr fwMgr = (INetFwMgr)Activator.CreateInstance(typeof(NetFwMgrClass));            
             // CurrentProfile
             INetFwProfile fwProfile = fwMgr.LocalPolicy.CurrentProfile;
 
