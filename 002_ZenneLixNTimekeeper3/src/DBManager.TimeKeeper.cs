@@ -27,8 +27,16 @@ namespace ZenneLix.NTimekeeper3
         }
 
         /// <summary>
-        /// True when the overtime tables are as CheckDBVersion leaves them: OvertimeSchedule with its
-        /// AUTOINCREMENT id, OvertimeRule with IsDeductionByTime, and UserDailyDeduction.
+        /// The shift columns the overtime screens read and write (getShiftDetailInfo, the overtime
+        /// report's shift join, the shift update); CheckDBVersion does not add them to an older
+        /// shiftInfo.
+        /// </summary>
+        private static readonly string[] OvertimeShiftColumns = { "OvertimeRule", "AddEarlyWorkToTime" };
+
+        /// <summary>
+        /// True when the overtime tables are as CheckDBVersion leaves them (OvertimeSchedule with its
+        /// AUTOINCREMENT id, OvertimeRule with IsDeductionByTime, and UserDailyDeduction) and
+        /// shiftInfo has the overtime columns.
         /// </summary>
         internal bool CheckUpdateOverTime()
         {
@@ -47,6 +55,9 @@ namespace ZenneLix.NTimekeeper3
                     }
                     result = dt.Rows.Count == 3 && tables.Contains("AUTOINCREMENT") && tables.Contains("IsDeductionByTime");
                 }
+
+                List<string> columns = getShiftInfoColumns();
+                result = result && OvertimeShiftColumns.All(c => columns.Contains(c));
             }
             catch (Exception ex)
             {
@@ -56,10 +67,29 @@ namespace ZenneLix.NTimekeeper3
             return result;
         }
 
+        /// <summary>
+        /// Runs the overtime migrations of CheckDBVersion and adds the missing overtime columns of
+        /// shiftInfo (0: no overtime rule, early work not added).
+        /// </summary>
         internal bool AlterTableForOverTime()
         {
             CheckDBVersion();
+
+            List<string> columns = getShiftInfoColumns();
+            foreach (string column in OvertimeShiftColumns.Where(c => !columns.Contains(c)))
+            {
+                ExecuteNonQuery(CommandType.Text, "ALTER TABLE shiftInfo ADD COLUMN [" + column + "] INT NOT NULL DEFAULT 0");
+            }
+
             return CheckUpdateOverTime();
+        }
+
+        private List<string> getShiftInfoColumns()
+        {
+            using (DataTable dt = ExecuteQuery(CommandType.Text, "PRAGMA table_info(shiftInfo)").Tables[0])
+            {
+                return dt.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToList();
+            }
         }
         #endregion
 
@@ -593,7 +623,9 @@ namespace ZenneLix.NTimekeeper3
         /// <summary>
         /// Posts one text to the SMS gateway (appSetting SMSServer, by default the gateway TimeKeeper
         /// takes its token from, on SMSServerPort) with the token createSMSToken saved as SMSToken.
-        /// Returns the gateway's result code, or -1 when the post fails.
+        /// The settings are read from the exe.config file itself, where createSMSToken and SMS관리
+        /// write them while the program runs. Returns the gateway's result code, or -1 when the post
+        /// fails.
         /// </summary>
         internal int SendSMS(string message, string recvTel, string sendPhone)
         {
@@ -601,11 +633,11 @@ namespace ZenneLix.NTimekeeper3
 
             try
             {
-                ConfigurationManager.RefreshSection("appSettings");
-                string server = ConfigurationManager.AppSettings["SMSServer"] ?? "https://api.bizppurio.com";
+                KeyValueConfigurationCollection settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+                string server = settings["SMSServer"]?.Value ?? "https://api.bizppurio.com";
                 string body = JsonConvert.SerializeObject(new
                 {
-                    account = ConfigurationManager.AppSettings["SMSUserID"],
+                    account = settings["SMSUserID"]?.Value,
                     refkey = DateTime.Now.ToString("yyyyMMddHHmmssfff"),
                     type = "sms",
                     from = sendPhone,
@@ -617,7 +649,7 @@ namespace ZenneLix.NTimekeeper3
                 {
                     client.Encoding = Encoding.UTF8;
                     client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
-                    client.Headers[HttpRequestHeader.Authorization] = "Bearer " + ConfigurationManager.AppSettings["SMSToken"];
+                    client.Headers[HttpRequestHeader.Authorization] = "Bearer " + settings["SMSToken"]?.Value;
 
                     PPurio_Response response = JsonConvert.DeserializeObject<PPurio_Response>(client.UploadString(string.Format("{0}:{1}/v3/message", server, SMSServerPort), body));
                     logger.Info(response.ToString());

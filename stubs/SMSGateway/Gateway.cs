@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
@@ -24,16 +25,16 @@ namespace SMSGateway
   {
     public static Action<string> Output = Console.WriteLine;
 
-    readonly HttpListener listener = new HttpListener();
+    readonly TcpListener listener;
     readonly Dictionary<string, string> accounts = new Dictionary<string, string>();
     readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
     public readonly List<Message> Messages = new List<Message>();
-    public int Port { get; private set; }
+    public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
 
+    // Port 0 takes a free port.
     public Gateway(int port)
     {
-      Port = port;
-      listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+      listener = new TcpListener(IPAddress.Loopback, port);
     }
 
     // An account the token call accepts; with none added, any non-empty account and password are.
@@ -50,26 +51,76 @@ namespace SMSGateway
 
     public void Stop()
     {
-      listener.Close();
+      listener.Stop();
     }
 
     void Serve()
     {
-      while (listener.IsListening)
+      while (true)
       {
-        HttpListenerContext ctx;
-        try { ctx = listener.GetContext(); }
+        TcpClient client;
+        try { client = listener.AcceptTcpClient(); }
         catch (Exception) { return; }
-        try { Handle(ctx); }
-        catch (Exception e) { Output("error: " + e.Message); }
+        new Thread(() => Handle(client)) { IsBackground = true }.Start();
       }
     }
 
-    void Handle(HttpListenerContext ctx)
+    // One request per connection (HTTP/1.1 with Connection: close). A POST without a body may come
+    // without Content-Length, as HttpWebRequest sends the token call.
+    void Handle(TcpClient client)
     {
-      string auth = ctx.Request.Headers["Authorization"] ?? "";
-      string path = ctx.Request.Url.AbsolutePath;
-      if (ctx.Request.HttpMethod == "POST" && path == "/v1/token")
+      using (client)
+      using (NetworkStream stream = client.GetStream())
+      {
+        try
+        {
+          string[] request = ReadLine(stream).Split(' ');
+          Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+          for (string line = ReadLine(stream); line.Length > 0; line = ReadLine(stream))
+          {
+            int colon = line.IndexOf(':');
+            if (colon > 0) headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
+          }
+          string length;
+          byte[] body = new byte[headers.TryGetValue("Content-Length", out length) ? int.Parse(length) : 0];
+          for (int read = 0; read < body.Length; )
+          {
+            int n = stream.Read(body, read, body.Length - read);
+            if (n <= 0) break;
+            read += n;
+          }
+          string auth;
+          headers.TryGetValue("Authorization", out auth);
+
+          int status;
+          object reply = Answer(request[0], request.Length > 1 ? request[1] : "", auth ?? "", Encoding.UTF8.GetString(body), out status);
+
+          byte[] data = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(reply));
+          string head = string.Format("HTTP/1.1 {0} {1}\r\nContent-Type: application/json; charset=utf-8\r\nContent-Length: {2}\r\nConnection: close\r\n\r\n",
+            status, status == 200 ? "OK" : status == 401 ? "Unauthorized" : status == 404 ? "Not Found" : "Bad Request", data.Length);
+          byte[] headData = Encoding.ASCII.GetBytes(head);
+          stream.Write(headData, 0, headData.Length);
+          stream.Write(data, 0, data.Length);
+        }
+        catch (Exception e)
+        {
+          Output("error: " + e.Message);
+        }
+      }
+    }
+
+    static string ReadLine(Stream stream)
+    {
+      StringBuilder sb = new StringBuilder();
+      for (int b = stream.ReadByte(); b >= 0 && b != '\n'; b = stream.ReadByte())
+        if (b != '\r') sb.Append((char)b);
+      return sb.ToString();
+    }
+
+    object Answer(string method, string path, string auth, string body, out int status)
+    {
+      status = 200;
+      if (method == "POST" && path == "/v1/token")
       {
         string[] idPwd = auth.StartsWith("Basic ") ? Encoding.UTF8.GetString(Convert.FromBase64String(auth.Substring(6))).Split(new[] { ':' }, 2) : new string[0];
         string pwd;
@@ -77,56 +128,42 @@ namespace SMSGateway
           && (accounts.Count == 0 || accounts.TryGetValue(idPwd[0], out pwd) && pwd == idPwd[1]);
         if (!valid)
         {
-          Reply(ctx, 401, new { code = 3001, description = "invalid basic authentication" });
-          return;
+          status = 401;
+          return new { code = 3001, description = "invalid basic authentication" };
         }
         string token = Guid.NewGuid().ToString("N");
         lock (tokens) tokens[token] = idPwd[0];
         Output(string.Format("token for [{0}]", idPwd[0]));
-        Reply(ctx, 200, new { accesstoken = token, type = "Bearer", expired = DateTime.Now.AddDays(1).ToString("yyyyMMddHHmmss") });
+        return new { accesstoken = token, type = "Bearer", expired = DateTime.Now.AddDays(1).ToString("yyyyMMddHHmmss") };
       }
-      else if (ctx.Request.HttpMethod == "POST" && path == "/v3/message")
+      if (method == "POST" && path == "/v3/message")
       {
         string account;
         bool known;
         lock (tokens) known = auth.StartsWith("Bearer ") && tokens.TryGetValue(auth.Substring(7), out account);
         if (!known)
         {
-          Reply(ctx, 401, new { code = 3002, description = "invalid token" });
-          return;
+          status = 401;
+          return new { code = 3002, description = "invalid token" };
         }
-        JObject body;
-        using (StreamReader reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-          body = JObject.Parse(reader.ReadToEnd());
+        JObject json = JObject.Parse(body);
         Message m = new Message
         {
-          Account = (string)body["account"], From = (string)body["from"], To = (string)body["to"],
-          Text = (string)body.SelectToken("content.sms.message"), RefKey = (string)body["refkey"],
+          Account = (string)json["account"], From = (string)json["from"], To = (string)json["to"],
+          Text = (string)json.SelectToken("content.sms.message"), RefKey = (string)json["refkey"],
           MessageKey = Guid.NewGuid().ToString("N").Substring(0, 16), Received = DateTime.Now
         };
         if (string.IsNullOrEmpty(m.From) || string.IsNullOrEmpty(m.To) || string.IsNullOrEmpty(m.Text))
         {
-          Reply(ctx, 400, new { code = 2000, description = "invalid message", refkey = m.RefKey });
-          return;
+          status = 400;
+          return new { code = 2000, description = "invalid message", refkey = m.RefKey };
         }
         lock (Messages) Messages.Add(m);
         Output(string.Format("SMS {0} -> {1}: {2}", m.From, m.To, m.Text));
-        Reply(ctx, 200, new { code = 1000, description = "success", refkey = m.RefKey, messagekey = m.MessageKey });
+        return new { code = 1000, description = "success", refkey = m.RefKey, messagekey = m.MessageKey };
       }
-      else
-      {
-        Reply(ctx, 404, new { code = 2000, description = "unknown call " + path });
-      }
-    }
-
-    static void Reply(HttpListenerContext ctx, int status, object body)
-    {
-      byte[] data = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body));
-      ctx.Response.StatusCode = status;
-      ctx.Response.ContentType = "application/json; charset=utf-8";
-      ctx.Response.ContentLength64 = data.Length;
-      ctx.Response.OutputStream.Write(data, 0, data.Length);
-      ctx.Response.Close();
+      status = 404;
+      return new { code = 2000, description = "unknown call " + path };
     }
   }
 }
