@@ -28,7 +28,8 @@ namespace ZenneLix.TimeKeeper
 
         private void timerClose_Tick(object sender, EventArgs e)
         {
-            timerClose.Stop();
+            // Mono ignores Close while another form is shown modally, so the timer keeps running
+            // until the notice is gone; it is disposed with the form.
             this.Close();
         }
 

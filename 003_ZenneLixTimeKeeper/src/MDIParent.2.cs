@@ -19,6 +19,13 @@ namespace ZenneLix.TimeKeeper
     {
         public void PrintMealTicket(string companyName, string departmentName, string userID, string userName, string stAuthID, DateTime eventDt, string mealType, string location, string printerId)
         {
+            // The polling threads raise the meal events. The ticket is printed on the window's
+            // thread: Mono's drawing library fails when two threads draw text at once.
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => PrintMealTicket(companyName, departmentName, userID, userName, stAuthID, eventDt, mealType, location, printerId)));
+                return;
+            }
 
             Microsoft.Office.Interop.Excel.Application application = null;
             Microsoft.Office.Interop.Excel.Workbook workbook = null;
