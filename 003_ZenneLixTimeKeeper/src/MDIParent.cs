@@ -397,7 +397,8 @@ namespace ZenneLix.TimeKeeper
             {
                 // The gateway is the appSetting SMSServer (by default the real one), the port the
                 // database setting dbm.SMSServerPort; SendSMS posts to the same place.
-                string strUrl = string.Format("{0}:{1}/v1/token", ConfigurationManager.AppSettings["SMSServer"] ?? "https://api.bizppurio.com", dbm.SMSServerPort);
+                string server = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SMSServer"]?.Value;
+                string strUrl = string.Format("{0}:{1}/v1/token", server ?? "https://api.bizppurio.com", dbm.SMSServerPort);
 
                 #region Create a request
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(strUrl);
