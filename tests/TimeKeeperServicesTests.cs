@@ -34,6 +34,10 @@ namespace ZenneLix.Tests
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly List<MDIParent> windows = new List<MDIParent>();
 
+        // The tests add settings to the config file; it is put back as it was after each.
+        static readonly string ConfigPath = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+        readonly string savedConfig = File.Exists(ConfigPath) ? File.ReadAllText(ConfigPath) : null;
+
         MDIParent NewMainWindow()
         {
             MDIParent.closeLoginFormHandlerAction += NoLoginForm;
@@ -49,6 +53,10 @@ namespace ZenneLix.Tests
 
         public void Dispose()
         {
+            if (savedConfig != null)
+                File.WriteAllText(ConfigPath, savedConfig);
+            else
+                File.Delete(ConfigPath);
             foreach (MDIParent mdi in windows)
             {
                 ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandlerAction -= (ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandler)Delegate.CreateDelegate(
@@ -74,8 +82,7 @@ namespace ZenneLix.Tests
         {
             Configuration cf = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             cf.AppSettings.Settings.Remove(key);
-            if (value != null)
-                cf.AppSettings.Settings.Add(key, value);
+            cf.AppSettings.Settings.Add(key, value);
             cf.Save(ConfigurationSaveMode.Modified);
         }
 
@@ -145,8 +152,6 @@ namespace ZenneLix.Tests
                     foreach (SMSReceiver r in dbm.getSMSReceiverList("1901"))
                         dbm.DeleteSMSReceiver(r.SMS_ID);
                     dbm.SaveSMSInfo(false, "", 0, "00000");
-                    foreach (string key in new[] { "SMSServer", "SMSUserID", "SMSUserPwd", "SMSToken" })
-                        Setting(key, null);
                     dbm.deleteEventInfo(FPTypeEnums.WORK_TYPE, day, day);
                     t.Stop();
                     gateway.Stop();
@@ -253,7 +258,6 @@ namespace ZenneLix.Tests
             }
             finally
             {
-                Setting("PRN[127.0.0.67]", null);
                 File.Delete(ticket);
             }
         }
@@ -359,8 +363,6 @@ namespace ZenneLix.Tests
                     foreach (SMSReceiver r in dbm.getSMSReceiverList("1912").Concat(dbm.getSMSReceiverList("*")))
                         dbm.DeleteSMSReceiver(r.SMS_ID);
                     dbm.SaveSMSInfo(false, "", 0, "00000");
-                    foreach (string key in new[] { "USE_SMS", "SMSUserID", "SMSUserPwd" })
-                        Setting(key, null);
                 }
             }
         }
