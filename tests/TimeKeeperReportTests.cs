@@ -20,6 +20,9 @@ namespace ZenneLix.Tests
 
         public TimeKeeperReportTests()
         {
+            // The search panels read through FormMain's connection, which another test may have
+            // closed as the program's exit does.
+            ZenneLix.NTimekeeper3.FormMain.DBM.OpenDatabase();
             using (DBManager dbm = new DBManager())
             {
                 Cleanup(dbm);
