@@ -445,8 +445,9 @@ namespace ZenneLix.NTimekeeper3
                     {
                         if ( !ip_addr.Equals(frc.FPIP))
                         {
-                            Console.WriteLine("FR03 Update CVT IP Addr [{0}]", ip_addr);
+                            Console.WriteLine("FR01 Update CVT IP Addr [{0}]", ip_addr);
                             DBM.updateFRDeviceAddr(header.Serial, ip_addr);
+                            cvt.FR_IP = ip_addr;
                         }
                         if (frmCommDisplay != null && !frmCommDisplay.IsDisposed)
                         {
@@ -466,7 +467,7 @@ namespace ZenneLix.NTimekeeper3
                     unreg.ACCESS_TOKEN = header.AccessToken;
                     unreg.LAST_DT = DateTime.Now;
                     unreg.LAST_OP = FRActions.FR01_ACTION;
-                    cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                    cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
                     return;
                 }
                 cvt.Update(FRActions.FR01_ACTION);
@@ -584,7 +585,7 @@ namespace ZenneLix.NTimekeeper3
                             unreg.PORT = int.Parse(tmp[1]);
                             unreg.LAST_DT = DateTime.Now;
                             unreg.LAST_OP = FRActions.FR03_ACTION;
-                            cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                            cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
                             return;
                         }
                     }
@@ -599,7 +600,7 @@ namespace ZenneLix.NTimekeeper3
                         unreg.ACCESS_TOKEN = header.AccessToken;
                         unreg.LAST_DT = DateTime.Now;
                         unreg.LAST_OP = FRActions.FR03_ACTION;
-                        cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                        cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
                         return;
                     }
                 }
@@ -1214,7 +1215,7 @@ namespace ZenneLix.NTimekeeper3
                 {
                     string[] tmp = header.ReaderIPPort.Split(':');
 
-                    cvt.LAST_OP = FRActions.FR03_ACTION;
+                    cvt.LAST_OP = FRActions.FR35_ACTION;
                     cvt.IP_ADDR = tmp[0];
                     cvt.PORT = int.Parse(tmp[1]);
                     cvt.SERIAL = header.Serial;

@@ -417,6 +417,7 @@ namespace ZenneLix.TimeKeeper
                         {
                             Console.WriteLine("FR01 Update CVT IP Addr [{0}]", ip_addr);
                             dbm.updateFRDeviceAddr(header.Serial, ip_addr);
+                            dev.FR_IP = ip_addr;
                         }
 
                         if (msf != null && !msf.IsDisposed)
@@ -438,7 +439,7 @@ namespace ZenneLix.TimeKeeper
                     unreg.ACCESS_TOKEN = header.AccessToken;
                     unreg.LAST_DT = DateTime.Now;
                     unreg.LAST_OP = FRActions.FR01_ACTION;
-                    cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                    cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
 
                     return;
                 }
@@ -562,7 +563,7 @@ namespace ZenneLix.TimeKeeper
                             unreg.PORT = int.Parse(splits[1]);
                             unreg.LAST_DT = DateTime.Now;
                             unreg.LAST_OP = FRActions.FR03_ACTION;
-                            cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                            cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
                             return;
                         }
                     }
@@ -576,7 +577,7 @@ namespace ZenneLix.TimeKeeper
                         unreg.ACCESS_TOKEN = header.AccessToken;
                         unreg.LAST_DT = DateTime.Now;
                         unreg.LAST_OP = FRActions.FR03_ACTION;
-                        cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                        cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
                         return;
                     }
                 }

@@ -760,7 +760,7 @@ namespace ZenneLix.TimeKeeper
                 if (cdEnrolledDevices.TryGetValue(header.Serial, out cvt))
                 {
                     string[] ipPort2 = header.ReaderIPPort.Split(':');
-                    cvt.LAST_OP = FRActions.FR03_ACTION;
+                    cvt.LAST_OP = FRActions.FR35_ACTION;
                     cvt.IP_ADDR = ipPort2[0];
                     cvt.PORT = int.Parse(ipPort2[1]);
                     cvt.SERIAL = header.Serial;

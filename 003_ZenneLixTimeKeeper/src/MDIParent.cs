@@ -232,6 +232,22 @@ namespace ZenneLix.TimeKeeper
         private RibbonStyle.RibbonButton rbUpdateTableForOverTime;
 
         /// <summary>
+        /// The face-terminal server settings and its two device lists, set before the first
+        /// MDIParent is built, as FormMain's static constructor reads them.
+        /// </summary>
+        static MDIParent()
+        {
+            UseAccessPlus = ConfigurationManager.AppSettings["USE_AccessPlus"] != null
+                            && ConfigurationManager.AppSettings["USE_AccessPlus"].ToString().Equals("Y");
+            AP_Port = (ConfigurationManager.AppSettings["AccessPlusPort"] != null
+                       && ConfigurationManager.AppSettings["AccessPlusPort"].ToString().Length > 0)
+                      ? Convert.ToInt32(ConfigurationManager.AppSettings["AccessPlusPort"])
+                      : 0;
+            cdUnregDevices = new ConcurrentDictionary<string, UnregCvtDevice>();
+            cdEnrolledDevices = new ConcurrentDictionary<string, CvtDevice>();
+        }
+
+        /// <summary>
         /// All setup is inside one try, so a failure skips the remaining steps, including the
         /// device list load and the timezone setup, while the form is still constructed.
         /// </summary>
