@@ -50,6 +50,22 @@ namespace ZenneLix.Tests
             dbm.insertFPList(new FPInfo("얼굴사", id, ip, t.Port.ToString(), "face" + id, useType, false, false, t.Serial, false, 1));
         }
 
+        // FormMain as its Load leaves it (InitDB opens the shared connection) before the server starts.
+        static FormMain NewFormMain()
+        {
+            FormMain.DBM.OpenDatabase();
+            return new FormMain();
+        }
+
+        // What FormMain's closing does (its static subscriptions go); the other tests keep the
+        // shared connection.
+        static void Release(FormMain main)
+        {
+            typeof(FormMain).GetMethod("ClearApplication", Instance).Invoke(main, null);
+            FormMain.DBM.OpenDatabase();
+            main.Dispose();
+        }
+
         // The program starts its server this way when USE_AccessPlus is Y and AccessPlusPort is set.
         static WebServer StartServer(object program, int port)
         {
@@ -113,7 +129,7 @@ namespace ZenneLix.Tests
                 Register(dbm, "61", t, "001", "127.0.0.61");
                 try
                 {
-                    main = new FormMain();
+                    main = NewFormMain();
                     server = StartServer(main, appPort);
 
                     Assert.Equal("1000", t.Connect());
@@ -132,7 +148,7 @@ namespace ZenneLix.Tests
                 finally
                 {
                     if (server != null) server.Stop();
-                    if (main != null) main.Dispose();
+                    if (main != null) Release(main);
                     t.Stop();
                     stranger.Stop();
                     dbm.deleteFPList("127.0.0.1", t.Port.ToString());
@@ -161,7 +177,7 @@ namespace ZenneLix.Tests
                 try
                 {
                     display.Show();
-                    main = new FormMain();
+                    main = NewFormMain();
                     server = StartServer(main, appPort);
                     Assert.Equal("1000", gate.Connect());
                     Assert.Equal("1000", canteen.Connect());
@@ -188,7 +204,7 @@ namespace ZenneLix.Tests
                 finally
                 {
                     if (server != null) server.Stop();
-                    if (main != null) main.Dispose();
+                    if (main != null) Release(main);
                     gate.Stop();
                     canteen.Stop();
                     dbm.deleteFPList("127.0.0.1", gate.Port.ToString());
@@ -214,7 +230,7 @@ namespace ZenneLix.Tests
                 try
                 {
                     form.Show();
-                    main = new FormMain();
+                    main = NewFormMain();
                     server = StartServer(main, appPort);
                     Assert.Equal("1000", t.Connect());
                     Assert.Equal("1000", t.Enroll("6401", "홍길동"));
@@ -234,7 +250,7 @@ namespace ZenneLix.Tests
                 finally
                 {
                     if (server != null) server.Stop();
-                    if (main != null) main.Dispose();
+                    if (main != null) Release(main);
                     t.Stop();
                     dbm.deleteFPList("127.0.0.1", t.Port.ToString());
                     dbm.deleteUserFRData("N6-6401");
