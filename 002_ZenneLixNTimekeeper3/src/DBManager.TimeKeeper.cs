@@ -27,8 +27,16 @@ namespace ZenneLix.NTimekeeper3
         }
 
         /// <summary>
-        /// True when the overtime tables are as CheckDBVersion leaves them: OvertimeSchedule with its
-        /// AUTOINCREMENT id, OvertimeRule with IsDeductionByTime, and UserDailyDeduction.
+        /// The shift columns the overtime screens read and write (getShiftDetailInfo, the overtime
+        /// report's shift join, the shift update); CheckDBVersion does not add them to an older
+        /// shiftInfo.
+        /// </summary>
+        private static readonly string[] OvertimeShiftColumns = { "OvertimeRule", "AddEarlyWorkToTime" };
+
+        /// <summary>
+        /// True when the overtime tables are as CheckDBVersion leaves them (OvertimeSchedule with its
+        /// AUTOINCREMENT id, OvertimeRule with IsDeductionByTime, and UserDailyDeduction) and
+        /// shiftInfo has the overtime columns.
         /// </summary>
         internal bool CheckUpdateOverTime()
         {
@@ -47,6 +55,9 @@ namespace ZenneLix.NTimekeeper3
                     }
                     result = dt.Rows.Count == 3 && tables.Contains("AUTOINCREMENT") && tables.Contains("IsDeductionByTime");
                 }
+
+                List<string> columns = getShiftInfoColumns();
+                result = result && OvertimeShiftColumns.All(c => columns.Contains(c));
             }
             catch (Exception ex)
             {
@@ -56,10 +67,29 @@ namespace ZenneLix.NTimekeeper3
             return result;
         }
 
+        /// <summary>
+        /// Runs the overtime migrations of CheckDBVersion and adds the missing overtime columns of
+        /// shiftInfo (0: no overtime rule, early work not added).
+        /// </summary>
         internal bool AlterTableForOverTime()
         {
             CheckDBVersion();
+
+            List<string> columns = getShiftInfoColumns();
+            foreach (string column in OvertimeShiftColumns.Where(c => !columns.Contains(c)))
+            {
+                ExecuteNonQuery(CommandType.Text, "ALTER TABLE shiftInfo ADD COLUMN [" + column + "] INT NOT NULL DEFAULT 0");
+            }
+
             return CheckUpdateOverTime();
+        }
+
+        private List<string> getShiftInfoColumns()
+        {
+            using (DataTable dt = ExecuteQuery(CommandType.Text, "PRAGMA table_info(shiftInfo)").Tables[0])
+            {
+                return dt.Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToList();
+            }
         }
         #endregion
 
@@ -272,38 +302,76 @@ namespace ZenneLix.NTimekeeper3
             return result;
         }
 
-        // TimeKeeper's Excel import: its values go to the same columns, in the same order, as
-        // NTimekeeper3's import methods of the same shape.
-        internal int updateUserInfoToAccessDBWithNoShiftCodeWithWholeInfo(string userID, string userName, string userCompanyName, string userDepartmentName, string userPosition, string userContractType, string userAddress,
-            string userPhone1, string userPhone2)
+        // TimeKeeper's Excel import. Its sheet's 소속(팀) is the department, 직급 the position
+        // (userPosition) and 사번 the privateID; 직위, group, 기관기호 and the two job classes have no
+        // column here. The name comes with the fingerprint record below.
+        internal int updateUserInfoToAccessDBWithNoShiftCodeWithWholeInfo(string userCode, string part, string station, string positionInfo, string userGroup, string orgSymbol,
+            string sabun, string jobInfo, string jobInfo2)
         {
-            return updateUserInfoToDBWithNoShiftCodeWithWholeInfo(userID, userName, userCompanyName, userDepartmentName, userPosition, userContractType, userAddress, userPhone1, userPhone2, null);
+            int result = 0;
+
+            try
+            {
+                ExecuteNonQuery(CommandType.Text, "UPDATE userInfo SET userDepartmentName = @part, userPosition = @station, privateID = @sabun WHERE userID = @userID",
+                    new DBParam("@part", part), new DBParam("@station", station), new DBParam("@sabun", sabun), new DBParam("@userID", userCode));
+                result = 1;
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+            }
+
+            return result;
         }
 
-        internal int insertUserInfoToAccessDBWithNoShiftCode(string userID, string userName, string userCompanyName, string userDepartmentName, string userPosition, string userContractType, string userAddress,
-            string userPhone1, string userPhone2)
+        internal int insertUserInfoToAccessDBWithNoShiftCode(string userCode, string part, string station, string positionInfo, string userGroup, string orgSymbol,
+            string sabun, string jobInfo, string jobInfo2)
         {
-            return insertUserInfoToDBWithNoShiftCode(userID, userName, userCompanyName, userDepartmentName, userPosition, userContractType, userAddress, userPhone1, userPhone2);
+            return insertUserInfoToDBWithNoShiftCode(userCode, "", "", part, station, "", "", "", "", sabun);
         }
 
-        internal int updateUserFPInfoToAccessDB(string userID, string userFPAuthID, string userFPPassword, string userRFCardUse, string userRFID, string userAuthStartDate,
-            string userAuthEndDate, string userDailyLimit, string userSecurityLevel, string userTimeZoneIndex, string userValidation, string userManagementType,
-            bool DPhoto, bool DNotice, bool DLog, string userAuthWithFP, string userAuthWithCard, string userAuthWithIDAndFP, string userAuthWithIDAndPW,
-            string userAuthwithIDFPAndPW, string userAuthWithCardFPAndPW, string userAuthWithCardAndFP, string userAuthWithCardAndPW)
+        // The fingerprint record of TimeKeeper's import: the name goes to userInfo, the template flag
+        // (EotYN) to fingerprint authentication, the registration and change dates to the two auth
+        // dates. The sheet gives no terminal user number, card or password; an existing record keeps
+        // its own. The template text, shift, work and account values have no column here.
+        internal int updateUserFPInfoToAccessDB(string userCode, string userName, string FPSampleInfo, string EotYN, string FPTemplateInfo, string regDate, string chgDate,
+            string defaultShiftCode, string workKind, string workStation, string useTimeRestrict, string fingerCheckKind, bool hasCompany, bool hasOrg, bool hasPosition,
+            string confirmNo, string landbAccountID, string LDAPAccountID, string GWAccountID, string EACAccountID, string IPCAccountID, string MailGWAccountID, string BarCodeNo)
         {
-            return updateUserFPInfoToDB(userID, userFPAuthID, userFPPassword, userRFCardUse, userRFID, userAuthStartDate, userAuthEndDate, userDailyLimit, userSecurityLevel, userTimeZoneIndex,
-                userValidation, userManagementType, DPhoto, DNotice, DLog, userAuthWithFP, userAuthWithCard, userAuthWithIDAndFP, userAuthWithIDAndPW, userAuthwithIDFPAndPW,
-                userAuthWithCardFPAndPW, userAuthWithCardAndFP, userAuthWithCardAndPW);
+            int result = 0;
+
+            try
+            {
+                ExecuteNonQuery(CommandType.Text, "UPDATE userInfo SET userName = @userName WHERE userID = @userID", new DBParam("@userName", userName), new DBParam("@userID", userCode));
+                ExecuteNonQuery(CommandType.Text, "UPDATE userFPInfo SET userAuthWithFP = @eot, userAuthStartDate = @regDate, userAuthEndDate = @chgDate WHERE userID = @userID",
+                    new DBParam("@eot", EotYN), new DBParam("@regDate", regDate), new DBParam("@chgDate", chgDate), new DBParam("@userID", userCode));
+                result = 1;
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+            }
+
+            return result;
         }
 
-        internal int insertUserFPInfoToAccessDB(string userID, string userFPAuthID, string userFPPassword, string userRFCardUse, string userRFID, string userAuthStartDate,
-            string userAuthEndDate, string userDailyLimit, string userSecurityLevel, string userTimeZoneIndex, string userValidation, string userManagementType,
-            bool DPhoto, bool DNotice, bool DLog, string userAuthWithFP, string userAuthWithCard, string userAuthWithIDAndFP, string userAuthWithIDAndPW,
-            string userAuthwithIDFPAndPW, string userAuthWithCardFPAndPW, string userAuthWithCardAndFP, string userAuthWithCardAndPW)
+        internal int insertUserFPInfoToAccessDB(string userCode, string userName, string FPSampleInfo, string EotYN, string FPTemplateInfo, string regDate, string chgDate,
+            string defaultShiftCode, string workKind, string workStation, string useTimeRestrict, string fingerCheckKind, bool hasCompany, bool hasOrg, bool hasPosition,
+            string confirmNo, string landbAccountID, string LDAPAccountID, string GWAccountID, string EACAccountID, string IPCAccountID, string MailGWAccountID, string BarCodeNo)
         {
-            return insertUserFPInfoToDB(userID, userFPAuthID, userFPPassword, userRFCardUse, userRFID, userAuthStartDate, userAuthEndDate, userDailyLimit, userSecurityLevel, userTimeZoneIndex,
-                userValidation, userManagementType, DPhoto, DNotice, DLog, userAuthWithFP, userAuthWithCard, userAuthWithIDAndFP, userAuthWithIDAndPW, userAuthwithIDFPAndPW,
-                userAuthWithCardFPAndPW, userAuthWithCardAndFP, userAuthWithCardAndPW);
+            int result = 0;
+
+            try
+            {
+                ExecuteNonQuery(CommandType.Text, "UPDATE userInfo SET userName = @userName WHERE userID = @userID", new DBParam("@userName", userName), new DBParam("@userID", userCode));
+                result = insertUserFPInfoToDB(userCode, "", "", "0", "", regDate, chgDate, "0", "0", "0", "1", "0", false, false, false, EotYN, "0", "0", "0", "0", "0", "0", "0");
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+            }
+
+            return result;
         }
 
         internal int insertUserWorkInfoToAccessDB(userWorkInfo workInfo)
@@ -527,6 +595,15 @@ namespace ZenneLix.NTimekeeper3
             }
         }
 
+        /// <summary>
+        /// Writes the SMS settings row that LoadSMSInfo reads (SMS관리).
+        /// </summary>
+        internal int SaveSMSInfo(bool useSMS, string sendPhone, int serverPort, string smsEvents)
+        {
+            return ExecuteNonQuery(CommandType.Text, "UPDATE SMSConfig SET UseSMS = @use, SendPhone = @phone, ServerPort = @port, SMSEvents = @events",
+                new DBParam("@use", useSMS), new DBParam("@phone", sendPhone), new DBParam("@port", serverPort), new DBParam("@events", smsEvents));
+        }
+
         internal void LoadSMSReceivers()
         {
             lSMSReceiver = getSMSReceiverList(null);
@@ -584,7 +661,9 @@ namespace ZenneLix.NTimekeeper3
         /// <summary>
         /// Posts one text to the SMS gateway (appSetting SMSServer, by default the gateway TimeKeeper
         /// takes its token from, on SMSServerPort) with the token createSMSToken saved as SMSToken.
-        /// Returns the gateway's result code, or -1 when the post fails.
+        /// The settings are read from the exe.config file itself, where createSMSToken and SMS관리
+        /// write them while the program runs. Returns the gateway's result code, or -1 when the post
+        /// fails.
         /// </summary>
         internal int SendSMS(string message, string recvTel, string sendPhone)
         {
@@ -592,11 +671,11 @@ namespace ZenneLix.NTimekeeper3
 
             try
             {
-                ConfigurationManager.RefreshSection("appSettings");
-                string server = ConfigurationManager.AppSettings["SMSServer"] ?? "https://api.bizppurio.com";
+                KeyValueConfigurationCollection settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+                string server = settings["SMSServer"]?.Value ?? "https://api.bizppurio.com";
                 string body = JsonConvert.SerializeObject(new
                 {
-                    account = ConfigurationManager.AppSettings["SMSUserID"],
+                    account = settings["SMSUserID"]?.Value,
                     refkey = DateTime.Now.ToString("yyyyMMddHHmmssfff"),
                     type = "sms",
                     from = sendPhone,
@@ -608,7 +687,7 @@ namespace ZenneLix.NTimekeeper3
                 {
                     client.Encoding = Encoding.UTF8;
                     client.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
-                    client.Headers[HttpRequestHeader.Authorization] = "Bearer " + ConfigurationManager.AppSettings["SMSToken"];
+                    client.Headers[HttpRequestHeader.Authorization] = "Bearer " + settings["SMSToken"]?.Value;
 
                     PPurio_Response response = JsonConvert.DeserializeObject<PPurio_Response>(client.UploadString(string.Format("{0}:{1}/v3/message", server, SMSServerPort), body));
                     logger.Info(response.ToString());

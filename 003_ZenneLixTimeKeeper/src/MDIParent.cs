@@ -411,8 +411,10 @@ namespace ZenneLix.TimeKeeper
 
             try
             {
-                // The port comes from the database setting dbm.SMSServerPort.
-                string strUrl = string.Format("https://api.bizppurio.com:{0}/v1/token", dbm.SMSServerPort);
+                // The gateway is the appSetting SMSServer (by default the real one), the port the
+                // database setting dbm.SMSServerPort; SendSMS posts to the same place.
+                string server = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["SMSServer"]?.Value;
+                string strUrl = string.Format("{0}:{1}/v1/token", server ?? "https://api.bizppurio.com", dbm.SMSServerPort);
 
                 #region Create a request
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(strUrl);
@@ -719,7 +721,7 @@ namespace ZenneLix.TimeKeeper
                         string strType = "2";
                         foreach (userInfoSummary uis in alShiftUserList)
                         {
-                            string pDate = today.ToString("yyyy-MM-dd") + " " + uis.workStartTime + ":00";
+                            string pDate = today.ToString("yyyy-MM-dd") + " " + uis.workEndTime + ":00";
                             string uID = uis.userAuthID;
                             if (uID.Length > 0 && strType.Length > 0 && pDate.Length > 0)
                             {
