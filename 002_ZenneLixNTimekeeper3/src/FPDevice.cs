@@ -17,9 +17,23 @@ namespace ZenneLix.NTimekeeper3
 
         internal Socket Sock { get; private set; }
 
+        /// <summary>
+        /// False once the terminal has ended the connection (readable with nothing to read), not
+        /// only after a failed send.
+        /// </summary>
         public bool Connected
         {
-            get { return Sock != null && Sock.Connected; }
+            get
+            {
+                try
+                {
+                    return Sock != null && Sock.Connected && !(Sock.Poll(0, SelectMode.SelectRead) && Sock.Available == 0);
+                }
+                catch (Exception)
+                {
+                    return false;   // closed
+                }
+            }
         }
 
         internal FPDevice(Socket sock)

@@ -2202,7 +2202,7 @@ namespace ZenneLix.NTimekeeper3
                             if (frmCommDisplay != null && !frmCommDisplay.IsDisposed)
                             {
                                 // fp_sys_id, sys_name, ip_addr, port, location, conn
-                                frmCommDisplay.setFPSystemStatus(companyName, deviceID, deviceIP, devicePort, location, true);
+                                frmCommDisplay.setFPSystemStatus(companyName, deviceID, deviceIP, devicePort, location, fp.IsConnected);
                             }
                             if (LoginedCompanyName == "전체")
                             {
@@ -2253,7 +2253,7 @@ namespace ZenneLix.NTimekeeper3
                         fpClient = new FPClient(fp);
                         {
                             if (frmCommDisplay != null && !frmCommDisplay.IsDisposed)
-                                frmCommDisplay.setMealFPSystemStatus(companyName, deviceID, deviceIP, devicePort, location, true);
+                                frmCommDisplay.setMealFPSystemStatus(companyName, deviceID, deviceIP, devicePort, location, fp.IsConnected);
                             if (LoginedCompanyName == "전체")
                             {
                                 int logSize = fpClient.getLogCount();

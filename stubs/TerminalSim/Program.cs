@@ -13,11 +13,14 @@ namespace TerminalSim
   static class Program
   {
     const string Usage =
-@"usage: mono TerminalSim.exe --terminal id=N,port=P[,ip=127.0.0.1][,type=fp|ca2][,passcode=N]
+@"usage: mono TerminalSim.exe --terminal id=N,port=P[,ip=127.0.0.1][,type=fp|ca2][,passcode=N][,dial=S]
                             [--events FILE] [--event LINE] ... [--terminal ...] [--no-discovery]
   --terminal      one terminal (repeat for more). ip must be a loopback address (default
                   127.0.0.1). type=ca2 speaks the CA2 poll protocol (default when port=65400).
                   passcode: the code getLog with enhanced security must send.
+                  dial: server mode (IS_SERVER=Y), dial the program's SERVER_PORT S on
+                  127.0.0.1, announce the terminal and answer over that connection.
+                  port=0 listens on any free port.
   --events FILE   lines for the terminal named before it, one per line ('#' starts a comment):
                     2024-03-05 08:59:12, 1001, 1, 43     time (or now), auth ID, TA, method[, status]
                     user, 1001, Hong Gildong             a user
@@ -43,6 +46,7 @@ namespace TerminalSim
               if (!IPAddress.IsLoopback(t.IP)) throw new ArgumentException("ip must be a loopback address");
               t.CA2 = o.TryGetValue("type", out v) ? v == "ca2" : t.Port == 65400;
               if (o.TryGetValue("passcode", out v)) t.Passcode = uint.Parse(v).ToString();
+              if (o.TryGetValue("dial", out v)) t.DialPort = int.Parse(v);
               terminals.Add(t);
               break;
             case "--events":

@@ -43,6 +43,7 @@ namespace TerminalSim
     public IPAddress IP = IPAddress.Loopback;
     public bool CA2;
     public string Passcode;    // when set, getLog with enhanced security (178) must send it
+    public int DialPort;       // server mode: the program's SERVER_PORT on 127.0.0.1 this terminal dials
 
     public readonly List<LogEntry> Logs = new List<LogEntry>();
     public readonly Queue<LogEntry> Pending = new Queue<LogEntry>();
@@ -58,6 +59,8 @@ namespace TerminalSim
     public string DdnsUrl;
 
     TcpListener listener;
+    TcpClient dialled;
+    volatile bool stopped;
     Timer relayTimer;
     byte[] multiBuffer;
 
@@ -385,12 +388,61 @@ namespace TerminalSim
       Buffer.BlockCopy(U32((uint)Port), 0, Config, 6, 2);
       new Thread(AcceptLoop) { IsBackground = true }.Start();
       Say("listening on " + IP + ":" + Port + (CA2 ? " (CA2 poll)" : "") + ", " + Pending.Count + " logs, " + Users.Count + " users");
+      if (DialPort > 0) new Thread(DialLoop) { IsBackground = true }.Start();
     }
 
     public void Stop()
     {
+      stopped = true;
       listener.Stop();
+      TcpClient c = dialled;
+      if (c != null) c.Close();
       if (relayTimer != null) relayTimer.Dispose();
+    }
+
+    /// <summary>
+    /// Server mode: dials 127.0.0.1:DialPort from the terminal's own address, announces itself and
+    /// answers requests over that connection; dials again 3 s after it fails or ends.
+    /// </summary>
+    void DialLoop()
+    {
+      IPEndPoint server = new IPEndPoint(IPAddress.Loopback, DialPort);
+      while (!stopped)
+      {
+        try
+        {
+          TcpClient c = new TcpClient(new IPEndPoint(IP, 0));
+          dialled = c;
+          c.Connect(server);
+          c.NoDelay = true;
+          byte[] a = Announcement();
+          c.GetStream().Write(a, 0, a.Length);
+          Say("dialled " + server + " from " + IP + ", announced");
+          Serve(c);
+          if (!stopped) Say("connection to " + server + " ended");
+        }
+        catch (Exception) { }   // the program is not listening (yet), or Stop closed the socket
+        for (int i = 0; i < 30 && !stopped; i++) Thread.Sleep(100);
+      }
+    }
+
+    /// <summary>
+    /// The frame FPServer reads: command 0x10 as a request (LEN, payload, checksum, tail), the
+    /// payload the discovery device block and the core version (16 bytes, NUL-padded).
+    /// </summary>
+    byte[] Announcement()
+    {
+      byte[] payload = DiscoveryData().Concat(Encoding.ASCII.GetBytes("CORE-SIM").Concat(new byte[8])).ToArray();
+      byte[] f = new byte[9 + 4 + payload.Length + 1 + 5];
+      Buffer.BlockCopy(Header, 0, f, 0, 8);
+      f[8] = 0x10;
+      Buffer.BlockCopy(U32((uint)payload.Length), 0, f, 9, 4);
+      Buffer.BlockCopy(payload, 0, f, 13, payload.Length);
+      byte sum = 0;
+      for (int i = 9; i < 13 + payload.Length; i++) sum += f[i];
+      f[13 + payload.Length] = sum;
+      Buffer.BlockCopy(Tail, 0, f, 14 + payload.Length, 5);
+      return f;
     }
 
     void AcceptLoop()
