@@ -1,0 +1,192 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DoorManager;
+using TerminalSim;
+using Xunit;
+using ZenneLix.NTimekeeper3;
+
+namespace ZenneLix.Tests
+{
+    /// <summary>
+    /// NTimekeeper3's services that others dial: server mode (N5, terminal stand-ins dialling
+    /// FPServer) and the e-Gov overtime service (N7, SwServer asked by the EgovClient stand-in),
+    /// all on 127.0.0.1 inside `unshare -n`.
+    /// </summary>
+    public class ServerModeTests
+    {
+        static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        // Keeps the forms' thread pumping (FormMain hands status to the display with Invoke).
+        static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(done());
+        }
+
+        static TreeNode Node(TreeView tree, string id)
+        {
+            return tree.Nodes.Cast<TreeNode>().SelectMany(c => c.Nodes.Cast<TreeNode>()).FirstOrDefault(n => (string)n.Tag == id);
+        }
+
+        [Fact]
+        public void N5_DialledInTerminalsAreUpdatedOrAddedTheirLogsReadAndADroppedOneShownDisconnected()
+        {
+            DateTime day = new DateTime(2001, 5, 6);
+            int port = FreePort();
+            Terminal known = new Terminal(51, 0) { DialPort = port };
+            known.AddLine("2001-05-06 08:40:00, 5101, 1, 43");
+            Terminal unknown = new Terminal(52, 0) { IP = IPAddress.Parse("127.0.0.52"), DialPort = port };
+            string company = FormMain.LoginedCompanyName;
+            bool admin = FormMain.IS_ADMIN;
+            FormMain main = null;
+            using (DBManager dbm = new DBManager())
+            {
+                dbm.deleteEventInfo(FPTypeEnums.TA_MODE, day, day);
+                dbm.insertFPList(new FPInfo("N5사", "51", "10.0.0.51", "4051", "gate", "001", false, false, "", true));
+                FormMain.LoginedCompanyName = "전체";
+                FormMain.IS_ADMIN = true;
+                try
+                {
+                    using (FormCommDisplay display = new FormCommDisplay())
+                    {
+                        display.Show();
+                        TreeView work = (TreeView)display.Controls.Find("tvWorkModuleMap", true).Single();
+                        main = new FormMain();
+                        FormMain.DBM.OpenDatabase();   // as its Load does
+                        typeof(FormMain).GetField("frmCommDisplay", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, display);
+                        MethodInfo collect = typeof(FormMain).GetMethod("startServerCollecting", BindingFlags.NonPublic | BindingFlags.Instance);
+                        new FPServer().Start(port);
+                        collect.Invoke(main, null);   // socketServerKeeper's first round: the registered terminals
+
+                        known.Start();
+                        unknown.Start();
+                        WaitFor(() => FormMain.GetFPDevice("51").IsConnected && FormMain.GetFPDevice("52") != null && Node(work, "52") != null);
+                        FPInfo[] rows = dbm.getFPList().Cast<FPInfo>().Where(f => f.DeviceID == "51" || f.DeviceID == "52").OrderBy(f => f.DeviceID).ToArray();
+                        Assert.Equal(new[] { "127.0.0.1", "127.0.0.52" }, rows.Select(f => f.DeviceIP));
+                        Assert.Equal(new[] { "N5사", "" }, rows.Select(f => f.CompanyName));
+                        Assert.False(rows[1].FPActivation);
+
+                        collect.Invoke(main, null);
+                        DataRow ta = dbm.backupFPEventData(FPTypeEnums.IN_OUT_TIME_FP, day, day).Tables[0].Rows.Cast<DataRow>().Single();
+                        Assert.Equal("5101", ta["userAuthID"]);
+                        Assert.Equal(1, Node(work, "51").ImageIndex);   // lock_ok
+
+                        known.Stop();
+                        WaitFor(() => !FormMain.GetFPDevice("51").IsConnected);
+                        collect.Invoke(main, null);
+                        Assert.Equal(2, Node(work, "51").ImageIndex);   // lock_error
+                        display.Close();
+                    }
+                }
+                finally
+                {
+                    if (main != null)
+                    {
+                        typeof(FormMain).GetMethod("ClearApplication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                        main.Dispose();
+                        FormMain.DBM.OpenDatabase();   // ClearApplication closed the shared one, as at exit
+                    }
+                    FormMain.LoginedCompanyName = company;
+                    FormMain.IS_ADMIN = admin;
+                    known.Stop();
+                    unknown.Stop();
+                    FPInfo gone;
+                    FormMain.dicFPDevices.TryRemove("51", out gone);
+                    FormMain.dicFPDevices.TryRemove("52", out gone);
+                    dbm.deleteFPList("127.0.0.1", "4051");
+                    dbm.deleteFPList("10.0.0.51", "4051");
+                    dbm.deleteFPList("127.0.0.52", "");
+                    dbm.deleteEventInfo(FPTypeEnums.TA_MODE, day, day);
+                }
+            }
+        }
+
+        [Fact]
+        public void N5_SystemConfigOfADialledInTerminalIsReadOverItsConnection()
+        {
+            int port = FreePort();
+            FPDevice dev = null;
+            FPServer.UpdateFPDeviceHandler announced = d => dev = d;
+            FPServer.updateDeviceHandlerAction += announced;
+            Terminal t = new Terminal(53, 0) { DialPort = port };
+            bool server = FormMain.IS_SERVER;
+            try
+            {
+                new FPServer().Start(port);
+                t.Start();
+                WaitFor(() => dev != null);
+                FPInfo fp = new FPInfo("N5사", "53", "", "", "office", "001", false, false, "", true);
+                fp.SetFPDevice(dev);
+                FormMain.IS_SERVER = true;
+                using (FormSystemConfig form = new FormSystemConfig(fp))
+                {
+                    form.Show();
+                    Assert.Equal("53", form.Controls.Find("tbSystemID", true).Single().Text);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                FormMain.IS_SERVER = server;
+                FPServer.updateDeviceHandlerAction -= announced;
+                t.Stop();
+            }
+        }
+
+        [Fact]
+        public void N7_EgovServiceAnswersADayWithItsOvertimeRowsAndADayWithoutWithNone()
+        {
+            DateTime day = new DateTime(2001, 5, 8);   // a Tuesday, a working day of the rule
+            int port = FreePort();
+            SwServer sw = new SwServer();
+            using (DBManager dbm = new DBManager())
+            {
+                dbm.deleteUserInfo("N7U");
+                dbm.deleteUserContractTypeList("N7C");
+                dbm.deleteEventInfo(FPTypeEnums.TA_MODE, day, day);
+                dbm.insertUserContractTypeList("N7C", "N7계약");
+                dbm.InsertOvertimeRule(new clsOvertimeRule { contractCode = "N7C" });   // 08:30-16:30, 1 h off, 4 h allowed
+                dbm.insertUserInfoToDBWithNoShiftCode("N7U", "n7", "N7사", "dept", "", "N7계약", "", "", "", "N7P");
+                dbm.insertUserFPInfoToDB("N7U", "7001", "", "0", "", "", "", "", "", "", "", "0", false, false, false, "", "", "", "", "", "", "", "");
+                dbm.insertInOutEvent("2001-05-08 08:30:00", "인증(지문) 출근", "43", "0", "1", "7001", "", "127.0.0.1", "gate", "71");
+                dbm.insertInOutEvent("2001-05-08 20:00:00", "인증(지문) 퇴근", "43", "0", "2", "7001", "", "127.0.0.1", "gate", "71");
+                try
+                {
+                    sw.Start(port);
+                    EgovClient.Answer a = EgovClient.Program.Ask(port, day);
+                    Assert.Equal(200, a.ResCode);
+                    // 3 h 30 past 16:30, less the hour off: 2 h 30, within the 4 h allowed.
+                    Assert.Equal(new[] { "N7P", "20010508", "0830", "2000", "", "0230", "0230" }, a.Rows.Single());
+
+                    EgovClient.Answer none = EgovClient.Program.Ask(port, day.AddDays(1));
+                    Assert.Equal(200, none.ResCode);
+                    Assert.Equal(0, none.Count);
+                }
+                finally
+                {
+                    sw.Stop();
+                    dbm.deleteUserInfo("N7U");
+                    dbm.deleteUserContractTypeList("N7C");
+                    dbm.deleteEventInfo(FPTypeEnums.TA_MODE, day, day);
+                }
+            }
+        }
+    }
+}
