@@ -77,7 +77,9 @@ namespace ZenneLix.Tests
 
                         known.Start();
                         unknown.Start();
-                        WaitFor(() => FormMain.GetFPDevice("51").IsConnected && FormMain.GetFPDevice("52") != null && Node(work, "52") != null);
+                        // The unknown one makes the display rebuild its trees on FPServer's thread.
+                        FieldInfo rebuilding = typeof(FormCommDisplay).GetField("bRebuildTree", BindingFlags.NonPublic | BindingFlags.Instance);
+                        WaitFor(() => FormMain.GetFPDevice("51").IsConnected && Node(work, "52") != null && !(bool)rebuilding.GetValue(display));
                         FPInfo[] rows = dbm.getFPList().Cast<FPInfo>().Where(f => f.DeviceID == "51" || f.DeviceID == "52").OrderBy(f => f.DeviceID).ToArray();
                         Assert.Equal(new[] { "127.0.0.1", "127.0.0.52" }, rows.Select(f => f.DeviceIP));
                         Assert.Equal(new[] { "N5사", "" }, rows.Select(f => f.CompanyName));
