@@ -58,7 +58,17 @@ namespace ZenneLix.Tests
             FormMain main = null;
             using (DBManager dbm = new DBManager())
             {
-                dbm.deleteEventInfo(FPTypeEnums.TA_MODE, day, day);
+                // A terminal that dials in unannounced is stored without a port.
+                Action clear = () =>
+                {
+                    foreach (string ip in new[] { "10.0.0.51", "127.0.0.1", "127.0.0.52" })
+                    {
+                        dbm.deleteFPList(ip, "4051");
+                        dbm.deleteFPList(ip, "");
+                    }
+                    dbm.deleteEventInfo(FPTypeEnums.TA_MODE, day, day);
+                };
+                clear();
                 dbm.insertFPList(new FPInfo("N5사", "51", "10.0.0.51", "4051", "gate", "001", false, false, "", true));
                 FormMain.LoginedCompanyName = "전체";
                 FormMain.IS_ADMIN = true;
@@ -107,15 +117,12 @@ namespace ZenneLix.Tests
                     }
                     FormMain.LoginedCompanyName = company;
                     FormMain.IS_ADMIN = admin;
-                    known.Stop();
-                    unknown.Stop();
                     FPInfo gone;
                     FormMain.dicFPDevices.TryRemove("51", out gone);
                     FormMain.dicFPDevices.TryRemove("52", out gone);
-                    dbm.deleteFPList("127.0.0.1", "4051");
-                    dbm.deleteFPList("10.0.0.51", "4051");
-                    dbm.deleteFPList("127.0.0.52", "");
-                    dbm.deleteEventInfo(FPTypeEnums.TA_MODE, day, day);
+                    clear();
+                    known.Stop();
+                    unknown.Stop();
                 }
             }
         }
