@@ -2203,7 +2203,7 @@ namespace ZenneLix.NTimekeeper3
                             if (frmCommDisplay != null && !frmCommDisplay.IsDisposed)
                             {
                                 // fp_sys_id, sys_name, ip_addr, port, location, conn
-                                frmCommDisplay.setFPSystemStatus(companyName, deviceID, deviceIP, devicePort, location, true);
+                                frmCommDisplay.setFPSystemStatus(companyName, deviceID, deviceIP, devicePort, location, fp.IsConnected);
                             }
                             if (LoginedCompanyName == "전체")
                             {
@@ -2254,7 +2254,7 @@ namespace ZenneLix.NTimekeeper3
                         fpClient = new FPClient(fp);
                         {
                             if (frmCommDisplay != null && !frmCommDisplay.IsDisposed)
-                                frmCommDisplay.setMealFPSystemStatus(companyName, deviceID, deviceIP, devicePort, location, true);
+                                frmCommDisplay.setMealFPSystemStatus(companyName, deviceID, deviceIP, devicePort, location, fp.IsConnected);
                             if (LoginedCompanyName == "전체")
                             {
                                 int logSize = fpClient.getLogCount();
