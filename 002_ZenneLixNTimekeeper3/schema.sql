@@ -105,3 +105,9 @@ INSERT INTO [ProgramConfig] ([ModuleInitConnection], [DUZONSupported], [maxDate]
 INSERT INTO [SMSConfig] ([UseSMS], [SendPhone], [ServerPort], [SMSEvents]) VALUES (0, '', 0, '00000');
 INSERT INTO [loginManagement] ([loginUserID], [loginUserPassword], [companyName])
   VALUES ('admin', 'ac9689e2272427085e35b9d3e3e8bed88cb3434828b43b86fc0596cad4c6e270', '전체');
+-- The two fixed time zones every terminal keeps (index 0: at all times, 1: at no time); the configuration
+-- and USB backup screens choose among the weekly ones, and the "NotEssential" lists sent to terminals skip them.
+INSERT INTO [dailyTimeZone] ([timeZoneName], [timeZoneIndex], [timeCodeHour]) VALUES ('전체시간', 0, X'FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF');
+INSERT INTO [dailyTimeZone] ([timeZoneName], [timeZoneIndex], [timeCodeHour]) VALUES ('시간없음', 1, X'000000000000000000000000000000000000000000000000');
+INSERT INTO [weeklyTimeZone] ([timeZoneName], [timeZoneIndex], [timeCodeDay]) VALUES ('전체시간', 0, X'00000000000000000000000000000000000000000000000000000000');
+INSERT INTO [weeklyTimeZone] ([timeZoneName], [timeZoneIndex], [timeCodeDay]) VALUES ('시간없음', 1, X'01000000010000000100000001000000010000000100000001000000');

@@ -173,8 +173,8 @@ namespace ZenneLix.NTimekeeper3
                                                         }
 
                                                         // This second pass continues after the wrap and
-                                                        // reads from index 0 up to the end index.
-                                                        for (long i = 0; i <= logEndIndexTmp; i++)
+                                                        // reads from index 1 up to the end index.
+                                                        for (long i = 1; i <= logEndIndexTmp; i++)
                                                         {
                                                             eventInfo eInfo = null;
                                                             fpClient.peekLog(33, ref eInfo, i);
@@ -280,7 +280,7 @@ namespace ZenneLix.NTimekeeper3
                                                 makeProgress();
                                             }
 
-                                            for (long i = 0; i <= logEndIndexTmp; i++)
+                                            for (long i = 1; i <= logEndIndexTmp; i++)
                                             {
                                                 eventInfo eInfo = null;
                                                 fpClient.peekLog(33, ref eInfo, i);
@@ -359,11 +359,11 @@ namespace ZenneLix.NTimekeeper3
                         // The start of the delete range is the start date with its time of day
                         // removed.
                         DateTime dtS = Convert.ToDateTime(this.dtpSearchStartDate.Value.ToString(Utils.DATE_SHORT));
-                        // The end of the delete range is the time of the first grid row, which
+                        // The end of the delete range is the time of the last grid row, which
                         // addDataToList writes as "yyyy-MM-dd HH:mm:ss". If the grid is empty,
                         // this throws. The inner catch logs it, and nothing is deleted or
                         // inserted.
-                        DateTime dtE = Convert.ToDateTime(this.dgvDataList.Rows[0].Cells[0].Value.ToString()); 
+                        DateTime dtE = Convert.ToDateTime(this.dgvDataList.Rows[this.dgvDataList.Rows.Count - 1].Cells[0].Value.ToString()); 
 
                         // Deletion runs before the insert loop. If the insert then fails, the
                         // deleted records are not restored here.

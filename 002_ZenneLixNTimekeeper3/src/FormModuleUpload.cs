@@ -33,12 +33,12 @@ namespace ZenneLix.NTimekeeper3
 
             // CellMouseClick 이벤트를 등록
             dgvFPList.CellMouseClick += new DataGridViewCellMouseEventHandler(dgvSearchDevice_CellMouseClick);
-            updateCommState(false);
+            if (updateCommState != null) updateCommState(false);
         }
 
         private void FormModuleUpload_FormClosing(object sender, FormClosingEventArgs e)
         {
-            updateCommState(true);
+            if (updateCommState != null) updateCommState(true);
         }
 
         #region 장비관리 메뉴 이벤트 처리 핸들러

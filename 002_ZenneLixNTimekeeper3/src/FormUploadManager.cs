@@ -333,16 +333,26 @@ namespace ZenneLix.NTimekeeper3
                     {
                         if (rbLogo.Checked)
                         {
-                            FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Read);
-                            int flgLength = Convert.ToInt32(fs.Length);
-                            fs.Close();
+                            // With no file chosen nothing is opened, and the upload deletes the
+                            // terminal's file as the tooltips say.
+                            if (fileName != null)
+                            {
+                                FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Read);
+                                int flgLength = Convert.ToInt32(fs.Length);
+                                fs.Close();
+                            }
                             res = commM.singleUpload(144, fileName);
                         }
                         else if (rbSlide.Checked)
                         {
-                            FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Read);
-                            int flgLength = Convert.ToInt32(fs.Length);
-                            fs.Close();
+                            // With no file chosen nothing is opened, and the upload deletes the
+                            // terminal's file as the tooltips say.
+                            if (fileName != null)
+                            {
+                                FileStream fs = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Read);
+                                int flgLength = Convert.ToInt32(fs.Length);
+                                fs.Close();
+                            }
                             // The slide index comes from nudSlideIndex, whose minimum is 1.
                             res = commM.slideUpload(145, Convert.ToInt16(nudSlideIndex.Value), fileName);
                         }

@@ -73,6 +73,23 @@ namespace ZenneLix.TimeKeeper
         }
 
 
+        /// <summary>
+        /// A double click on a terminal opens its configuration. The node key is "ID[IP Port]
+        /// location".
+        /// </summary>
+        private void tvModuleMap_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Node.Level != 1) return;
+
+            string[] address = e.Node.Name.Substring(e.Node.Name.IndexOf('[') + 1).Split(']')[0].Split(' ');
+            using (SystemConfigForm frm = new SystemConfigForm(address[0], address[1]))
+            {
+                // The form closes itself when the terminal cannot be reached.
+                if (!frm.IsDisposed)
+                    frm.ShowDialog();
+            }
+        }
+
         public void setFPSystemStatus(string companyName, string FPSystemID, string FPSystemIP, string FPSystemPort
                                                             , string FPLocation, bool status){
 
@@ -453,6 +470,7 @@ namespace ZenneLix.TimeKeeper
             this.tvWorkModuleMap.SelectedImageIndex = 3;
             this.tvWorkModuleMap.Size = new System.Drawing.Size(288, 261);
             this.tvWorkModuleMap.TabIndex = 0;
+            this.tvWorkModuleMap.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvModuleMap_NodeMouseDoubleClick);
             // 
             // ilModuleMap
             // 
@@ -489,6 +507,7 @@ namespace ZenneLix.TimeKeeper
             this.tvMealModuleMap.SelectedImageIndex = 3;
             this.tvMealModuleMap.Size = new System.Drawing.Size(288, 150);
             this.tvMealModuleMap.TabIndex = 0;
+            this.tvMealModuleMap.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvModuleMap_NodeMouseDoubleClick);
             // 
             // ModuleStatusForm
             // 

@@ -341,6 +341,7 @@ namespace ZenneLix.TimeKeeper
                 // This undoes the +1 applied when loading. Shown 2 is sent as 1, and the minimum
                 // of 1 sends 0.
                 sc.MESG_TIMEOUT = (byte)(nudMessageTimeOut.Value - 1);
+                sc.SETUP_TIMEOUT = (byte)cbSetupTimeout.SelectedIndex;
                 sc.PASSWORD_TIMEOUT = (byte)(nudPasswordTimeout.Value - 1);
                 sc.DHCP = (SystemConfig.Use)(byte)cbDHCP.SelectedIndex;
                 sc.PORT = Convert.ToUInt16(tbTCPIPPort.Text);

@@ -191,11 +191,11 @@ namespace ZenneLix.TimeKeeper
                 systemConfig[3] = temp[0];
 
                 temp = new byte[1];
-                temp[0] = (byte)MessageTimeout;
+                temp[0] = (byte)(MessageTimeout - 1);
                 systemConfig[4] = temp[0];
 
                 temp = new byte[1];
-                temp[0] = (byte)SoundVolume;
+                temp[0] = (byte)(SoundVolume / 10);
                 systemConfig[5] = temp[0];
 
                 temp = new byte[2];
