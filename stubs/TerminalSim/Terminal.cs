@@ -145,7 +145,7 @@ namespace TerminalSim
     byte[] DefaultConfig()
     {
       byte[] c = new byte[133];
-      c[3] = 30;                 // setup timeout
+      c[3] = 2;                  // setup timeout: third choice, 30 s
       c[4] = 2;                  // message timeout 3 s
       c[5] = 5;                  // volume 50
       Buffer.BlockCopy(U32((uint)Port), 0, c, 6, 2);
@@ -158,14 +158,14 @@ namespace TerminalSim
       }
       c[18] = 0; c[19] = 0; c[20] = 0; c[21] = 255;
       Buffer.BlockCopy(Mac(), 0, c, 22, 6);
-      c[30] = 3;                 // security level
+      c[30] = 1;                 // security level: normal
       c[31] = 1;                 // fingerprint view
       c[32] = 4;                 // fingerprint timeout 5 s
       c[43] = 3;                 // relay duration
       c[45] = 10;                // door open alarm
       Buffer.BlockCopy(U32((uint)ID), 0, c, 56, 2);
       Encoding.ASCII.GetBytes("1234", 0, 4, c, 58);
-      c[130] = 5;                // slide show interval
+      c[130] = 60;               // logo/slide show interval, seconds
       c[132] = 9;                // password timeout 10 s
       return c;
     }
