@@ -113,9 +113,11 @@ namespace ZenneLix.NTimekeeper3
         {
             try
             {
+                // updateFPCommStatus matches terminals by IP alone; updateFPInfo after it sets each
+                // terminal's own row, so terminals sharing an address keep their own choice.
+                dbm.updateFPCommStatus(alDevices);
                 foreach (FPInfo fp in alDevices)
                     dbm.updateFPInfo(fp);
-                dbm.updateFPCommStatus(alDevices);
 
                 ProgramConfig pc = new ProgramConfig(cbModuleInitConnection.Checked);
                 pc.DUZONSupported = cbDUZONSupported.Checked;
