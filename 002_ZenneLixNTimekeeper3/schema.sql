@@ -75,6 +75,12 @@ CREATE TABLE [shiftAdjustmentCode] ([adjustmentCode] VARCHAR(3), [adjustmentReas
 
 CREATE TABLE [dailyTimeZone] ([timeZoneName] NVARCHAR(32), [timeZoneIndex] INT NOT NULL, [timeCodeHour] BLOB);
 CREATE TABLE [weeklyTimeZone] ([timeZoneName] NVARCHAR(32), [timeZoneIndex] INT NOT NULL, [timeCodeDay] BLOB);
+-- Time zones 0 and 1 are the terminal's own (never sent; the terminal configuration lists them first):
+-- 0 the whole day on every weekday, 1 no time at all. A weekly zone holds seven 4-byte daily indexes.
+INSERT INTO [dailyTimeZone] VALUES ('항상', 0, X'FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF');
+INSERT INTO [dailyTimeZone] VALUES ('사용안함', 1, X'000000000000000000000000000000000000000000000000');
+INSERT INTO [weeklyTimeZone] VALUES ('항상', 0, X'00000000000000000000000000000000000000000000000000000000');
+INSERT INTO [weeklyTimeZone] VALUES ('사용안함', 1, X'01000000010000000100000001000000010000000100000001000000');
 
 CREATE TABLE [ProgramConfig] ([ModuleInitConnection] BIT NOT NULL DEFAULT 0, [DUZONSupported] BIT NOT NULL DEFAULT 0, [maxDate] VARCHAR(5));
 
@@ -105,9 +111,8 @@ INSERT INTO [ProgramConfig] ([ModuleInitConnection], [DUZONSupported], [maxDate]
 INSERT INTO [SMSConfig] ([UseSMS], [SendPhone], [ServerPort], [SMSEvents]) VALUES (0, '', 0, '00000');
 INSERT INTO [loginManagement] ([loginUserID], [loginUserPassword], [companyName])
   VALUES ('admin', 'ac9689e2272427085e35b9d3e3e8bed88cb3434828b43b86fc0596cad4c6e270', '전체');
--- The two fixed time zones every terminal keeps (index 0: at all times, 1: at no time); the configuration
--- and USB backup screens choose among the weekly ones, and the "NotEssential" lists sent to terminals skip them.
-INSERT INTO [dailyTimeZone] ([timeZoneName], [timeZoneIndex], [timeCodeHour]) VALUES ('전체시간', 0, X'FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF');
-INSERT INTO [dailyTimeZone] ([timeZoneName], [timeZoneIndex], [timeCodeHour]) VALUES ('시간없음', 1, X'000000000000000000000000000000000000000000000000');
-INSERT INTO [weeklyTimeZone] ([timeZoneName], [timeZoneIndex], [timeCodeDay]) VALUES ('전체시간', 0, X'00000000000000000000000000000000000000000000000000000000');
-INSERT INTO [weeklyTimeZone] ([timeZoneName], [timeZoneIndex], [timeCodeDay]) VALUES ('시간없음', 1, X'01000000010000000100000001000000010000000100000001000000');
+
+-- The remarks the attendance reports write (type '9': not offered as an adjustment): a normal day, resigned,
+-- a day the shift does not work, a public holiday, no shift assigned.
+INSERT INTO [shiftAdjustmentCode] ([adjustmentCode], [adjustmentReason], [adjustmentType]) VALUES
+  ('000', '정상', '9'), ('994', '퇴사', '9'), ('995', '휴무', '9'), ('998', '공휴일', '9'), ('999', '근무조없음', '9');
