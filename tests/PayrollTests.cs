@@ -17,41 +17,55 @@ namespace ZenneLix.Tests
     /// up to the printed stub, and the four reports from the printed pay history. The payroll
     /// database's user tables are filled through SQL, as no screen fills them.
     /// </summary>
-    public class PayrollTests : IDisposable
+    public class PayrollTests : IClassFixture<PayrollTests.MainWindow>
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly string Mdb = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "VelvavanTimeKeeper.mdb");
 
+        /// <summary>
+        /// One main window for these tests, as the program has one; at the end it lets go of FPClient's
+        /// static event, so other tests' polling does not reach it.
+        /// </summary>
+        public class MainWindow : IDisposable
+        {
+            public readonly MDIParent Mdi;
+
+            public MainWindow()
+            {
+                MDIParent.closeLoginFormHandlerAction += NoLoginForm;
+                Mdi = new MDIParent();
+            }
+
+            public void Dispose()
+            {
+                ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandlerAction -= (ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandler)Delegate.CreateDelegate(
+                    typeof(ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandler), Mdi, "FPClient_UpdateEventToMainListHandlerAction");
+                Mdi.Dispose();
+            }
+
+            static void NoLoginForm()
+            {
+                MDIParent.closeLoginFormHandlerAction -= NoLoginForm;
+            }
+        }
+
         readonly MDIParent mdi;
 
-        public PayrollTests()
+        public PayrollTests(MainWindow main)
         {
-            // As LoginForm does at start: the payroll database from its template, the shared connection.
             // The programs' base folder ends with '/', the test host's not; the payroll code appends "db\" to it.
             if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
             {
                 AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", Private).GetValue(AppDomain.CurrentDomain);
                 setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
             }
+            // As LoginForm does at start: the payroll database from its template, the shared connection.
             new existCheckMdb();
             ZenneLix.NTimekeeper3.FormMain.DBM.OpenDatabase();
             Sql("DELETE FROM userInfo WHERE userID LIKE 'py-%'", "DELETE FROM userFPInfo WHERE userID LIKE 'py-%'", "DELETE FROM userWorkInfo WHERE userID LIKE 'py-%'",
                 "DELETE FROM userPayrollBasicInfo WHERE userID LIKE 'py-%'", "DELETE FROM PayrollPrintHistory WHERE userID LIKE 'py-%'",
                 "DELETE FROM companyPayrollBasicInfo WHERE companyName = 'py-co'");
-            MDIParent.closeLoginFormHandlerAction += NoLoginForm;
-            mdi = new MDIParent();
-        }
-
-        public void Dispose()
-        {
-            ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandlerAction -= (ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandler)Delegate.CreateDelegate(
-                typeof(ZenneLix.TimeKeeper.FPClient.UpdateEventToMainListHandler), mdi, "FPClient_UpdateEventToMainListHandlerAction");
-            mdi.Dispose();
-        }
-
-        static void NoLoginForm()
-        {
-            MDIParent.closeLoginFormHandlerAction -= NoLoginForm;
+            mdi = main.Mdi;
         }
 
         // The ribbon button's handler, then the form it keeps in its field.
