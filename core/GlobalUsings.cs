@@ -28,6 +28,7 @@ global using MealAccessLogManagementForm = ZenneLix.NTimekeeper3.FormMealAccessL
 global using MealPeriodicStaticReportForm = ZenneLix.NTimekeeper3.FormMealPeriodicStatics;
 global using checkSignalForm = ZenneLix.NTimekeeper3.FormCheckSignal;
 global using userDetailedWorkReportForm = ZenneLix.NTimekeeper3.FormUserDetailedWork;
+global using FormOverworkReportDS = ZenneLix.NTimekeeper3.FormOvertimePrintDS;
 global using ShiftCodeManagementForm = ZenneLix.NTimekeeper3.FormShiftCodeMgmt;
 global using ShiftCodeAssignForm = ZenneLix.NTimekeeper3.FormShiftCodeAssign;
 global using ShiftAdjustmentForm = ZenneLix.NTimekeeper3.FormShiftAdjustment;

@@ -340,7 +340,7 @@ namespace ZenneLix.NTimekeeper3
             try
             {
                 sqlCmd = "SELECT a.contractType, b.contractCode, b.ClockIn, b.ClockOut, b.Sunday, b.Monday, b.Tuesday, b.Wednesday, b.Thursday, b.Friday, b.Saturday, ";
-                sqlCmd += " b.WeekdaysDeduction, b.WeekendDeduction, b.WeekdaysPermitted, b.WeekendPermitted FROM userContract a LEFT OUTER JOIN OvertimeRule b ON b.contractCode = a.contractCode";
+                sqlCmd += " b.WeekdaysDeduction, b.WeekendDeduction, b.WeekdaysPermitted, b.WeekendPermitted, b.IsPartTime, b.IsEarlyWorkOver1Hour, b.IsDeductionByTime FROM userContract a LEFT OUTER JOIN OvertimeRule b ON b.contractCode = a.contractCode";
 
                 using (DataTable dt = ExecuteQuery(CommandType.Text, sqlCmd).Tables[0])
                 {
@@ -372,6 +372,9 @@ namespace ZenneLix.NTimekeeper3
                                 rule.WeekendDeduction = dr.ItemArray[12].ToString();
                                 rule.WeekdaysPermitted = dr.ItemArray[13].ToString();
                                 rule.WeekendPermitted = dr.ItemArray[14].ToString();
+                                rule.IsPartTime = Convert.ToInt32(dr.ItemArray[15]);
+                                rule.IsEarlyWorkOver1Hour = Convert.ToInt32(dr.ItemArray[16]);
+                                rule.IsDeductionByTime = Convert.ToInt32(dr.ItemArray[17]);
 
                                 // The key is the contract type, not the contract code. A contract
                                 // type that appears twice makes Dictionary.Add throw. The catch

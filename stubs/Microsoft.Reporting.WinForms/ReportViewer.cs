@@ -1,8 +1,12 @@
 // Stands in for the ReportViewer WinForms control (Microsoft.Reporting.WinForms): the members FormOvertimePrintDS
-// uses. It renders no RDLC report; it shows the report's name and parameters and the first data source's rows.
+// uses. It renders no RDLC report; it shows the report's name and parameters and the first data source's rows, and
+// its toolbar's 인쇄 prints them (PrintDialog, then page after page) as the control's own print button does.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -61,11 +65,15 @@ namespace Microsoft.Reporting.WinForms
     {
         readonly Label m_header = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 40 };
         readonly DataGridView m_grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
+        readonly ToolStrip m_toolbar = new ToolStrip { Dock = DockStyle.Top };
+        int m_printRow;
 
         public ReportViewer()
         {
+            m_toolbar.Items.Add(new ToolStripButton("인쇄", null, (s, e) => PrintDialog()) { Name = "print" });
             Controls.Add(m_grid);
             Controls.Add(m_header);
+            Controls.Add(m_toolbar);
         }
 
         public LocalReport LocalReport { get; } = new LocalReport();
@@ -80,6 +88,57 @@ namespace Microsoft.Reporting.WinForms
             m_header.Text = LocalReport.DisplayName + Environment.NewLine
                 + string.Join("  ", LocalReport.Parameters.Select(p => p.Name + ": " + p.Value));
             m_grid.DataSource = LocalReport.DataSources.FirstOrDefault()?.Value;
+        }
+
+        /// <summary>
+        /// Asks for the printer, then prints the report's name, parameters and rows.
+        /// </summary>
+        public DialogResult PrintDialog()
+        {
+            using (PrintDocument doc = new PrintDocument { DocumentName = LocalReport.DisplayName ?? "" })
+            using (PrintDialog dialog = new PrintDialog { Document = doc, UseEXDialog = true })
+            {
+                DialogResult result = dialog.ShowDialog(this);
+                if (result == DialogResult.OK)
+                {
+                    m_printRow = 0;
+                    doc.PrintPage += PrintPage;
+                    doc.Print();
+                }
+                return result;
+            }
+        }
+
+        void PrintPage(object sender, PrintPageEventArgs e)
+        {
+            DataTable table = LocalReport.DataSources.FirstOrDefault()?.Value as DataTable;
+            Rectangle m = e.MarginBounds;
+            float y = m.Top;
+            using (Font font = new Font(FontFamily.GenericSansSerif, 9F))
+            {
+                float line = font.GetHeight(e.Graphics) + 6;
+                if (m_printRow == 0)
+                {
+                    e.Graphics.DrawString(m_header.Text, font, Brushes.Black, new RectangleF(m.Left, y, m.Width, line * 2));
+                    y += line * 2;
+                }
+                if (table == null)
+                    return;
+
+                float width = (float)m.Width / Math.Max(1, table.Columns.Count);
+                for (int c = 0; c < table.Columns.Count; c++)
+                    e.Graphics.DrawString(table.Columns[c].ColumnName, font, Brushes.Black, new RectangleF(m.Left + c * width, y, width, line));
+                y += line;
+                while (m_printRow < table.Rows.Count && y + line <= m.Bottom)
+                {
+                    for (int c = 0; c < table.Columns.Count; c++)
+                        e.Graphics.DrawString(Convert.ToString(table.Rows[m_printRow][c]), font, Brushes.Black, new RectangleF(m.Left + c * width, y, width, line));
+                    e.Graphics.DrawLine(Pens.Gray, m.Left, y + line - 2, m.Right, y + line - 2);
+                    y += line;
+                    m_printRow++;
+                }
+                e.HasMorePages = m_printRow < table.Rows.Count;
+            }
         }
     }
 }
