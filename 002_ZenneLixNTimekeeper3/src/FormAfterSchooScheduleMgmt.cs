@@ -65,8 +65,9 @@ namespace ZenneLix.NTimekeeper3
 
         private void dgvSchedule_SelectionChanged(object sender, EventArgs e)
         {
+            // A row being added is selected before its cells are filled.
             DataGridViewRow row = dgvSchedule.CurrentRow;
-            if (row == null)
+            if (row == null || Convert.ToString(row.Cells[colDeductionID.Index].Value).Length == 0)
                 return;
 
             dtpDate.Value = Convert.ToDateTime(row.Cells[colDate.Index].Value);

@@ -79,8 +79,9 @@ namespace ZenneLix.NTimekeeper3
 
         private void dgvSchedule_SelectionChanged(object sender, EventArgs e)
         {
+            // A row being added is selected before its cells are filled.
             DataGridViewRow row = dgvSchedule.CurrentRow;
-            if (row == null)
+            if (row == null || Convert.ToString(row.Cells[colScheduleID.Index].Value).Length == 0)
                 return;
 
             dtpOvertimeDate.Value = Convert.ToDateTime(row.Cells[colOvertimeDate.Index].Value);

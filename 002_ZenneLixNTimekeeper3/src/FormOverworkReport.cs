@@ -142,6 +142,8 @@ namespace ZenneLix.NTimekeeper3
                 DateTime startDate = Convert.ToDateTime(ucSearchUser.SearchStartDate);
                 DateTime endDate = Convert.ToDateTime(ucSearchUser.SearchEndDate);
 
+                // The statement names each day's work status from the shift and adjustment data.
+                dbm.loadShiftListData();
                 OvertimeDS ds = new OvertimeDS();
                 DataTable table = ds.Tables["DTOvertimeDS"];
                 foreach (string[] user in searchedUsers)

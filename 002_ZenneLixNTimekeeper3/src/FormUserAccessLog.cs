@@ -161,8 +161,9 @@ namespace ZenneLix.NTimekeeper3
 
         private void dgvAccessLog_SelectionChanged(object sender, EventArgs e)
         {
+            // A row being added is selected before its cells are filled.
             DataGridViewRow row = dgvAccessLog.CurrentRow;
-            if (row == null)
+            if (row == null || Convert.ToString(row.Cells[colID.Index].Value).Length == 0)
                 return;
 
             DateTime eventTime;
