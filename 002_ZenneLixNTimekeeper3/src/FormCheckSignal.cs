@@ -92,6 +92,7 @@ namespace ZenneLix.NTimekeeper3
                     photos.Add(log.PhotoData);
                 }
                 dgvSignal.AutoResizeColumns();
+                dgvSignal_SelectionChanged(dgvSignal, EventArgs.Empty);
             }
             catch (Exception ex)
             {

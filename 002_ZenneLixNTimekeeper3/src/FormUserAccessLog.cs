@@ -53,6 +53,8 @@ namespace ZenneLix.NTimekeeper3
             this.userType = userType;
             this.fpType = fpType;
             this.FPUseType = (fpType == FPTypeEnums.TA_MODE) ? "001" : "002";
+            if (fpType == FPTypeEnums.FS_MODE)
+                gbAccessLog.Text = "식수기록";
 
             cbTA.Items.AddRange(TA_NAMES);
             cbTA.SelectedIndex = (fpType == FPTypeEnums.TA_MODE) ? 1 : 0;
@@ -153,7 +155,10 @@ namespace ZenneLix.NTimekeeper3
             }
         }
 
-        private static string getTAName(string TA)
+        /// <summary>
+        /// The name of a 구분 code (출입, 출근, 퇴근, 외출, 귀사), or the code itself.
+        /// </summary>
+        internal static string getTAName(string TA)
         {
             int i = Array.IndexOf(TA_CODES, TA);
             return (i < 0) ? TA : TA_NAMES[i];

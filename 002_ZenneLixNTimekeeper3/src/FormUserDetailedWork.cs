@@ -94,10 +94,13 @@ namespace ZenneLix.NTimekeeper3
         }
 
         /// <summary>
-        /// The name of an adjustment code (holiday, leave, ...), or the code itself when it has none.
+        /// The name of an adjustment code (holiday, leave, ...), or the code itself when it has none;
+        /// nothing for "000", a normal day.
         /// </summary>
         private string remarkOf(string code)
         {
+            if (code == "000")
+                return "";
             if (string.IsNullOrEmpty(code) || !htShiftAdjustmentList.ContainsKey(code))
                 return code ?? "";
             return ((string[])htShiftAdjustmentList[code])[0];
@@ -119,8 +122,9 @@ namespace ZenneLix.NTimekeeper3
             foreach (string[] log in dbm.getUserAccessLogList(searchedUser, day, day, "", "001", ""))
             {
                 // 0 time, 3 TA, 8 event type, 10 FPIP, 11 FPLocation, 7 update info
-                dgvEvents.Rows.Add(new string[] { log[0], log[3], log[8], log[11], log[7] });
+                dgvEvents.Rows.Add(new string[] { log[0], FormUserAccessLog.getTAName(log[3]), log[8], log[11], log[7] });
             }
+            dgvEvents.AutoResizeColumns();
         }
 
         private void ucSearchUser_btnPrintClick(object sender, EventArgs e)

@@ -112,27 +112,29 @@ namespace Microsoft.Reporting.WinForms
         void PrintPage(object sender, PrintPageEventArgs e)
         {
             DataTable table = LocalReport.DataSources.FirstOrDefault()?.Value as DataTable;
-            Rectangle m = e.MarginBounds;
+            // Drawn in points, the margins (1/100 inch) converted: Mono places text and lines alike only in points.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            RectangleF m = new RectangleF(e.MarginBounds.Left * 0.72F, e.MarginBounds.Top * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
             float y = m.Top;
             using (Font font = new Font(FontFamily.GenericSansSerif, 9F))
             {
                 float line = font.GetHeight(e.Graphics) + 6;
                 if (m_printRow == 0)
                 {
-                    e.Graphics.DrawString(m_header.Text, font, Brushes.Black, new RectangleF(m.Left, y, m.Width, line * 2));
+                    e.Graphics.DrawString(m_header.Text, font, Brushes.Black, m.Left, y);
                     y += line * 2;
                 }
                 if (table == null)
                     return;
 
-                float width = (float)m.Width / Math.Max(1, table.Columns.Count);
+                float width = m.Width / Math.Max(1, table.Columns.Count);
                 for (int c = 0; c < table.Columns.Count; c++)
-                    e.Graphics.DrawString(table.Columns[c].ColumnName, font, Brushes.Black, new RectangleF(m.Left + c * width, y, width, line));
+                    e.Graphics.DrawString(table.Columns[c].ColumnName, font, Brushes.Black, m.Left + c * width, y);
                 y += line;
                 while (m_printRow < table.Rows.Count && y + line <= m.Bottom)
                 {
                     for (int c = 0; c < table.Columns.Count; c++)
-                        e.Graphics.DrawString(Convert.ToString(table.Rows[m_printRow][c]), font, Brushes.Black, new RectangleF(m.Left + c * width, y, width, line));
+                        e.Graphics.DrawString(Convert.ToString(table.Rows[m_printRow][c]), font, Brushes.Black, m.Left + c * width, y);
                     e.Graphics.DrawLine(Pens.Gray, m.Left, y + line - 2, m.Right, y + line - 2);
                     y += line;
                     m_printRow++;
