@@ -54,8 +54,8 @@ namespace ZenneLix.NTimekeeper3
                 }
 
                 // Pads to a multiple of eight: 13 rows give 13 % 8 = 5, so 3 blank rows are added
-                // to reach 16. An empty table gets eight blank rows.
-                int nTempInt = i % 8;
+                // to reach 16. An empty table gets eight blank rows, a full page none.
+                int nTempInt = (i > 0 && i % 8 == 0) ? 8 : i % 8;
                 for (int j = nTempInt; j < 8; j++)
                 {
                     DataRow drNew = dtOvertimeDSjoin.NewRow();

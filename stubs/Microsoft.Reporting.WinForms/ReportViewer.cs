@@ -109,16 +109,34 @@ namespace Microsoft.Reporting.WinForms
             }
         }
 
+        static int Cells(string text)
+        {
+            return text.Sum(ch => ch > 0x2E7F ? 2 : 1);
+        }
+
         void PrintPage(object sender, PrintPageEventArgs e)
         {
             DataTable table = LocalReport.DataSources.FirstOrDefault()?.Value as DataTable;
             // Drawn in points, the margins (1/100 inch) converted: Mono places text and lines alike only in points.
             e.Graphics.PageUnit = GraphicsUnit.Point;
             RectangleF m = new RectangleF(e.MarginBounds.Left * 0.72F, e.MarginBounds.Top * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
-            float y = m.Top;
-            using (Font font = new Font(FontFamily.GenericSansSerif, 9F))
+
+            // Each column as wide as its longest text, counted in characters (a wide one twice;
+            // Mono's MeasureString is off on a printer); the font shrinks until the row fits.
+            int columns = (table == null) ? 0 : table.Columns.Count;
+            int[] cells = new int[columns];
+            for (int c = 0; c < columns; c++)
             {
-                float line = font.GetHeight(e.Graphics) + 6;
+                cells[c] = Cells(table.Columns[c].ColumnName) + 2;
+                foreach (DataRow row in table.Rows)
+                    cells[c] = Math.Max(cells[c], Cells(Convert.ToString(row[c])) + 2);
+            }
+            float size = Math.Min(9F, m.Width / (0.8F * Math.Max(1, cells.Sum())));
+
+            float y = m.Top;
+            using (Font font = new Font(FontFamily.GenericSansSerif, size))
+            {
+                float line = font.GetHeight(e.Graphics) + 4;
                 if (m_printRow == 0)
                 {
                     e.Graphics.DrawString(m_header.Text, font, Brushes.Black, m.Left, y);
@@ -127,19 +145,26 @@ namespace Microsoft.Reporting.WinForms
                 if (table == null)
                     return;
 
-                float width = m.Width / Math.Max(1, table.Columns.Count);
-                for (int c = 0; c < table.Columns.Count; c++)
-                    e.Graphics.DrawString(table.Columns[c].ColumnName, font, Brushes.Black, m.Left + c * width, y);
+                PrintRow(e.Graphics, font, m.Left, y, cells, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
                 y += line;
                 while (m_printRow < table.Rows.Count && y + line <= m.Bottom)
                 {
-                    for (int c = 0; c < table.Columns.Count; c++)
-                        e.Graphics.DrawString(Convert.ToString(table.Rows[m_printRow][c]), font, Brushes.Black, m.Left + c * width, y);
+                    PrintRow(e.Graphics, font, m.Left, y, cells, table.Rows[m_printRow].ItemArray.Select(v => Convert.ToString(v)));
                     e.Graphics.DrawLine(Pens.Gray, m.Left, y + line - 2, m.Right, y + line - 2);
                     y += line;
                     m_printRow++;
                 }
                 e.HasMorePages = m_printRow < table.Rows.Count;
+            }
+        }
+
+        static void PrintRow(Graphics g, Font font, float x, float y, int[] cells, IEnumerable<string> texts)
+        {
+            int c = 0;
+            foreach (string text in texts)
+            {
+                g.DrawString(text, font, Brushes.Black, x, y);
+                x += cells[c++] * 0.8F * font.Size;
             }
         }
     }
