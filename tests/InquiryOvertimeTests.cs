@@ -169,16 +169,19 @@ namespace ZenneLix.Tests
                     Click(Find<Control>(form, "ucSearchUser"), "btnSearch");
                     Assert.Equal("01:00", Column(grid, "colOvertime")[0]);
 
+                    // 인쇄 opens the statement; its 인쇄 prints to the PDF queue.
                     DataTable printed = null;
+                    DateTime start = DateTime.Now.AddSeconds(-1);
                     WhileModal(dialog =>
                     {
-                        DataGridView rows = dialog.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<DataGridView>()).Single();
-                        printed = (DataTable)rows.DataSource;
+                        printed = (DataTable)Controls(dialog).OfType<DataGridView>().Single().DataSource;
+                        WhileModal(print => Controls(print).OfType<Button>().First(b => b.Text == "OK").PerformClick(),
+                            () => Controls(dialog).OfType<ToolStrip>().Single().Items["print"].PerformClick());
                         dialog.Close();
                     }, () => Click(Find<Control>(form, "ucSearchUser"), "btnPrint"));
-                    DataRow first = printed.Rows[0];
-                    Assert.Equal(new object[] { "15001", "20030407", COMPANY, "사원", "김하나", "08:55", "19:30", "0" }, first.ItemArray);
+                    Assert.Equal(new object[] { "15001", "20030407", COMPANY, "사원", "김하나", "08:55", "19:30", "0" }, printed.Rows[0].ItemArray);
                     Assert.Equal(8, printed.Rows.Count);
+                    Assert.Contains("20030407", PrintedText(start, "김하나"));
                     form.Close();
                 }
             });
@@ -470,6 +473,42 @@ namespace ZenneLix.Tests
         {
             for (int i = 0; i < list.Items.Count; i++)
                 list.SetItemChecked(i, names.Contains(((clsOvertimeUser)list.Items[i]).DisplayName));
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in Controls(c))
+                    yield return child;
+            }
+        }
+
+        /// <summary>
+        /// The text of the PDF queue's job since start that holds mark (the queue writes it a
+        /// moment later; other jobs may land beside it), or null.
+        /// </summary>
+        static string PrintedText(DateTime start, string mark)
+        {
+            string output = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            for (int i = 0; i < 60; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+                if (!Directory.Exists(output))
+                    continue;
+                foreach (FileInfo pdf in new DirectoryInfo(output).GetFiles("*.pdf").Where(f => f.LastWriteTime >= start))
+                {
+                    using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
+                    {
+                        string text = p.StandardOutput.ReadToEnd();
+                        p.WaitForExit();
+                        if (text.Contains(mark))
+                            return text;
+                    }
+                }
+            }
+            return null;
         }
 
         /// <summary>
