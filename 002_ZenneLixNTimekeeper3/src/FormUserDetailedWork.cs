@@ -94,13 +94,10 @@ namespace ZenneLix.NTimekeeper3
         }
 
         /// <summary>
-        /// The name of an adjustment code (holiday, leave, ...), or the code itself when it has none;
-        /// nothing for "000", a normal day.
+        /// The name of an adjustment code (정상, holiday, leave, ...), or the code itself when it has none.
         /// </summary>
         private string remarkOf(string code)
         {
-            if (code == "000")
-                return "";
             if (string.IsNullOrEmpty(code) || !htShiftAdjustmentList.ContainsKey(code))
                 return code ?? "";
             return ((string[])htShiftAdjustmentList[code])[0];

@@ -425,6 +425,7 @@ namespace ZenneLix.TimeKeeper
                         {
                             Console.WriteLine("FR01 Update CVT IP Addr [{0}]", ip_addr);
                             dbm.updateFRDeviceAddr(header.Serial, ip_addr);
+                            dev.FR_IP = ip_addr;
                         }
 
                         if (msf != null && !msf.IsDisposed)
@@ -446,7 +447,7 @@ namespace ZenneLix.TimeKeeper
                     unreg.ACCESS_TOKEN = header.AccessToken;
                     unreg.LAST_DT = DateTime.Now;
                     unreg.LAST_OP = FRActions.FR01_ACTION;
-                    cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                    cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
 
                     return;
                 }
@@ -570,7 +571,7 @@ namespace ZenneLix.TimeKeeper
                             unreg.PORT = int.Parse(splits[1]);
                             unreg.LAST_DT = DateTime.Now;
                             unreg.LAST_OP = FRActions.FR03_ACTION;
-                            cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                            cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
                             return;
                         }
                     }
@@ -584,7 +585,7 @@ namespace ZenneLix.TimeKeeper
                         unreg.ACCESS_TOKEN = header.AccessToken;
                         unreg.LAST_DT = DateTime.Now;
                         unreg.LAST_OP = FRActions.FR03_ACTION;
-                        cdUnregDevices.AddOrUpdate(unreg.ID, unreg, (key, oldValue) => unreg);
+                        cdUnregDevices.AddOrUpdate(unreg.SERIAL, unreg, (key, oldValue) => unreg);
                         return;
                     }
                 }
