@@ -154,6 +154,7 @@ namespace ZenneLix.Tests
                     if (main != null)
                     {
                         typeof(FormMain).GetMethod("ClearApplication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                        FormMain.DBM.OpenDatabase();   // ClearApplication closed the shared one, as at exit
                         main.Dispose();
                     }
                     FormMain.LoginedCompanyName = company;
