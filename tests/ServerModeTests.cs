@@ -87,9 +87,11 @@ namespace ZenneLix.Tests
 
                         known.Start();
                         unknown.Start();
-                        // The unknown one makes the display rebuild its trees on FPServer's thread.
+                        // The unknown one makes the display rebuild its trees on FPServer's thread; the
+                        // known one's row is rewritten there after its status is shown.
                         FieldInfo rebuilding = typeof(FormCommDisplay).GetField("bRebuildTree", BindingFlags.NonPublic | BindingFlags.Instance);
-                        WaitFor(() => FormMain.GetFPDevice("51").IsConnected && Node(work, "52") != null && !(bool)rebuilding.GetValue(display));
+                        WaitFor(() => FormMain.GetFPDevice("51").IsConnected && Node(work, "52") != null && !(bool)rebuilding.GetValue(display)
+                            && dbm.getFPList().Cast<FPInfo>().Any(f => f.DeviceID == "51" && f.DeviceIP == "127.0.0.1"));
                         FPInfo[] rows = dbm.getFPList().Cast<FPInfo>().Where(f => f.DeviceID == "51" || f.DeviceID == "52").OrderBy(f => f.DeviceID).ToArray();
                         Assert.Equal(new[] { "127.0.0.1", "127.0.0.52" }, rows.Select(f => f.DeviceIP));
                         Assert.Equal(new[] { "N5사", "" }, rows.Select(f => f.CompanyName));
