@@ -109,7 +109,7 @@ namespace ZenneLix.TimeKeeper
             string nowTime = "";
             try
             {
-                while (true)
+                while (!bShouldStop)
                 {
                     string time = DateTime.Now.ToString("HH:mm");
                     if (nowTime != time)
@@ -163,8 +163,8 @@ namespace ZenneLix.TimeKeeper
                     }
 
                     // A 10-second poll is shorter than a minute, so no minute is skipped. The
-                    // minute guard keeps it from firing twice.
-                    Thread.Sleep(10000);
+                    // minute guard keeps it from firing twice. It ends once the window closes.
+                    for (int i = 0; i < 100 && !bShouldStop; i++) Thread.Sleep(100);
                 }
             }
             catch (Exception ex)
@@ -300,6 +300,8 @@ namespace ZenneLix.TimeKeeper
         {
             try
             {
+                // The door schedule loop ends too, as when the window closes.
+                bShouldStop = true;
                 // 이 Form에서 실행된 Form 정리
                 if (diwf != null)
                     diwf.Close();
