@@ -73,6 +73,8 @@ namespace ZenneLix.NTimekeeper3
                 }
                 catch (ObjectDisposedException)
                 {
+                    // Closed: Mono's IsListening stays true after Close, so the loop ends here.
+                    return;
                 }
                 catch (Exception exp)
                 {
