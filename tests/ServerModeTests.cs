@@ -40,6 +40,12 @@ namespace ZenneLix.Tests
             Assert.True(done());
         }
 
+        // FPServer listens until the program ends; a test closes it, so no accept thread outlives the test.
+        static void Stop(FPServer server)
+        {
+            ((TcpListener)typeof(FPServer).GetField("listener", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server))?.Stop();
+        }
+
         static TreeNode Node(TreeView tree, string id)
         {
             return tree.Nodes.Cast<TreeNode>().SelectMany(c => c.Nodes.Cast<TreeNode>()).FirstOrDefault(n => (string)n.Tag == id);
@@ -56,6 +62,7 @@ namespace ZenneLix.Tests
             string company = FormMain.LoginedCompanyName;
             bool admin = FormMain.IS_ADMIN;
             FormMain main = null;
+            FPServer fpServer = new FPServer();
             using (DBManager dbm = new DBManager())
             {
                 // A terminal that dials in unannounced is stored without a port.
@@ -82,7 +89,7 @@ namespace ZenneLix.Tests
                         FormMain.DBM.OpenDatabase();   // as its Load does
                         typeof(FormMain).GetField("frmCommDisplay", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, display);
                         MethodInfo collect = typeof(FormMain).GetMethod("startServerCollecting", BindingFlags.NonPublic | BindingFlags.Instance);
-                        new FPServer().Start(port);
+                        fpServer.Start(port);
                         collect.Invoke(main, null);   // socketServerKeeper's first round: the registered terminals
 
                         known.Start();
@@ -123,6 +130,7 @@ namespace ZenneLix.Tests
                     FormMain.dicFPDevices.TryRemove("51", out gone);
                     FormMain.dicFPDevices.TryRemove("52", out gone);
                     clear();
+                    Stop(fpServer);
                     known.Stop();
                     unknown.Stop();
                 }
@@ -138,9 +146,10 @@ namespace ZenneLix.Tests
             FPServer.updateDeviceHandlerAction += announced;
             Terminal t = new Terminal(53, 0) { DialPort = port };
             bool server = FormMain.IS_SERVER;
+            FPServer fpServer = new FPServer();
             try
             {
-                new FPServer().Start(port);
+                fpServer.Start(port);
                 t.Start();
                 WaitFor(() => dev != null);
                 FPInfo fp = new FPInfo("N5사", "53", "", "", "office", "001", false, false, "", true);
@@ -157,6 +166,7 @@ namespace ZenneLix.Tests
             {
                 FormMain.IS_SERVER = server;
                 FPServer.updateDeviceHandlerAction -= announced;
+                Stop(fpServer);
                 t.Stop();
             }
         }
