@@ -664,9 +664,9 @@ namespace ZenneLix.NTimekeeper3
 
                 iRtnValue = this.ExecuteNonQuery(CommandType.Text, strSQL, param09, param10);
 
-                foreach (string table in new[] { "userFPInfo", "userFPData", "userWorkInfo", "userFRData", "userAdjustmentList", "shiftAssignedSchedule", "OvertimeSchedule" })
+                if (iRtnValue > 0)
                 {
-                    if (iRtnValue > 0)
+                    foreach (string table in new[] { "userFPInfo", "userFPData", "userWorkInfo", "userFRData", "userAdjustmentList", "shiftAssignedSchedule", "OvertimeSchedule" })
                         this.ExecuteNonQuery(CommandType.Text, "UPDATE " + table + " SET userID = @newUserID WHERE userID = @userID", param09, param10);
                 }
             }

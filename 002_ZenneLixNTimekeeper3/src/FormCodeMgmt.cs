@@ -21,8 +21,6 @@ namespace ZenneLix.NTimekeeper3
         /// </summary>
         internal static readonly string[] CODE_TYPES = { "company", "department", "position", "contract", "adjust" };
 
-        string initType;
-
         private DBManager dbm = FormMain.DBM;
         private ArrayList alCodeList = new ArrayList();
 
@@ -35,7 +33,6 @@ namespace ZenneLix.NTimekeeper3
 
         public void setInitType(String initType)
         {
-            this.initType = initType;
             // 003 calls this after Show, so an open form switches to the asked kind at once.
             int index = Array.IndexOf(CODE_TYPES, initType);
             if (index >= 0)
@@ -45,7 +42,7 @@ namespace ZenneLix.NTimekeeper3
         private void FormCodeMgmt_Load(object sender, EventArgs e)
         {
             if (cbKind.SelectedIndex < 0)
-                cbKind.SelectedIndex = Math.Max(0, Array.IndexOf(CODE_TYPES, initType));
+                cbKind.SelectedIndex = 0;
         }
 
         private void cbKind_SelectedIndexChanged(object sender, EventArgs e)

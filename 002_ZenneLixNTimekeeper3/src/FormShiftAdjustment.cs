@@ -217,9 +217,7 @@ namespace ZenneLix.NTimekeeper3
 
         private bool IsAdjustedDay(DateTime day)
         {
-            foreach (string[] item in dbm.getUserAdjustmentList(selectedUserID, day, day))
-                return true;
-            return false;
+            return dbm.getUserAdjustmentList(selectedUserID, day, day).Count > 0;
         }
 
         private void btnAdjustAdd_Click(object sender, EventArgs e)
@@ -254,7 +252,7 @@ namespace ZenneLix.NTimekeeper3
 
         private void btnAdjustDelete_Click(object sender, EventArgs e)
         {
-            if (dgvAdjustment.CurrentRow == null || selectedUserID == null)
+            if (dgvAdjustment.CurrentRow == null)
             {
                 MessageBox.Show("삭제할 근태조정을 선택해주세요.");
                 return;

@@ -122,7 +122,7 @@ namespace ZenneLix.NTimekeeper3
 
         private void btnModify_Click(object sender, EventArgs e)
         {
-            if (dgvAssigned.CurrentRow == null || selectedUserID == null)
+            if (dgvAssigned.CurrentRow == null)
             {
                 MessageBox.Show("수정할 근무적용을 선택해주세요.");
                 return;
@@ -136,7 +136,7 @@ namespace ZenneLix.NTimekeeper3
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (dgvAssigned.CurrentRow == null || selectedUserID == null)
+            if (dgvAssigned.CurrentRow == null)
             {
                 MessageBox.Show("삭제할 근무적용을 선택해주세요.");
                 return;

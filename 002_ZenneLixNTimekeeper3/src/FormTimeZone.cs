@@ -71,13 +71,13 @@ namespace ZenneLix.NTimekeeper3
         {
             int[] indexes = new int[7];
             for (int i = 0; i < 7; i++)
-                indexes[i] = wtz.timeCodeDay != null && wtz.timeCodeDay.Length >= (i + 1) * 4 ? BitConverter.ToInt32(wtz.timeCodeDay, i * 4) : -1;
+                indexes[i] = BitConverter.ToInt32(wtz.timeCodeDay, i * 4);
             return indexes;
         }
 
         private weeklyTimeZone SelectedTimeZone()
         {
-            if (dgvWeeklyTimeZone.CurrentRow == null || dgvWeeklyTimeZone.CurrentRow.Index >= alWeeklyTimeZoneList.Count)
+            if (dgvWeeklyTimeZone.CurrentRow == null)
                 return null;
             return (weeklyTimeZone)alWeeklyTimeZoneList[dgvWeeklyTimeZone.CurrentRow.Index];
         }
@@ -137,7 +137,7 @@ namespace ZenneLix.NTimekeeper3
             int[] indexes = new int[7];
             for (int i = 0; i < 7; i++)
             {
-                if (oldIndexes != null && !IsEssential(oldIndexes[i]) && oldIndexes[i] > 0
+                if (oldIndexes != null && !IsEssential(oldIndexes[i])
                     && Array.IndexOf(oldIndexes, oldIndexes[i]) == i && !IsSharedDaily(oldIndexes[i], weeklyIndex))
                 {
                     indexes[i] = oldIndexes[i];

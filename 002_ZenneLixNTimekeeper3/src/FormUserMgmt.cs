@@ -159,7 +159,7 @@ namespace ZenneLix.NTimekeeper3
             int count = 0;
             foreach (byte[] data in fpData)
             {
-                if (data != null && data.Length > 1)
+                if (data.Length > 1)
                     count++;
             }
             return count;
@@ -372,9 +372,7 @@ namespace ZenneLix.NTimekeeper3
 
                 if (alNewFPData != null)
                 {
-                    byte[][] fp = new byte[5][];
-                    for (int i = 0; i < 5; i++)
-                        fp[i] = i < alNewFPData.Count ? (byte[])alNewFPData[i] : new byte[1];
+                    byte[][] fp = (byte[][])alNewFPData.ToArray(typeof(byte[]));
                     // Replaces the stored templates (FormRegisterFP says so before it hands them over).
                     if (dbm.getUserFPData(userID).Count > 0)
                         res = Math.Min(res, dbm.updateUserFPDataToDB(userID, fp[0], fp[1], fp[2], fp[3], fp[4]));
