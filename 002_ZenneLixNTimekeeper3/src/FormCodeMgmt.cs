@@ -19,7 +19,7 @@ namespace ZenneLix.NTimekeeper3
         /// <summary>
         /// The code kinds in the order of cbKind; setInitType takes one of these names.
         /// </summary>
-        internal static readonly string[] CODE_TYPES = { "company", "department", "position", "contract", "adjust" };
+        private static readonly string[] CODE_TYPES = { "company", "department", "position", "contract", "adjust" };
 
         private DBManager dbm = FormMain.DBM;
         private ArrayList alCodeList = new ArrayList();

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using NLog;
-
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
@@ -19,8 +17,6 @@ namespace ZenneLix.NTimekeeper3
         private ArrayList alAdjustReasonList = new ArrayList();
         private ArrayList alAdjustmentList = new ArrayList();
         private string selectedUserID = null;
-
-        private static Logger logger = LogManager.GetCurrentClassLogger();
 
         public FormShiftAdjustment()
         {
