@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using NLog;
-
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
@@ -23,8 +21,6 @@ namespace ZenneLix.NTimekeeper3
 
         private DBManager dbm = FormMain.DBM;
         private ArrayList alCodeList = new ArrayList();
-
-        private static Logger logger = LogManager.GetCurrentClassLogger();
 
         public FormCodeMgmt()
         {
@@ -119,20 +115,13 @@ namespace ZenneLix.NTimekeeper3
             }
 
             int res = 0;
-            try
+            switch (CODE_TYPES[cbKind.SelectedIndex])
             {
-                switch (CODE_TYPES[cbKind.SelectedIndex])
-                {
-                    case "company": res = dbm.insertCompanyList(code, name); break;
-                    case "department": res = dbm.insertDepartmentList(code, name); break;
-                    case "position": res = dbm.insertJobPositionList(code, name); break;
-                    case "contract": res = dbm.insertUserContractTypeList(code, name); break;
-                    case "adjust": res = dbm.insertAdjustReason(code, name, tbType.Text.Trim()); break;
-                }
-            }
-            catch (Exception ex)
-            {
-                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+                case "company": res = dbm.insertCompanyList(code, name); break;
+                case "department": res = dbm.insertDepartmentList(code, name); break;
+                case "position": res = dbm.insertJobPositionList(code, name); break;
+                case "contract": res = dbm.insertUserContractTypeList(code, name); break;
+                case "adjust": res = dbm.insertAdjustReason(code, name, tbType.Text.Trim()); break;
             }
 
             MessageBox.Show(res > 0 ? "코드 등록 완료" : "코드 등록 실패");

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using NLog;
-
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
@@ -22,8 +20,6 @@ namespace ZenneLix.NTimekeeper3
 
         private DBManager dbm = FormMain.DBM;
         private ArrayList alMealSchedule = new ArrayList();
-
-        private static Logger logger = LogManager.GetCurrentClassLogger();
 
         public FormMealMgmt()
         {
@@ -124,20 +120,12 @@ namespace ZenneLix.NTimekeeper3
         private void SaveMealSchedule(string job)
         {
             int res = 1;
-            try
+            dbm.deleteAllMealSchedule();
+            int count = 1;
+            foreach (mealSchedule ms in alMealSchedule)
             {
-                dbm.deleteAllMealSchedule();
-                int count = 1;
-                foreach (mealSchedule ms in alMealSchedule)
-                {
-                    res = Math.Min(res, dbm.insertMealSchedule((count++).ToString(), ms.mealStartTime, ms.mealEndTime, ms.mealType,
-                        ms.mealSelfPaidMoney.ToString(), ms.mealCompanyPaidMoney.ToString()));
-                }
-            }
-            catch (Exception ex)
-            {
-                res = 0;
-                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+                res = Math.Min(res, dbm.insertMealSchedule((count++).ToString(), ms.mealStartTime, ms.mealEndTime, ms.mealType,
+                    ms.mealSelfPaidMoney.ToString(), ms.mealCompanyPaidMoney.ToString()));
             }
 
             MessageBox.Show(job + (res > 0 ? " 완료" : " 실패"));
