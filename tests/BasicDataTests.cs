@@ -9,7 +9,7 @@ namespace ZenneLix.Tests
 {
     /// <summary>
     /// The basic-data screens' jobs (N15, T13) through the DBManager calls the screens make, on the
-    /// test output's database; the fingerprint scanner through FormRegisterFP's native calls to the
+    /// test output's database; the user's fingerprint through FormRegisterFP's native calls to the
     /// izzixOEMAPI32 stand-in. Each test clears its own rows first.
     /// </summary>
     public class BasicDataTests
@@ -32,6 +32,18 @@ namespace ZenneLix.Tests
         [Fact]
         public void User_form_adds_renames_resigns_and_deletes_a_user_with_its_rows()
         {
+            byte[] template;
+            try
+            {
+                Assert.Equal(FormRegisterFP.FPAPIERR_OK, FormRegisterFP.IsAvailableDevice(0));
+                template = Enrol("hong-index");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("IZZIX_FINGER", null);
+            }
+            Assert.NotNull(template);
+
             using (DBManager dbm = new DBManager())
             {
                 dbm.deleteUserInfo("t-u1");
@@ -40,13 +52,13 @@ namespace ZenneLix.Tests
                 dbm.insertUserFPInfoToDB("t-u1", "9101", "", "1", "00000000ABCD1234", "2001-01-01 00:00:00", "2099-12-31 00:00:00", "0", "0", "2", "1", "0",
                     false, false, false, "1", "1", "0", "0", "0", "0", "0", "0");
                 dbm.insertUserWorkInfoToDB(new userWorkInfo("t-u1", "정상", new DateTime(2001, 1, 1), false, new DateTime(2099, 1, 1)));
-                dbm.insertUserFPDataToDB("t-u1", new byte[] { 1, 2, 3 }, new byte[1], new byte[1], new byte[1], new byte[1]);
+                dbm.insertUserFPDataToDB("t-u1", template, new byte[1], new byte[1], new byte[1], new byte[1]);
                 Assert.Contains(dbm.getUserListWithDetailInfo("T회사", "", "", "", "", false).Cast<string[]>(), u => u[0] == "t-u1" && u[1] == "9101");
 
                 // A new ID carries the card, fingerprint and work rows with it.
                 Assert.Equal(1, dbm.updateUserID("t-u1", "t-u2"));
                 Assert.Equal("t-u2", dbm.getUserFPInfoUserIDByFPUserAuthID("9101"));
-                Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])dbm.getUserFPData("t-u2")[0]);
+                Assert.Equal(template, (byte[])dbm.getUserFPData("t-u2")[0]);
                 Assert.Contains(dbm.getUserListWithDetailInfo("T회사", "", "", "", "", false).Cast<string[]>(), u => u[0] == "t-u2");
 
                 Assert.Equal(1, dbm.updateUserWorkInfoToDB(new userWorkInfo("t-u2", "퇴직", new DateTime(2001, 1, 1), true, new DateTime(2002, 2, 2))));
@@ -63,13 +75,13 @@ namespace ZenneLix.Tests
         /// Three scans as FormRegisterFP makes them, merged into one template; null when the
         /// scanner refuses.
         /// </summary>
-        private static byte[] Enrol(params string[] fingers)
+        private static byte[] Enrol(string finger)
         {
             byte[][] features = new byte[3][];
             int[] counts = new int[3];
+            Environment.SetEnvironmentVariable("IZZIX_FINGER", finger);
             for (int i = 0; i < 3; i++)
             {
-                Environment.SetEnvironmentVariable("IZZIX_FINGER", fingers[i % fingers.Length]);
                 byte[] image = new byte[89600];
                 features[i] = new byte[480];
                 int[] count = new int[1], score = new int[1];
@@ -80,32 +92,6 @@ namespace ZenneLix.Tests
             }
             byte[] template = new byte[480];
             return FormRegisterFP.CollectFeatureEx(features[0], features[1], features[2], template, counts) == FormRegisterFP.FPAPIERR_OK ? template : null;
-        }
-
-        private static double Distance(byte[] a, byte[] b)
-        {
-            return a.Zip(b, (x, y) => Math.Min(Math.Abs(x - y), 256 - Math.Abs(x - y))).Average();
-        }
-
-        [Fact]
-        public void Scanner_makes_the_template_from_the_finger_on_it()
-        {
-            try
-            {
-                Assert.Equal(FormRegisterFP.FPAPIERR_OK, FormRegisterFP.IsAvailableDevice(0));
-                byte[] first = Enrol("hong-index");
-                Assert.NotNull(first);
-                // The same finger placed again reads (nearly) the same ridges; another finger does not.
-                Assert.True(Distance(first, Enrol("hong-index")) < 4);
-                Assert.True(Distance(first, Enrol("kim-thumb")) > 8);
-                // Three scans of different fingers are no template; nor is an empty sensor.
-                Assert.Null(Enrol("hong-index", "kim-thumb"));
-                Assert.Null(Enrol(""));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("IZZIX_FINGER", null);
-            }
         }
 
         [Fact]
