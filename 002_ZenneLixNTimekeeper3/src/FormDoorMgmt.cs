@@ -104,7 +104,7 @@ namespace ZenneLix.NTimekeeper3
         /// </summary>
         private FPInfo selectedDevice()
         {
-            if (dgvDoorList.CurrentRow == null || dgvDoorList.CurrentRow.Index >= alDevices.Count)
+            if (dgvDoorList.CurrentRow == null)
             {
                 MessageBox.Show("장비를 먼저 선택하세요");
                 return null;

@@ -81,7 +81,7 @@ namespace ZenneLix.NTimekeeper3
 
         private void dgvDevices_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvDevices.CurrentRow == null || dgvDevices.CurrentRow.Index >= alDevices.Count) return;
+            if (dgvDevices.CurrentRow == null) return;
 
             FPInfo fp = (FPInfo)alDevices[dgvDevices.CurrentRow.Index];
             cbCompany.Text = fp.CompanyName;
@@ -92,7 +92,7 @@ namespace ZenneLix.NTimekeeper3
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            if (dgvDevices.CurrentRow == null || dgvDevices.CurrentRow.Index >= alDevices.Count)
+            if (dgvDevices.CurrentRow == null)
             {
                 MessageBox.Show("장비를 먼저 선택하세요");
                 return;
