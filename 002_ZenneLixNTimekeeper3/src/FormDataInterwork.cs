@@ -5,8 +5,8 @@ namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
     /// 정보통신 (rbDataInterwork): user data exchange with the terminals, modal from FormMain; 003
-    /// opens it as dataInterworkForm. updateCommState pauses (false) and resumes (true) FormMain's
-    /// terminal polling while it talks to the terminals.
+    /// opens it as dataInterworkForm. FormMain subscribes to updateCommState; this form does not
+    /// talk to the terminals itself, so it never raises it.
     /// While it is open it lists the users a face terminal hands over (user-enroll.do, through
     /// handOverFR35UserToInterwork of FormMain or MDIParent); 저장 stores each listed user's face
     /// data under its 사번 in userFRData.
