@@ -27,7 +27,7 @@ namespace ZenneLix.Tests
         const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
         const BindingFlags Instance = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static int FreePort()
+        internal static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -74,7 +74,8 @@ namespace ZenneLix.Tests
             return (WebServer)program.GetType().GetField("server", Instance).GetValue(program);
         }
 
-        static void WaitFor(Func<bool> done, int ms = 10000)
+        // Keeps the forms' thread pumping while it waits (the programs hand status to forms with Invoke).
+        internal static void WaitFor(Func<bool> done, int ms = 10000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (!done() && DateTime.Now < end)

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DoorManager;
 using TerminalSim;
@@ -20,26 +19,6 @@ namespace ZenneLix.Tests
     /// </summary>
     public class ServerModeTests
     {
-        static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        // Keeps the forms' thread pumping (FormMain hands status to the display with Invoke).
-        static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 200 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Assert.True(done());
-        }
-
         // FPServer listens until the program ends; a test closes it, so no accept thread outlives the test.
         static void Stop(FPServer server)
         {
@@ -55,7 +34,7 @@ namespace ZenneLix.Tests
         public void N5_DialledInTerminalsAreUpdatedOrAddedTheirLogsReadAndADroppedOneShownDisconnected()
         {
             DateTime day = new DateTime(2001, 5, 6);
-            int port = FreePort();
+            int port = FaceTerminalTests.FreePort();
             Terminal known = new Terminal(51, 0) { DialPort = port };
             known.AddLine("2001-05-06 08:40:00, 5101, 1, 43");
             Terminal unknown = new Terminal(52, 0) { IP = IPAddress.Parse("127.0.0.52"), DialPort = port };
@@ -97,7 +76,7 @@ namespace ZenneLix.Tests
                         // The unknown one makes the display rebuild its trees on FPServer's thread; the
                         // known one's row is rewritten there after its status is shown.
                         FieldInfo rebuilding = typeof(FormCommDisplay).GetField("bRebuildTree", BindingFlags.NonPublic | BindingFlags.Instance);
-                        WaitFor(() => FormMain.GetFPDevice("51").IsConnected && Node(work, "52") != null && !(bool)rebuilding.GetValue(display)
+                        FaceTerminalTests.WaitFor(() => FormMain.GetFPDevice("51").IsConnected && Node(work, "52") != null && !(bool)rebuilding.GetValue(display)
                             && dbm.getFPList().Cast<FPInfo>().Any(f => f.DeviceID == "51" && f.DeviceIP == "127.0.0.1"));
                         FPInfo[] rows = dbm.getFPList().Cast<FPInfo>().Where(f => f.DeviceID == "51" || f.DeviceID == "52").OrderBy(f => f.DeviceID).ToArray();
                         Assert.Equal(new[] { "127.0.0.1", "127.0.0.52" }, rows.Select(f => f.DeviceIP));
@@ -110,7 +89,7 @@ namespace ZenneLix.Tests
                         Assert.Equal(1, Node(work, "51").ImageIndex);   // lock_ok
 
                         known.Stop();
-                        WaitFor(() => !FormMain.GetFPDevice("51").IsConnected);
+                        FaceTerminalTests.WaitFor(() => !FormMain.GetFPDevice("51").IsConnected);
                         collect.Invoke(main, null);
                         Assert.Equal(2, Node(work, "51").ImageIndex);   // lock_error
                         display.Close();
@@ -140,7 +119,7 @@ namespace ZenneLix.Tests
         [Fact]
         public void N5_SystemConfigOfADialledInTerminalIsReadOverItsConnection()
         {
-            int port = FreePort();
+            int port = FaceTerminalTests.FreePort();
             FPDevice dev = null;
             FPServer.UpdateFPDeviceHandler announced = d => dev = d;
             FPServer.updateDeviceHandlerAction += announced;
@@ -151,7 +130,7 @@ namespace ZenneLix.Tests
             {
                 fpServer.Start(port);
                 t.Start();
-                WaitFor(() => dev != null);
+                FaceTerminalTests.WaitFor(() => dev != null);
                 FPInfo fp = new FPInfo("N5사", "53", "", "", "office", "001", false, false, "", true);
                 fp.SetFPDevice(dev);
                 FormMain.IS_SERVER = true;
@@ -175,7 +154,7 @@ namespace ZenneLix.Tests
         public void N7_EgovServiceAnswersADayWithItsOvertimeRowsAndADayWithoutWithNone()
         {
             DateTime day = new DateTime(2001, 5, 8);   // a Tuesday, a working day of the rule
-            int port = FreePort();
+            int port = FaceTerminalTests.FreePort();
             SwServer sw = new SwServer();
             using (DBManager dbm = new DBManager())
             {
