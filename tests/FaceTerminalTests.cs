@@ -59,7 +59,7 @@ namespace ZenneLix.Tests
 
         // What FormMain's closing does (its static subscriptions go); the other tests keep the
         // shared connection.
-        static void Release(FormMain main)
+        internal static void Release(FormMain main)
         {
             typeof(FormMain).GetMethod("ClearApplication", Instance).Invoke(main, null);
             FormMain.DBM.OpenDatabase();

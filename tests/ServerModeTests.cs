@@ -97,12 +97,7 @@ namespace ZenneLix.Tests
                 }
                 finally
                 {
-                    if (main != null)
-                    {
-                        typeof(FormMain).GetMethod("ClearApplication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
-                        main.Dispose();
-                        FormMain.DBM.OpenDatabase();   // ClearApplication closed the shared one, as at exit
-                    }
+                    if (main != null) FaceTerminalTests.Release(main);
                     FormMain.LoginedCompanyName = company;
                     FormMain.IS_ADMIN = admin;
                     FPInfo gone;

@@ -326,12 +326,7 @@ namespace ZenneLix.Tests
                 }
                 finally
                 {
-                    if (main != null)
-                    {
-                        typeof(FormMain).GetMethod("ClearApplication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
-                        FormMain.DBM.OpenDatabase();   // ClearApplication closed the shared one, as at exit
-                        main.Dispose();
-                    }
+                    if (main != null) FaceTerminalTests.Release(main);
                     FormMain.LoginedCompanyName = company;
                     t.Stop();
                     dbm.deleteFPList("127.0.0.1", t.Port.ToString());
