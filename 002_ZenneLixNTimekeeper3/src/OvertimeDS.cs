@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Data;
 
 namespace ZenneLix.NTimekeeper3
@@ -7,15 +6,12 @@ namespace ZenneLix.NTimekeeper3
     /// Typed data set of the overtime report (FormOvertimePrintDS): DTOvertimeDS holds the rows,
     /// DTOvertimeDS4Print the same columns plus Dummy ("0" real row, "1" padding row) for the page.
     /// </summary>
-    [DesignerCategory("code")]
-    [ToolboxItem(true)]
     public class OvertimeDS : DataSet
     {
         static readonly string[] COLUMNS = { "userID", "workDate", "userCompanyName", "userPosition", "userName", "NClockIn", "NClockOut" };
 
         public OvertimeDS()
         {
-            this.DataSetName = "OvertimeDS";
             this.Tables.Add(CreateTable("DTOvertimeDS"));
             this.Tables.Add(CreateTable("DTOvertimeDS4Print", "Dummy"));
         }
