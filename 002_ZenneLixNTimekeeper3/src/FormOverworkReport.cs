@@ -65,7 +65,7 @@ namespace ZenneLix.NTimekeeper3
 
         private void ucSearchUser_SearchAllUsersEvent(bool bOvercheck)
         {
-            search(new ArrayList(ucSearchUser.alUsers), bOvercheck);
+            search(ucSearchUser.alUsers, bOvercheck);
         }
 
         private void search(ArrayList users, bool bOvercheck)
