@@ -162,7 +162,7 @@ namespace ZenneLix.NTimekeeper3
                     }
                 }
 
-                using (FormOverworkReportDS frmPrint = new FormOverworkReportDS(ds, startDate, endDate))
+                using (FormOvertimePrintDS frmPrint = new FormOvertimePrintDS(ds, startDate, endDate))
                 {
                     frmPrint.ShowDialog(this);
                 }
