@@ -188,6 +188,30 @@ namespace ZenneLix.NTimekeeper3
         }
 
         /// <summary>
+        /// Exports dgv as the chosen report type (an empty grid only gets a notice) and clears the
+        /// choice, for the report forms' ExportReportEvent.
+        /// </summary>
+        public void ExportGrid(ReportTypeEnums type, string title, DataGridView dgv)
+        {
+            if (dgv.Rows.Count == 0)
+            {
+                MessageBox.Show("출력할 데이터가 없습니다.");
+            }
+            else
+            {
+                try
+                {
+                    Utils.reportExtract(type == ReportTypeEnums.Excel ? "XLS" : "CSV", title, dgv);
+                }
+                catch (Exception err)
+                {
+                    logger.Error(err.StackTrace + Environment.NewLine + err.Message + Environment.NewLine + err.Source);
+                }
+            }
+            ClearReportType();
+        }
+
+        /// <summary>
         /// Lists the users of the chosen company and department whose name holds tbName's text.
         /// </summary>
         void LoadUsers()

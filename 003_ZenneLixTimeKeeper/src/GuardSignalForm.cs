@@ -41,7 +41,7 @@ namespace ZenneLix.TimeKeeper
 
         private void ucSearchUser_ExportReportEvent(ReportTypeEnums type)
         {
-            UserInoutTAForm.exportSignals(dgvGuardSignal, ucSearchUser, type, getTitle());
+            ucSearchUser.ExportGrid(type, getTitle(), dgvGuardSignal);
         }
 
         private string getTitle()

@@ -97,22 +97,7 @@ namespace ZenneLix.TimeKeeper
 
         private void ucSearchUser_ExportReportEvent(ReportTypeEnums type)
         {
-            if (dgvUserDailyReport.Rows.Count == 0)
-            {
-                MessageBox.Show("출력할 데이터가 없습니다.");
-            }
-            else
-            {
-                try
-                {
-                    Utils.reportExtract(type == ReportTypeEnums.Excel ? "XLS" : "CSV", getTitle(), dgvUserDailyReport);
-                }
-                catch (Exception ex)
-                {
-                    logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
-                }
-            }
-            ucSearchUser.ClearReportType();
+            ucSearchUser.ExportGrid(type, getTitle(), dgvUserDailyReport);
         }
 
         private string getTitle()

@@ -103,27 +103,7 @@ namespace ZenneLix.TimeKeeper
 
         private void ucSearchUser_ExportReportEvent(ReportTypeEnums type)
         {
-            exportSignals(dgvSignal, ucSearchUser, type, getTitle());
-        }
-
-        internal static void exportSignals(DataGridView dgv, UCSearchUser ucSearchUser, ReportTypeEnums type, string title)
-        {
-            if (dgv.Rows.Count == 0)
-            {
-                MessageBox.Show("출력할 데이터가 없습니다.");
-            }
-            else
-            {
-                try
-                {
-                    Utils.reportExtract(type == ReportTypeEnums.Excel ? "XLS" : "CSV", title, dgv);
-                }
-                catch (Exception ex)
-                {
-                    logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
-                }
-            }
-            ucSearchUser.ClearReportType();
+            ucSearchUser.ExportGrid(type, getTitle(), dgvSignal);
         }
 
         private string getTitle()
