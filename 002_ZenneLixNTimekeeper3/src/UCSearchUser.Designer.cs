@@ -29,7 +29,6 @@ namespace ZenneLix.NTimekeeper3
             this.cbReport = new System.Windows.Forms.ComboBox();
             this.rbAll = new System.Windows.Forms.RadioButton();
             this.rbPerson = new System.Windows.Forms.RadioButton();
-            this.clbTA = new System.Windows.Forms.CheckedListBox();
             this.lblCompany = new System.Windows.Forms.Label();
             this.cbCompany = new System.Windows.Forms.ComboBox();
             this.lblDepartment = new System.Windows.Forms.Label();
@@ -156,15 +155,6 @@ namespace ZenneLix.NTimekeeper3
             this.rbPerson.TabIndex = 11;
             this.rbPerson.Text = "개인";
             this.rbPerson.UseVisualStyleBackColor = true;
-            // 
-            // clbTA
-            // 
-            this.clbTA.CheckOnClick = true;
-            this.clbTA.Items.AddRange(new object[] { "출근", "퇴근", "외출", "귀사" });
-            this.clbTA.Location = new System.Drawing.Point(700, 44);
-            this.clbTA.Name = "clbTA";
-            this.clbTA.Size = new System.Drawing.Size(90, 68);
-            this.clbTA.TabIndex = 12;
             // 
             // lblCompany
             // 
@@ -309,7 +299,6 @@ namespace ZenneLix.NTimekeeper3
             this.Controls.Add(this.cbReport);
             this.Controls.Add(this.rbAll);
             this.Controls.Add(this.rbPerson);
-            this.Controls.Add(this.clbTA);
             this.Controls.Add(this.lblCompany);
             this.Controls.Add(this.cbCompany);
             this.Controls.Add(this.lblDepartment);
@@ -340,7 +329,6 @@ namespace ZenneLix.NTimekeeper3
         private System.Windows.Forms.ComboBox cbReport;
         private System.Windows.Forms.RadioButton rbAll;
         private System.Windows.Forms.RadioButton rbPerson;
-        private System.Windows.Forms.CheckedListBox clbTA;
         private System.Windows.Forms.Label lblCompany;
         private System.Windows.Forms.ComboBox cbCompany;
         private System.Windows.Forms.Label lblDepartment;

@@ -37,7 +37,6 @@ namespace ZenneLix.NTimekeeper3
 
         bool visibleCbOvercheck = true;
         bool visibleCbReport = true;
-        bool visibleClbTA = true;
         bool visiblePrintBtn = true;
         bool visibleTimeFormat = true;
 
@@ -119,11 +118,10 @@ namespace ZenneLix.NTimekeeper3
             set { visibleCbReport = value; lblReport.Visible = value; cbReport.Visible = value; }
         }
 
-        public bool VisibleClbTA
-        {
-            get { return visibleClbTA; }
-            set { visibleClbTA = value; clbTA.Visible = value; }
-        }
+        /// <summary>
+        /// The report forms' designers hide a TA list here; nothing reads one, so the panel has none.
+        /// </summary>
+        public bool VisibleClbTA { get; set; }
 
         public bool VisiblePrintBtn
         {
