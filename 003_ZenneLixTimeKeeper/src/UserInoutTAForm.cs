@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -16,18 +15,17 @@ namespace ZenneLix.TimeKeeper
     public partial class UserInoutTAForm : Form
     {
         private static Logger logger = LogManager.GetCurrentClassLogger();
-        private DBManager dbm = ZenneLix.NTimekeeper3.FormMain.DBM;
 
         private PrintDocument printDoc;
 
         /// <summary>
         /// FPEvent.TA and its name; 32, 64 and 128 are the guard signals.
         /// </summary>
-        internal static readonly Dictionary<string, string> TA_NAMES = new Dictionary<string, string> {
+        private static readonly Dictionary<string, string> TA_NAMES = new Dictionary<string, string> {
             { "0", "출입" }, { "1", "출근" }, { "2", "퇴근" }, { "4", "외출" }, { "8", "귀사" },
             { "32", "경계" }, { "64", "해제" }, { "128", "재택경계" } };
 
-        internal static readonly string[] GUARD_TA = { "32", "64", "128" };
+        private static readonly string[] GUARD_TA = { "32", "64", "128" };
 
         public UserInoutTAForm(PrintDocument printDoc)
         {
