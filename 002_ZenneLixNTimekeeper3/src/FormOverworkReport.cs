@@ -65,7 +65,7 @@ namespace ZenneLix.NTimekeeper3
 
         private void ucSearchUser_SearchAllUsersEvent(bool bOvercheck)
         {
-            search(new ArrayList(ucSearchUser.alUsers), bOvercheck);
+            search(ucSearchUser.alUsers, bOvercheck);
         }
 
         private void search(ArrayList users, bool bOvercheck)
@@ -162,7 +162,7 @@ namespace ZenneLix.NTimekeeper3
                     }
                 }
 
-                using (FormOverworkReportDS frmPrint = new FormOverworkReportDS(ds, startDate, endDate))
+                using (FormOvertimePrintDS frmPrint = new FormOvertimePrintDS(ds, startDate, endDate))
                 {
                     frmPrint.ShowDialog(this);
                 }
