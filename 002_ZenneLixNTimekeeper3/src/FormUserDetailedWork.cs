@@ -132,22 +132,7 @@ namespace ZenneLix.NTimekeeper3
 
         private void ucSearchUser_ExportReportEvent(ReportTypeEnums type)
         {
-            if (dgvDetailedWork.Rows.Count == 0)
-            {
-                MessageBox.Show("출력할 데이터가 없습니다.");
-            }
-            else
-            {
-                try
-                {
-                    Utils.reportExtract(type == ReportTypeEnums.Excel ? "XLS" : "CSV", getTitle(), dgvDetailedWork);
-                }
-                catch (Exception ex)
-                {
-                    logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
-                }
-            }
-            ucSearchUser.ClearReportType();
+            ucSearchUser.ExportGrid(type, getTitle(), dgvDetailedWork);
         }
 
         private void FormCodeMgmt_UpdateCodeAction()
