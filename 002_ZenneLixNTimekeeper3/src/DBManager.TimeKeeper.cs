@@ -308,20 +308,9 @@ namespace ZenneLix.NTimekeeper3
         internal int updateUserInfoToAccessDBWithNoShiftCodeWithWholeInfo(string userCode, string part, string station, string positionInfo, string userGroup, string orgSymbol,
             string sabun, string jobInfo, string jobInfo2)
         {
-            int result = 0;
-
-            try
-            {
-                ExecuteNonQuery(CommandType.Text, "UPDATE userInfo SET userDepartmentName = @part, userPosition = @station, privateID = @sabun WHERE userID = @userID",
-                    new DBParam("@part", part), new DBParam("@station", station), new DBParam("@sabun", sabun), new DBParam("@userID", userCode));
-                result = 1;
-            }
-            catch (Exception ex)
-            {
-                logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
-            }
-
-            return result;
+            // The columns the sheet does not hold keep their stored values.
+            string[] userInfo = getUserInfo(userCode);
+            return updateUserInfoToDBWithNoShiftCodeWithWholeInfo(userCode, userInfo[1], userInfo[2], part, station, userInfo[5], userInfo[6], userInfo[7], userInfo[8], sabun);
         }
 
         internal int insertUserInfoToAccessDBWithNoShiftCode(string userCode, string part, string station, string positionInfo, string userGroup, string orgSymbol,
