@@ -19,7 +19,7 @@ namespace ZenneLix.TimeKeeper
             InitializeComponent();
 
             lblMessage.Text = message;
-            timerClose.Interval = Math.Max(1, duration);
+            timerClose.Interval = duration;
             timerClose.Start();
 
             Rectangle area = Screen.PrimaryScreen.WorkingArea;

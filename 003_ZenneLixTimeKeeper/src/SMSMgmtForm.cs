@@ -40,10 +40,10 @@ namespace ZenneLix.TimeKeeper
             tbSMSUserID.Text = Setting("SMSUserID");
             tbSMSUserPwd.Text = Setting("SMSUserPwd");
             tbSendPhone.Text = dbm.SendPhone;
-            nudServerPort.Value = Math.Max(nudServerPort.Minimum, Math.Min(nudServerPort.Maximum, dbm.SMSServerPort));
+            nudServerPort.Value = dbm.SMSServerPort;
 
             for (int i = 0; i < cbEvents.Length; i++)
-                cbEvents[i].Checked = dbm.SMSEvents != null && dbm.SMSEvents[i] == '1';
+                cbEvents[i].Checked = dbm.SMSEvents[i] == '1';
 
             LoadSMSReceivers();
         }
