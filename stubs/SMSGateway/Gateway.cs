@@ -17,8 +17,7 @@ namespace SMSGateway
 {
   public class Message
   {
-    public string Account, From, To, Text, RefKey, MessageKey;
-    public DateTime Received;
+    public string From, To, Text, RefKey, MessageKey;
   }
 
   public class Gateway
@@ -149,9 +148,9 @@ namespace SMSGateway
         JObject json = JObject.Parse(body);
         Message m = new Message
         {
-          Account = (string)json["account"], From = (string)json["from"], To = (string)json["to"],
+          From = (string)json["from"], To = (string)json["to"],
           Text = (string)json.SelectToken("content.sms.message"), RefKey = (string)json["refkey"],
-          MessageKey = Guid.NewGuid().ToString("N").Substring(0, 16), Received = DateTime.Now
+          MessageKey = Guid.NewGuid().ToString("N").Substring(0, 16)
         };
         if (string.IsNullOrEmpty(m.From) || string.IsNullOrEmpty(m.To) || string.IsNullOrEmpty(m.Text))
         {
