@@ -99,6 +99,19 @@ namespace ZenneLix.Tests
                         form.setFPSystemStatus("N3사", "31", "127.0.0.31", "4031", "door", true);
                         Assert.Equal(1, door.ImageIndex);   // lock_ok
                         form.Close();
+
+                        // Closed, it lets go of every event it subscribed.
+                        var events = new[] {
+                            typeof(ZenneLix.NTimekeeper3.FPClient).GetField("UpdateLogToListHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
+                            typeof(FormMealMgmt).GetField("UpdateMealScheduleHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
+                            typeof(FindDeviceForm).GetField("saveModuleListEvent", BindingFlags.NonPublic | BindingFlags.Static),
+                            typeof(FormMain).GetField("NewDeviceHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
+                            typeof(FormMain).GetField("UpdateLogToListHandlerAction", BindingFlags.NonPublic | BindingFlags.Static) };
+                        foreach (FieldInfo e in events)
+                        {
+                            Delegate handlers = (Delegate)e.GetValue(null);
+                            Assert.DoesNotContain(handlers?.GetInvocationList() ?? new Delegate[0], d => d.Target == form);
+                        }
                     }
                 }
                 finally

@@ -25,9 +25,9 @@ namespace ZenneLix.Tests
     /// TimeKeeper's services around polling, each through MDIParent as LoginForm opens it: SMS on a
     /// polled sign-in and the SMS screens (T2, T12), the NSOK address lookup (T2), the in/out
     /// monitor and notice (T3), the meal ticket (T6), automatic clock-in/out (T7), the overtime
-    /// columns (T8), the firewall port (T5), and FormCommDisplay's subscriptions (N3). The SMS
-    /// gateway, the DDNS service and the terminals are the stand-ins, in-process on 127.0.0.x; the
-    /// settings go to this test assembly's config file, which the code reads as its exe.config.
+    /// columns (T8) and the firewall port (T5). The SMS gateway, the DDNS service and the terminals
+    /// are the stand-ins, in-process on 127.0.0.x; the settings go to this test assembly's config
+    /// file, which the code reads as its exe.config.
     /// </summary>
     public class TimeKeeperServicesTests : IDisposable
     {
@@ -382,26 +382,6 @@ namespace ZenneLix.Tests
                 Console.SetOut(console);
             }
             Assert.Contains("NET_FW_IP_PROTOCOL_TCP port 18081 open (FA1000 얼굴인식, enabled)", output.ToString());
-        }
-
-        [Fact]
-        public void N3_CommDisplayLetsGoOfEveryEventItSubscribedWhenClosed()
-        {
-            FormCommDisplay form = new FormCommDisplay();
-            form.Show();
-            form.Close();
-
-            var events = new[] {
-                typeof(ZenneLix.NTimekeeper3.FPClient).GetField("UpdateLogToListHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
-                typeof(FormMealMgmt).GetField("UpdateMealScheduleHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
-                typeof(FindDeviceForm).GetField("saveModuleListEvent", BindingFlags.NonPublic | BindingFlags.Static),
-                typeof(ZenneLix.NTimekeeper3.FormMain).GetField("NewDeviceHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
-                typeof(ZenneLix.NTimekeeper3.FormMain).GetField("UpdateLogToListHandlerAction", BindingFlags.NonPublic | BindingFlags.Static) };
-            foreach (FieldInfo e in events)
-            {
-                Delegate handlers = (Delegate)e.GetValue(null);
-                Assert.DoesNotContain(handlers?.GetInvocationList() ?? new Delegate[0], d => d.Target == form);
-            }
         }
     }
 }
