@@ -117,7 +117,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T2_PolledSignInTextsTheUsersReceiverAndNoOneElse()
+        public void T2_PolledLogsAreStoredAndASignInTextsTheUsersReceiverAndNoOneElse()
         {
             DateTime day = new DateTime(2003, 4, 6);
             Gateway gateway = new Gateway(0);
@@ -125,7 +125,7 @@ namespace ZenneLix.Tests
             gateway.Start();
             Terminal t = new Terminal(64, 0);
             t.AddLine("2003-04-06 08:59:12, 1901, 1, 43");
-            t.AddLine("2003-04-06 09:03:00, 1902, 1, 43");
+            t.AddLine("2003-04-06 18:02:40, 1902, 2, 42");
             t.Start();
             using (DBManager dbm = new DBManager())
             {
@@ -142,6 +142,9 @@ namespace ZenneLix.Tests
                     Poll(mdi, new FPInfo("Company", "64", "127.0.0.1", t.Port.ToString(), "Gate", "001", false, false, "", true));
 
                     Assert.Empty(t.Pending);
+                    string[] rows = dbm.backupFPEventData(FPTypeEnums.IN_OUT_TIME_FP, day, day).Tables[0].Rows.Cast<DataRow>()
+                        .Select(r => r["userAuthID"] + " " + ((DateTime)r["eventTime"]).ToString("HH:mm:ss") + " " + r["TA"]).Distinct().OrderBy(s => s).ToArray();
+                    Assert.Equal(new[] { "1901 08:59:12 1", "1902 18:02:40 2" }, rows);
                     SMSGateway.Message sms = Assert.Single(gateway.Messages);
                     Assert.Equal("01019010000", sms.To);
                     Assert.Equal("0212345678", sms.From);

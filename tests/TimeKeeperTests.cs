@@ -1,14 +1,10 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DoorManager;
-using TerminalSim;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 using ZenneLix.NTimekeeper3;
@@ -18,8 +14,7 @@ namespace ZenneLix.Tests
 {
     /// <summary>
     /// TimeKeeper's main window jobs through MDIParent as LoginForm opens it: role gating and the
-    /// docked layout (T1), one polling round against the terminal stand-in (T2), and the status
-    /// tree after a registration (T3/T4). Networked parts run inside `unshare -n`.
+    /// docked layout (T1), and the status tree after a registration (T3/T4).
     /// </summary>
     public class TimeKeeperTests : IDisposable
     {
@@ -100,43 +95,6 @@ namespace ZenneLix.Tests
             finally
             {
                 File.Delete(path);
-            }
-        }
-
-        [Fact]
-        public void T2_PollingRoundStoresTheTerminalLogsInFPEvent()
-        {
-            DateTime day = new DateTime(2003, 4, 5);
-            Terminal t = new Terminal(62, 0);
-            t.AddLine("2003-04-05 08:59:12, 6201, 1, 43");
-            t.AddLine("2003-04-05 18:02:40, 6201, 2, 42");
-            t.Start();
-            try
-            {
-                using (DBManager dbm = new DBManager())
-                using (MDIParent mdi = NewMainWindow())
-                {
-                    dbm.deleteEventInfo(FPTypeEnums.WORK_TYPE, day, day);
-                    FPInfo fp = new FPInfo("Company", "62", "127.0.0.1", t.Port.ToString(), "Gate", "001", false, false, "", true);
-                    mdi.GetType().GetField("alFPList", Private).SetValue(mdi, new ArrayList { fp });
-
-                    // startCollecting names each polling thread after the terminal's index in alFPList.
-                    MethodInfo round = mdi.GetType().GetMethod("getInfoFromModule", Private);
-                    Thread poll = new Thread((ThreadStart)Delegate.CreateDelegate(typeof(ThreadStart), mdi, round)) { Name = "0" };
-                    poll.Start();
-                    Assert.True(poll.Join(30000));
-
-                    Assert.Empty(t.Pending);
-                    string[] rows = dbm.backupFPEventData(FPTypeEnums.IN_OUT_TIME_FP, day, day).Tables[0].Rows.Cast<DataRow>()
-                        .Where(r => (string)r["userAuthID"] == "6201")
-                        .Select(r => ((DateTime)r["eventTime"]).ToString("HH:mm:ss") + " " + r["TA"]).Distinct().OrderBy(s => s).ToArray();
-                    Assert.Equal(new[] { "08:59:12 1", "18:02:40 2" }, rows);
-                    dbm.deleteEventInfo(FPTypeEnums.WORK_TYPE, day, day);
-                }
-            }
-            finally
-            {
-                t.Stop();
             }
         }
 
