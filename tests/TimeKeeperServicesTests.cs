@@ -371,18 +371,26 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T5_FaceTerminalPortIsOpenedInTheFirewall()
+        public void T5_FaceTerminalPortIsOpenedInTheFirewallWhenAccessPlusIsOn()
         {
+            // What USE_AccessPlus=Y and AccessPlusPort in the exe.config give the main window.
+            FieldInfo use = typeof(MDIParent).GetField("UseAccessPlus", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo port = typeof(MDIParent).GetField("AP_Port", BindingFlags.NonPublic | BindingFlags.Static);
+            object useBefore = use.GetValue(null), portBefore = port.GetValue(null);
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(output);
             try
             {
-                NetUtils.OpenFirewallTCPPort("FA1000 얼굴인식", 18081);
+                use.SetValue(null, true);
+                port.SetValue(null, 18081);
+                NewMainWindow();
             }
             finally
             {
                 Console.SetOut(console);
+                use.SetValue(null, useBefore);
+                port.SetValue(null, portBefore);
             }
             Assert.Contains("NET_FW_IP_PROTOCOL_TCP port 18081 open (FA1000 얼굴인식, enabled)", output.ToString());
         }
