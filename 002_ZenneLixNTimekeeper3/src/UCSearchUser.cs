@@ -37,7 +37,6 @@ namespace ZenneLix.NTimekeeper3
 
         bool visibleCbOvercheck = true;
         bool visibleCbReport = true;
-        bool visibleClbTA = true;
         bool visiblePrintBtn = true;
         bool visibleTimeFormat = true;
 
@@ -119,11 +118,10 @@ namespace ZenneLix.NTimekeeper3
             set { visibleCbReport = value; lblReport.Visible = value; cbReport.Visible = value; }
         }
 
-        public bool VisibleClbTA
-        {
-            get { return visibleClbTA; }
-            set { visibleClbTA = value; clbTA.Visible = value; }
-        }
+        /// <summary>
+        /// The report forms' designers hide a TA list here; nothing reads one, so the panel has none.
+        /// </summary>
+        public bool VisibleClbTA { get; set; }
 
         public bool VisiblePrintBtn
         {
@@ -185,6 +183,30 @@ namespace ZenneLix.NTimekeeper3
         public void ClearReportType()
         {
             cbReport.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// Exports dgv as the chosen report type (an empty grid only gets a notice) and clears the
+        /// choice, for the report forms' ExportReportEvent.
+        /// </summary>
+        public void ExportGrid(ReportTypeEnums type, string title, DataGridView dgv)
+        {
+            if (dgv.Rows.Count == 0)
+            {
+                MessageBox.Show("출력할 데이터가 없습니다.");
+            }
+            else
+            {
+                try
+                {
+                    Utils.reportExtract(type == ReportTypeEnums.Excel ? "XLS" : "CSV", title, dgv);
+                }
+                catch (Exception err)
+                {
+                    logger.Error(err.StackTrace + Environment.NewLine + err.Message + Environment.NewLine + err.Source);
+                }
+            }
+            ClearReportType();
         }
 
         /// <summary>
