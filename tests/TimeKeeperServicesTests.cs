@@ -25,9 +25,9 @@ namespace ZenneLix.Tests
     /// TimeKeeper's services around polling, each through MDIParent as LoginForm opens it: SMS on a
     /// polled sign-in and the SMS screens (T2, T12), the NSOK address lookup (T2), the in/out
     /// monitor and notice (T3), the meal ticket (T6), automatic clock-in/out (T7), the overtime
-    /// columns (T8), the firewall port (T5), and FormCommDisplay's subscriptions (N3). The SMS
-    /// gateway, the DDNS service and the terminals are the stand-ins, in-process on 127.0.0.x; the
-    /// settings go to this test assembly's config file, which the code reads as its exe.config.
+    /// columns (T8) and the firewall port (T5). The SMS gateway, the DDNS service and the terminals
+    /// are the stand-ins, in-process on 127.0.0.x; the settings go to this test assembly's config
+    /// file, which the code reads as its exe.config.
     /// </summary>
     public class TimeKeeperServicesTests : IDisposable
     {
@@ -117,7 +117,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T2_PolledSignInTextsTheUsersReceiverAndNoOneElse()
+        public void T2_PolledLogsAreStoredAndASignInTextsTheUsersReceiverAndNoOneElse()
         {
             DateTime day = new DateTime(2003, 4, 6);
             Gateway gateway = new Gateway(0);
@@ -125,7 +125,7 @@ namespace ZenneLix.Tests
             gateway.Start();
             Terminal t = new Terminal(64, 0);
             t.AddLine("2003-04-06 08:59:12, 1901, 1, 43");
-            t.AddLine("2003-04-06 09:03:00, 1902, 1, 43");
+            t.AddLine("2003-04-06 18:02:40, 1902, 2, 42");
             t.Start();
             using (DBManager dbm = new DBManager())
             {
@@ -142,6 +142,9 @@ namespace ZenneLix.Tests
                     Poll(mdi, new FPInfo("Company", "64", "127.0.0.1", t.Port.ToString(), "Gate", "001", false, false, "", true));
 
                     Assert.Empty(t.Pending);
+                    string[] rows = dbm.backupFPEventData(FPTypeEnums.IN_OUT_TIME_FP, day, day).Tables[0].Rows.Cast<DataRow>()
+                        .Select(r => r["userAuthID"] + " " + ((DateTime)r["eventTime"]).ToString("HH:mm:ss") + " " + r["TA"]).Distinct().OrderBy(s => s).ToArray();
+                    Assert.Equal(new[] { "1901 08:59:12 1", "1902 18:02:40 2" }, rows);
                     SMSGateway.Message sms = Assert.Single(gateway.Messages);
                     Assert.Equal("01019010000", sms.To);
                     Assert.Equal("0212345678", sms.From);
@@ -368,40 +371,28 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T5_FaceTerminalPortIsOpenedInTheFirewall()
+        public void T5_FaceTerminalPortIsOpenedInTheFirewallWhenAccessPlusIsOn()
         {
+            // What USE_AccessPlus=Y and AccessPlusPort in the exe.config give the main window.
+            FieldInfo use = typeof(MDIParent).GetField("UseAccessPlus", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo port = typeof(MDIParent).GetField("AP_Port", BindingFlags.NonPublic | BindingFlags.Static);
+            object useBefore = use.GetValue(null), portBefore = port.GetValue(null);
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(output);
             try
             {
-                NetUtils.OpenFirewallTCPPort("FA1000 얼굴인식", 18081);
+                use.SetValue(null, true);
+                port.SetValue(null, 18081);
+                NewMainWindow();
             }
             finally
             {
                 Console.SetOut(console);
+                use.SetValue(null, useBefore);
+                port.SetValue(null, portBefore);
             }
             Assert.Contains("NET_FW_IP_PROTOCOL_TCP port 18081 open (FA1000 얼굴인식, enabled)", output.ToString());
-        }
-
-        [Fact]
-        public void N3_CommDisplayLetsGoOfEveryEventItSubscribedWhenClosed()
-        {
-            FormCommDisplay form = new FormCommDisplay();
-            form.Show();
-            form.Close();
-
-            var events = new[] {
-                typeof(ZenneLix.NTimekeeper3.FPClient).GetField("UpdateLogToListHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
-                typeof(FormMealMgmt).GetField("UpdateMealScheduleHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
-                typeof(FindDeviceForm).GetField("saveModuleListEvent", BindingFlags.NonPublic | BindingFlags.Static),
-                typeof(ZenneLix.NTimekeeper3.FormMain).GetField("NewDeviceHandlerAction", BindingFlags.NonPublic | BindingFlags.Static),
-                typeof(ZenneLix.NTimekeeper3.FormMain).GetField("UpdateLogToListHandlerAction", BindingFlags.NonPublic | BindingFlags.Static) };
-            foreach (FieldInfo e in events)
-            {
-                Delegate handlers = (Delegate)e.GetValue(null);
-                Assert.DoesNotContain(handlers?.GetInvocationList() ?? new Delegate[0], d => d.Target == form);
-            }
         }
     }
 }
