@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 using ZenneLix.NTimekeeper3;
 using ZenneLix.TimeKeeper;
@@ -26,6 +28,26 @@ namespace ZenneLix.Tests
 
                 Assert.Equal(1, dbm.deleteCompanyList("T91"));
                 Assert.DoesNotContain(dbm.getCompanyList().Cast<string[]>(), c => c[0] == "T91");
+
+                // The form refuses a code that is stored, a hidden adjustment reason (type 9) among them.
+                string message = null;
+                using (FormCodeMgmt form = new FormCodeMgmt())
+                using (Timer answer = new Timer { Interval = 50 })
+                {
+                    form.Show();
+                    form.setInitType("adjust");
+                    form.Controls.Find("tbCode", true)[0].Text = "994";
+                    form.Controls.Find("tbName", true)[0].Text = "중복";
+                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(box =>
+                    {
+                        message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                        box.Controls.OfType<Button>().First().PerformClick();
+                    });
+                    answer.Start();
+                    form.GetType().GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal("존재하는 코드입니다.", message);
+                Assert.True(dbm.getAdjustReasonListWithHashTable().ContainsKey("999"));
             }
         }
 

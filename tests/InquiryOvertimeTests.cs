@@ -169,7 +169,14 @@ namespace ZenneLix.Tests
                     Click(Find<Control>(form, "ucSearchUser"), "btnSearch");
                     Assert.Equal("01:00", Column(grid, "colOvertime")[0]);
 
-                    // 인쇄 opens the statement; its 인쇄 prints to the PDF queue.
+                    // Without the order: the whole minutes before 09:00 and after 18:00.
+                    Find<CheckBox>(form, "cbOvercheck").Checked = false;
+                    Click(Find<Control>(form, "ucSearchUser"), "btnSearch");
+                    Assert.Equal("0135", Column(grid, "colOvertime")[0]);
+
+                    // 인쇄 opens the statement; its 인쇄 prints to the PDF queue. Monday and Tuesday
+                    // come once each, beside a second assignment of another period.
+                    dbm.insertShiftAssignedSchedule("15001", "2", new DateTime(2002, 1, 1), new DateTime(2002, 12, 31), "I15-DAY");
                     DataTable printed = null;
                     DateTime start = DateTime.Now.AddSeconds(-1);
                     WhileModal(dialog =>
@@ -181,6 +188,7 @@ namespace ZenneLix.Tests
                     }, () => Click(Find<Control>(form, "ucSearchUser"), "btnPrint"));
                     Assert.Equal(new object[] { "15001", "20030407", COMPANY, "사원", "김하나", "08:55", "19:30", "0" }, printed.Rows[0].ItemArray);
                     Assert.Equal(8, printed.Rows.Count);
+                    Assert.Equal(2, printed.Select("Dummy = '0'").Length);
                     Assert.Contains("20030407", PrintedText(start, "김하나"));
                     form.Close();
                 }

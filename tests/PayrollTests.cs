@@ -176,11 +176,33 @@ namespace ZenneLix.Tests
                 form.Show();
                 DataGridView federal = Get<DataGridView>(form, "dgvFederalTaxRate");
                 Assert.Equal(new[] { "001", "002", "003", "004" }, federal.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
-                federal.Rows[1].Cells[1].Value = "0.2";
+                federal.Rows[1].Cells[1].Value = "0.205";
                 federal.Rows[1].Cells[2].Value = "2793";
                 Click(form, "btnSaveFederal_Click");
-                Assert.Equal("0.2|2793.0", Scalar("SELECT federalTaxRate || '|' || Constant FROM federalTaxRate WHERE rateCode = '002'"));
-                Assert.Equal(0.2, Convert.ToDouble(federal.Rows[1].Cells[1].Value));
+                Assert.Equal("0.205|2793.0", Scalar("SELECT federalTaxRate || '|' || Constant FROM federalTaxRate WHERE rateCode = '002'"));
+                Assert.Equal(0.205, Convert.ToDouble(federal.Rows[1].Cells[1].Value));
+
+                // A rate typed as text ends in the form's message, with nothing saved and the cell out of edit mode.
+                string message = null;
+                using (Timer answer = new Timer { Interval = 50 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            message = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
+                            box.Controls.OfType<Button>().First().PerformClick();
+                        }
+                    };
+                    answer.Start();
+                    federal.CurrentCell = federal.Rows[1].Cells[1];
+                    federal.BeginEdit(true);
+                    federal.EditingControl.Text = "abc";
+                    Click(form, "btnSaveFederal_Click");
+                }
+                Assert.Equal("Cannot save federal tax rates", message);
+                Assert.False(federal.IsCurrentCellInEditMode);
+                Assert.Equal("0.205|2793.0", Scalar("SELECT federalTaxRate || '|' || Constant FROM federalTaxRate WHERE rateCode = '002'"));
 
                 Get<ComboBox>(form, "cbProvince").SelectedItem = "Ontario";
                 DataGridView provincial = Get<DataGridView>(form, "dgvProvincialTaxRate");

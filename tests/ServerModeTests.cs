@@ -160,15 +160,15 @@ namespace ZenneLix.Tests
                 dbm.InsertOvertimeRule(new clsOvertimeRule { contractCode = "N7C" });   // 08:30-16:30, 1 h off, 4 h allowed
                 dbm.insertUserInfoToDBWithNoShiftCode("N7U", "n7", "N7사", "dept", "", "N7계약", "", "", "", "N7P");
                 dbm.insertUserFPInfoToDB("N7U", "7001", "", "0", "", "", "", "", "", "", "", "0", false, false, false, "", "", "", "", "", "", "", "");
-                dbm.insertInOutEvent("2001-05-08 08:30:00", "인증(지문) 출근", "43", "0", "1", "7001", "", "127.0.0.1", "gate", "71");
+                dbm.insertInOutEvent("2001-05-08 07:30:00", "인증(지문) 출근", "43", "0", "1", "7001", "", "127.0.0.1", "gate", "71");
                 dbm.insertInOutEvent("2001-05-08 20:00:00", "인증(지문) 퇴근", "43", "0", "2", "7001", "", "127.0.0.1", "gate", "71");
                 try
                 {
                     sw.Start(port);
                     EgovClient.Answer a = EgovClient.Program.Ask(port, day);
                     Assert.Equal(200, a.ResCode);
-                    // 3 h 30 past 16:30, less the hour off: 2 h 30, within the 4 h allowed.
-                    Assert.Equal(new[] { "N7P", "20010508", "0830", "2000", "", "0230", "0230" }, a.Rows.Single());
+                    // An hour before 08:30 and 3 h 30 past 16:30, less the hour off: 3 h 30 to the minute, within the 4 h allowed.
+                    Assert.Equal(new[] { "N7P", "20010508", "0730", "2000", "", "0330", "0330" }, a.Rows.Single());
 
                     EgovClient.Answer none = EgovClient.Program.Ask(port, day.AddDays(1));
                     Assert.Equal(200, none.ResCode);

@@ -102,9 +102,9 @@ namespace ZenneLix.NTimekeeper3
                 query += " \t\t\t\tul.BClockIn, ul.BClockOut, ul.RClockIn, ul.RClockOut, ul.holiday, ul.IsWorkDay, ";
                 // A missing punch leaves '' and julianday('') is NULL, so these spans become 0
                 // seconds.
-                query += " \t\t\t\tIFNULL(CAST((julianday(RClockOut) - julianday(RClockIn)) * 24 * 60 * 60 AS INTEGER), 0) fulltime_sec, ";
-                query += " \t\t\t\tIFNULL(CAST((julianday(BClockIn) - julianday(RClockIn)) * 24 * 60 * 60 AS INTEGER), 0) earlywork_sec, ";
-                query += " \t\t\t\tIFNULL(CAST((julianday(RClockOut) - julianday(BClockOut)) * 24 * 60 * 60 AS INTEGER), 0) latework_sec, ";
+                query += " \t\t\t\tIFNULL(CAST(ROUND((julianday(RClockOut) - julianday(RClockIn)) * 24 * 60 * 60) AS INTEGER), 0) fulltime_sec, ";
+                query += " \t\t\t\tIFNULL(CAST(ROUND((julianday(BClockIn) - julianday(RClockIn)) * 24 * 60 * 60) AS INTEGER), 0) earlywork_sec, ";
+                query += " \t\t\t\tIFNULL(CAST(ROUND((julianday(RClockOut) - julianday(BClockOut)) * 24 * 60 * 60) AS INTEGER), 0) latework_sec, ";
                 query += " \t\t\t\t(CASE WHEN ul.holiday = 0 AND ul.IsWorkDay = 1 THEN ul.WeekdaysDeduction ELSE ul.WeekendDeduction END) deduction,  ";
                 query += " \t\t\t\t(CASE WHEN ul.holiday = 0 AND ul.IsWorkDay = 1 THEN ul.WeekdaysPermitted ELSE ul.WeekendPermitted END) permitted, \t ";
                 query += " \t\t\t\tul.IsPartTime, ul.IsEarlyWorkOver1Hour ";

@@ -117,9 +117,9 @@ namespace ZenneLix.NTimekeeper3
                 // Earlywork is positive when the user arrived before the scheduled start; latework
                 // is positive when they left after the scheduled end. E.g. scheduled 09:00,
                 // clock-in 07:30 -> 5400.
-                SQL += " 				IFNULL(CAST((julianday(RClockOut) - julianday(RClockIn)) * 24 * 60 * 60 AS INTEGER), 0) fulltime_sec, ";
-                SQL += " 				IFNULL(CAST((julianday(BClockIn) - julianday(RClockIn)) * 24 * 60 * 60 AS INTEGER), 0) earlywork_sec, ";
-                SQL += " 				IFNULL(CAST((julianday(RClockOut) - julianday(BClockOut)) * 24 * 60 * 60 AS INTEGER), 0) latework_sec, ";
+                SQL += " 				IFNULL(CAST(ROUND((julianday(RClockOut) - julianday(RClockIn)) * 24 * 60 * 60) AS INTEGER), 0) fulltime_sec, ";
+                SQL += " 				IFNULL(CAST(ROUND((julianday(BClockIn) - julianday(RClockIn)) * 24 * 60 * 60) AS INTEGER), 0) earlywork_sec, ";
+                SQL += " 				IFNULL(CAST(ROUND((julianday(RClockOut) - julianday(BClockOut)) * 24 * 60 * 60) AS INTEGER), 0) latework_sec, ";
                 // Workdays use the weekday deduction and cap, and all other days use the weekend
                 // ones.
                 SQL += " 				(CASE WHEN ul.holiday = 0 AND ul.IsWorkDay = 1 THEN ul.WeekdaysDeduction ELSE ul.WeekendDeduction END) deduction,  ";

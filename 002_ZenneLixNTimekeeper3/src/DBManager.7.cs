@@ -94,9 +94,9 @@ namespace ZenneLix.NTimekeeper3
                 sSQL += " 				ul.BClockIn, ul.BClockOut, ul.RClockIn, ul.RClockOut, ul.holiday, ul.IsWorkDay, ";
                 // julianday gives NULL for an empty time, so missing punches become 0 seconds. For
                 // example, a base 09:00 and a real 08:15 clock-in give an earlywork_sec of 2700.
-                sSQL += " 				IFNULL(CAST((julianday(RClockOut) - julianday(RClockIn)) * 24 * 60 * 60 AS INTEGER), 0) fulltime_sec, ";
-                sSQL += " 				IFNULL(CAST((julianday(BClockIn) - julianday(RClockIn)) * 24 * 60 * 60 AS INTEGER), 0) earlywork_sec, ";
-                sSQL += " 				IFNULL(CAST((julianday(RClockOut) - julianday(BClockOut)) * 24 * 60 * 60 AS INTEGER), 0) latework_sec, ";
+                sSQL += " 				IFNULL(CAST(ROUND((julianday(RClockOut) - julianday(RClockIn)) * 24 * 60 * 60) AS INTEGER), 0) fulltime_sec, ";
+                sSQL += " 				IFNULL(CAST(ROUND((julianday(BClockIn) - julianday(RClockIn)) * 24 * 60 * 60) AS INTEGER), 0) earlywork_sec, ";
+                sSQL += " 				IFNULL(CAST(ROUND((julianday(RClockOut) - julianday(BClockOut)) * 24 * 60 * 60) AS INTEGER), 0) latework_sec, ";
                 sSQL += " 				(CASE WHEN ul.holiday = 0 AND ul.IsWorkDay = 1 THEN ul.WeekdaysDeduction ELSE ul.WeekendDeduction END) deduction,  ";
                 sSQL += " 				(CASE WHEN ul.holiday = 0 AND ul.IsWorkDay = 1 THEN ul.WeekdaysPermitted ELSE ul.WeekendPermitted END) permitted, 	 ";
                 sSQL += " 				ul.IsPartTime, ul.IsEarlyWorkOver1Hour ";

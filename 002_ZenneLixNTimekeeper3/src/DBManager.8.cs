@@ -107,9 +107,9 @@ namespace ZenneLix.NTimekeeper3 {
                 // julianday('') is NULL, so a missing punch or a missing rule time makes the
                 // difference 0 through IFNULL. Early work is scheduled in minus actual in, and
                 // late work is actual out minus scheduled out.
-                query += " 				IFNULL(CAST((julianday(RClockOut) - julianday(RClockIn)) * 24 * 60 * 60 AS INTEGER), 0) fulltime_sec, ";
-                query += " 				IFNULL(CAST((julianday(BClockIn) - julianday(RClockIn)) * 24 * 60 * 60 AS INTEGER), 0) earlywork_sec, ";
-                query += " 				IFNULL(CAST((julianday(RClockOut) - julianday(BClockOut)) * 24 * 60 * 60 AS INTEGER), 0) latework_sec, ";
+                query += " 				IFNULL(CAST(ROUND((julianday(RClockOut) - julianday(RClockIn)) * 24 * 60 * 60) AS INTEGER), 0) fulltime_sec, ";
+                query += " 				IFNULL(CAST(ROUND((julianday(BClockIn) - julianday(RClockIn)) * 24 * 60 * 60) AS INTEGER), 0) earlywork_sec, ";
+                query += " 				IFNULL(CAST(ROUND((julianday(RClockOut) - julianday(BClockOut)) * 24 * 60 * 60) AS INTEGER), 0) latework_sec, ";
                 // Weekday deduction and permitted values apply only to regular working days.
                 // Holidays and non-working weekdays use the weekend values.
                 query += " 				(CASE WHEN ul.holiday = 0 AND ul.IsWorkDay = 1 THEN ul.WeekdaysDeduction ELSE ul.WeekendDeduction END) deduction,  ";

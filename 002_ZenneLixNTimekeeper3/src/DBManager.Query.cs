@@ -176,11 +176,6 @@ namespace ZenneLix.NTimekeeper3 {
 				stQuery += " 							FROM userInfo u LEFT OUTER JOIN userFPInfo uf ON u.userID = uf.userID  ";
 				stQuery += " 							LEFT OUTER JOIN  ";
 				stQuery += " 							(  ";
-				stQuery += " 								SELECT sas.userID, sas.ShiftCode, sas.StartDate, sas.EndDate, si.schedulePeriod, si.shiftStartDate, si.OvertimeRule  ";
-				stQuery += " 								FROM shiftAssignedSchedule sas INNER JOIN shiftInfo si ON si.ShiftCode = sas.ShiftCode  ";
-				stQuery += " 							) sas ON uf.userID = sas.userID  ";
-				stQuery += " 							LEFT OUTER JOIN  ";
-				stQuery += " 							(  ";
 				stQuery += " 								SELECT uc.contractCode, uc.contractType, r.ClockIn, r.ClockOut, r.Sunday, r.Monday, r.Tuesday, r.Wednesday, r.Thursday, r.Friday, r.Saturday,  ";
 				stQuery += " 									   r.WeekdaysDeduction, r.WeekendDeduction, r.WeekdaysPermitted, r.WeekendPermitted, r.IsPartTime, r.IsEarlyWorkOver1Hour, r.IsDeductionByTime  ";
 				stQuery += " 								FROM userContract uc LEFT OUTER JOIN OvertimeRule r ON uc.contractCode = r.contractCode  ";
@@ -203,6 +198,11 @@ namespace ZenneLix.NTimekeeper3 {
 				stQuery += " 								) l  ";
 				stQuery += " 								GROUP BY l.date, l.userAuthID  ";
 				stQuery += " 							) l ON uf.userFPAuthID = l.userAuthID  ";
+				stQuery += " 							LEFT OUTER JOIN  ";
+				stQuery += " 							(  ";
+				stQuery += " 								SELECT sas.userID, sas.ShiftCode, sas.StartDate, sas.EndDate, si.schedulePeriod, si.shiftStartDate, si.OvertimeRule  ";
+				stQuery += " 								FROM shiftAssignedSchedule sas INNER JOIN shiftInfo si ON si.ShiftCode = sas.ShiftCode  ";
+				stQuery += " 							) sas ON uf.userID = sas.userID AND strftime('%Y%m%d', l.date) >= strftime('%Y%m%d', sas.StartDate) AND strftime('%Y%m%d', l.date) <= strftime('%Y%m%d', sas.EndDate)  ";
 				stQuery += " 							LEFT OUTER JOIN holidayScheduleList h ON l.date = h.holidayDate  ";
 				// This limits which event days are grouped and joined. The same window is applied
 				// again on the outer result.

@@ -108,7 +108,8 @@ namespace ZenneLix.NTimekeeper3
 
             string code = tbCode.Text.Trim();
             string name = tbName.Text.Trim();
-            if (IsExistCode(code))
+            // The list leaves out the hidden adjustment reasons (type 9), which are stored all the same.
+            if (IsExistCode(code) || (CODE_TYPES[cbKind.SelectedIndex] == "adjust" && dbm.getAdjustReasonListWithHashTable().ContainsKey(code)))
             {
                 MessageBox.Show("존재하는 코드입니다.");
                 return;

@@ -282,6 +282,8 @@ namespace ZenneLix.TimeKeeper
                 // Runs only when the check reports the overtime change is not yet applied.
                 if (dbm.AlterTableForOverTime())
                 {
+                    // The shift cache was read before the columns were there.
+                    dbm.loadShiftListData();
                     MessageBox.Show("연장근무 DB 수정이 완료되었습니다.", "연장근무", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else

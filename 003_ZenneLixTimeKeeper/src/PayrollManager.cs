@@ -901,9 +901,7 @@ namespace ZenneLix.TimeKeeper {
 					query = "UPDATE federalTaxRate Set federalTaxRate = @federalTaxRate,  Constant = @Constant, maxValue = @maxValue, minValue = @minValue ";
 					query = query + " where rateCode = @rateCode";
 					OleDbCommand command = new OleDbCommand(query, conn);
-					// "N" formats with two decimals and group separators, so the stored rate text
-					// keeps two decimal places. The other values use the default ToString.
-					string str_federalTaxRate = federalTaxRateCode.federalTaxRate.ToString("N");
+					string str_federalTaxRate = federalTaxRateCode.federalTaxRate.ToString();
 					string str_Constant = federalTaxRateCode.Constant.ToString();
 					string str_maxValue = federalTaxRateCode.maxValue.ToString();
 					string str_minValue = federalTaxRateCode.minValue.ToString();

@@ -24,8 +24,10 @@ namespace ZenneLix.TimeKeeper
         private void showFederalTaxRates()
         {
             dgvFederalTaxRate.Rows.Clear();
+            // The cells hold text: a cell holding a number stays in edit mode under Mono when it is
+            // given something else, so a mistyped rate would never reach the save's message.
             foreach (FederalTaxRateCode ftr in prm.getFederalTaxRate())
-                dgvFederalTaxRate.Rows.Add(ftr.rateCode, ftr.federalTaxRate, ftr.Constant, ftr.minValue, ftr.maxValue);
+                dgvFederalTaxRate.Rows.Add(ftr.rateCode, ftr.federalTaxRate.ToString(), ftr.Constant.ToString(), ftr.minValue.ToString(), ftr.maxValue.ToString());
         }
 
         private void showProvincialTaxRates()
@@ -34,7 +36,7 @@ namespace ZenneLix.TimeKeeper
             ArrayList rates = prm.getProvincialTaxCoe(cbProvince.Text);
             if (rates == null) return;
             foreach (ProvincialTaxRateCode ptr in rates)
-                dgvProvincialTaxRate.Rows.Add(ptr.rateCode, ptr.provincialTaxRate, ptr.KP, ptr.minValue, ptr.maxValue);
+                dgvProvincialTaxRate.Rows.Add(ptr.rateCode, ptr.provincialTaxRate.ToString(), ptr.KP.ToString(), ptr.minValue.ToString(), ptr.maxValue.ToString());
         }
 
         private void cbProvince_SelectedIndexChanged(object sender, EventArgs e)
