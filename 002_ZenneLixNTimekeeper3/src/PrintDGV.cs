@@ -43,23 +43,29 @@ namespace ZenneLix.NTimekeeper3
             // back afterwards.
             PrintController controller = printDoc.PrintController;
             bool print = false;
+            List<Bitmap> pages = new List<Bitmap>();
 
             printDoc.DocumentName = title;
             printDoc.BeginPrint += printDoc_BeginPrint;
             printDoc.PrintPage += printDoc_PrintPage;
             try
             {
+                printDoc.PrintController = new PreviewPages(pages);
+                printDoc.Print();
+
                 using (Form preview = new Form())
-                using (PrintPreviewControl ppc = new PrintPreviewControl())
+                using (Panel view = new Panel())
                 using (Panel bar = new Panel())
                 using (Button btnPrint = new Button())
                 using (Button btnClose = new Button())
                 {
                     preview.Text = title;
                     preview.WindowState = FormWindowState.Maximized;
-                    ppc.Dock = DockStyle.Fill;
-                    ppc.Document = printDoc;
-                    ppc.Zoom = 1.0;
+                    view.Dock = DockStyle.Fill;
+                    view.AutoScroll = true;
+                    view.BackColor = SystemColors.AppWorkspace;
+                    foreach (Bitmap page in pages)
+                        view.Controls.Add(new PictureBox { Image = page, Size = page.Size, Location = new Point(10, 10 + pages.IndexOf(page) * (page.Height + 10)) });
                     bar.Dock = DockStyle.Top;
                     bar.Height = 36;
                     btnPrint.Text = "인쇄";
@@ -70,7 +76,7 @@ namespace ZenneLix.NTimekeeper3
                     btnClose.Click += delegate { preview.Close(); };
                     bar.Controls.Add(btnPrint);
                     bar.Controls.Add(btnClose);
-                    preview.Controls.Add(ppc);
+                    preview.Controls.Add(view);
                     preview.Controls.Add(bar);
                     preview.ShowDialog();
                 }
@@ -95,6 +101,7 @@ namespace ZenneLix.NTimekeeper3
                 printDoc.PrintController = controller;
                 printDoc.BeginPrint -= printDoc_BeginPrint;
                 printDoc.PrintPage -= printDoc_PrintPage;
+                pages.ForEach(page => page.Dispose());
             }
         }
 
@@ -108,8 +115,13 @@ namespace ZenneLix.NTimekeeper3
         {
             Graphics g = e.Graphics;
             // Drawn in points: Mono's printer graphics place text in points whatever the page
-            // unit, so the margins (hundredths of an inch) are turned into points as well.
-            g.PageUnit = GraphicsUnit.Point;
+            // unit, so the margins (hundredths of an inch) are turned into points as well. The
+            // preview's page is a bitmap of a pixel a hundredth of an inch whose text follows the
+            // world transform but not the page unit, so there the points are scaled to its pixels.
+            if (((PrintDocument)sender).PrintController.IsPreview)
+                g.ScaleTransform(100F / 72F, 100F / 72F);
+            else
+                g.PageUnit = GraphicsUnit.Point;
             RectangleF m = new RectangleF(e.MarginBounds.X * 0.72F, e.MarginBounds.Y * 0.72F, e.MarginBounds.Width * 0.72F, e.MarginBounds.Height * 0.72F);
             pageNo++;
 
@@ -126,12 +138,12 @@ namespace ZenneLix.NTimekeeper3
                 float y = m.Top;
                 if (pageNo == 1)
                 {
-                    float titleHeight = titleFont.GetHeight(g) + 4;
+                    float titleHeight = titleFont.GetHeight(72F) + 4;
                     DrawCell(g, title, titleFont, new RectangleF(m.Left, y, m.Width, titleHeight), true);
                     y += titleHeight + 10;
                 }
 
-                float rowHeight = font.GetHeight(g) + 4;
+                float rowHeight = font.GetHeight(72F) + 4;
 
                 float x = m.Left;
                 foreach (DataGridViewColumn col in columns)
@@ -189,6 +201,41 @@ namespace ZenneLix.NTimekeeper3
 
             float x = center ? cell.X + (cell.Width - size.Width) / 2 : cell.X + 1;
             g.DrawString(text, font, Brushes.Black, x, cell.Y + (cell.Height - size.Height) / 2);
+        }
+
+        /// <summary>
+        /// The preview's pages: Mono's own preview draws every page on a portrait sheet, so a
+        /// landscape page is drawn here on a sheet turned as it prints, a pixel a hundredth of an
+        /// inch.
+        /// </summary>
+        class PreviewPages : PrintController
+        {
+            readonly List<Bitmap> pages;
+
+            public PreviewPages(List<Bitmap> pages)
+            {
+                this.pages = pages;
+            }
+
+            public override bool IsPreview
+            {
+                get { return true; }
+            }
+
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                PaperSize paper = e.PageSettings.PaperSize;
+                Bitmap page = e.PageSettings.Landscape ? new Bitmap(paper.Height, paper.Width) : new Bitmap(paper.Width, paper.Height);
+                pages.Add(page);
+                Graphics g = Graphics.FromImage(page);
+                g.Clear(Color.White);
+                return g;
+            }
+
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                e.Graphics.Dispose();
+            }
         }
     }
 }
