@@ -32,19 +32,13 @@ namespace ZenneLix.Tests
                 // The form refuses a code that is stored, a hidden adjustment reason (type 9) among them.
                 string message = null;
                 using (FormCodeMgmt form = new FormCodeMgmt())
-                using (Timer answer = new Timer { Interval = 50 })
                 {
                     form.Show();
                     form.setInitType("adjust");
                     form.Controls.Find("tbCode", true)[0].Text = "994";
                     form.Controls.Find("tbName", true)[0].Text = "중복";
-                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(box =>
-                    {
-                        message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                        box.Controls.OfType<Button>().First().PerformClick();
-                    });
-                    answer.Start();
-                    form.GetType().GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    InquiryOvertimeTests.WhileModal(box => { message = ExcelImportBackupTests.MessageText(box); box.DialogResult = DialogResult.OK; },
+                        () => form.GetType().GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
                 }
                 Assert.Equal("존재하는 코드입니다.", message);
                 Assert.True(dbm.getAdjustReasonListWithHashTable().ContainsKey("999"));

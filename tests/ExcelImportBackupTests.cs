@@ -49,7 +49,7 @@ namespace ZenneLix.Tests
             Directory.Delete(dir, true);
         }
 
-        static string MessageText(Form box)
+        internal static string MessageText(Form box)
         {
             FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             return text == null ? "" : (string)text.GetValue(box);

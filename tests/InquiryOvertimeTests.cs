@@ -522,7 +522,7 @@ namespace ZenneLix.Tests
         /// <summary>
         /// Runs action; the message box it raises is answered.
         /// </summary>
-        static void Answering(DialogResult answer, Action action)
+        internal static void Answering(DialogResult answer, Action action)
         {
             WhileModal(dialog => dialog.DialogResult = answer, action);
         }
@@ -530,7 +530,7 @@ namespace ZenneLix.Tests
         /// <summary>
         /// Runs action; onModal gets the modal window it opens, from the window's own message loop.
         /// </summary>
-        static void WhileModal(Action<Form> onModal, Action action)
+        internal static void WhileModal(Action<Form> onModal, Action action)
         {
             using (Timer timer = new Timer { Interval = 100 })
             {

@@ -184,22 +184,11 @@ namespace ZenneLix.Tests
 
                 // A rate typed as text ends in the form's message, with nothing saved and the cell out of edit mode.
                 string message = null;
-                using (Timer answer = new Timer { Interval = 50 })
-                {
-                    answer.Tick += (s, e) =>
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                        {
-                            message = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
-                            box.Controls.OfType<Button>().First().PerformClick();
-                        }
-                    };
-                    answer.Start();
-                    federal.CurrentCell = federal.Rows[1].Cells[1];
-                    federal.BeginEdit(true);
-                    federal.EditingControl.Text = "abc";
-                    Click(form, "btnSaveFederal_Click");
-                }
+                federal.CurrentCell = federal.Rows[1].Cells[1];
+                federal.BeginEdit(true);
+                federal.EditingControl.Text = "abc";
+                InquiryOvertimeTests.WhileModal(box => { message = ExcelImportBackupTests.MessageText(box); box.DialogResult = DialogResult.OK; },
+                    () => Click(form, "btnSaveFederal_Click"));
                 Assert.Equal("Cannot save federal tax rates", message);
                 Assert.False(federal.IsCurrentCellInEditMode);
                 Assert.Equal("0.205|2793.0", Scalar("SELECT federalTaxRate || '|' || Constant FROM federalTaxRate WHERE rateCode = '002'"));

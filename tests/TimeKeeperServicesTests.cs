@@ -291,13 +291,7 @@ namespace ZenneLix.Tests
                 Sql("ALTER TABLE shiftInfo DROP COLUMN AddEarlyWorkToTime");
                 Sql("ALTER TABLE shiftInfo DROP COLUMN OvertimeRule");
                 MDIParent mdi = NewMainWindow();
-                using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
-                        .ForEach(box => box.Controls.OfType<Button>().First().PerformClick());
-                    answer.Start();
-                    mdi.GetType().GetMethod("rbUpdateTableForOverTime_Click", Private).Invoke(mdi, new object[] { null, EventArgs.Empty });
-                }
+                InquiryOvertimeTests.Answering(DialogResult.OK, () => mdi.GetType().GetMethod("rbUpdateTableForOverTime_Click", Private).Invoke(mdi, new object[] { null, EventArgs.Empty }));
                 MethodInfo generate = mdi.GetType().GetMethod("DoGenerateWordData", Private);
                 generate.Invoke(mdi, null);
                 generate.Invoke(NewMainWindow(), null);

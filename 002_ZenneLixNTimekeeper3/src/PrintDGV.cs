@@ -64,8 +64,8 @@ namespace ZenneLix.NTimekeeper3
                     view.Dock = DockStyle.Fill;
                     view.AutoScroll = true;
                     view.BackColor = SystemColors.AppWorkspace;
-                    foreach (Bitmap page in pages)
-                        view.Controls.Add(new PictureBox { Image = page, Size = page.Size, Location = new Point(10, 10 + pages.IndexOf(page) * (page.Height + 10)) });
+                    for (int i = 0; i < pages.Count; i++)
+                        view.Controls.Add(new PictureBox { Image = pages[i], Size = pages[i].Size, Location = new Point(10, 10 + i * (pages[i].Height + 10)) });
                     bar.Dock = DockStyle.Top;
                     bar.Height = 36;
                     btnPrint.Text = "인쇄";
