@@ -235,17 +235,18 @@ namespace DoorManager
             string sendIP = iparray[0] + "." + iparray[1] + "." + iparray[2] + "." + i;
             // header belongs to the instance and byte 8 is rewritten by each command, so one
             // instance can build only one request at a time. Every sweep thread writes the same
-            // 0x10 and the same zero-length body here. data is static and shared by all instances.
+            // 0x10 and the same zero-length body here. Each sweep thread builds its frame in its
+            // own local arrays.
             header[8] = 0x10;
-            body = new byte[5];
-            payloadLengthData = long2Byte(payloadLength);
-            checkSum = new byte[1];
+            byte[] body = new byte[5];
+            byte[] payloadLengthData = long2Byte(payloadLength);
+            byte[] checkSum = new byte[1];
 
             checkSum[0] = getCheckSum(checkSum[0], payloadLengthData);
             Buffer.BlockCopy(payloadLengthData, 0, body, 0, payloadLengthData.Length);
             Buffer.BlockCopy(checkSum, 0, body, payloadLengthData.Length, checkSum.Length);
 
-            data = new byte[header.Length + body.Length + tail.Length];
+            byte[] data = new byte[header.Length + body.Length + tail.Length];
             Buffer.BlockCopy(header, 0, data, 0, header.Length);
             Buffer.BlockCopy(body, 0, data, header.Length, body.Length);
             Buffer.BlockCopy(tail, 0, data, header.Length + body.Length, tail.Length);

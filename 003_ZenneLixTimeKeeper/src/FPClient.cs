@@ -445,16 +445,16 @@ namespace ZenneLix.TimeKeeper
         string iptoSend = listlocalip[0].ToString() + "." + listlocalip[1].ToString() + "." + listlocalip[2].ToString() + "." + i.ToString();
 
         header[8] = 0x10;
-        body = new byte[5];
+        byte[] body = new byte[5];
 
-        payloadLengthData = long2Byte(payloadLength);
-        checkSum = new byte[1];
+        byte[] payloadLengthData = long2Byte(payloadLength);
+        byte[] checkSum = new byte[1];
         checkSum[0] = getCheckSum(checkSum[0], payloadLengthData);
 
         Buffer.BlockCopy(payloadLengthData, 0, body, 0, payloadLengthData.Length);
         Buffer.BlockCopy(checkSum, 0, body, payloadLengthData.Length, checkSum.Length);
 
-        data = new byte[header.Length + body.Length + tail.Length];
+        byte[] data = new byte[header.Length + body.Length + tail.Length];
         Buffer.BlockCopy(header, 0, data, 0, header.Length);
         Buffer.BlockCopy(body, 0, data, header.Length, body.Length);
         Buffer.BlockCopy(tail, 0, data, header.Length + body.Length, tail.Length);
