@@ -122,7 +122,7 @@ namespace ZenneLix.NTimekeeper3
             try
             {
                 System.IO.Stream stream = webClient.OpenRead(
-                              new Uri(updateUrl + versionFile));
+                              new Uri(updateUrl.TrimEnd('/') + "/" + versionFile));
 
                 if (stream != null)
                 {
