@@ -190,6 +190,13 @@ namespace ZenneLix.Tests
                     Assert.Equal(8, printed.Rows.Count);
                     Assert.Equal(2, printed.Select("Dummy = '0'").Length);
                     Assert.Contains("20030407", PrintedText(start, "김하나"));
+
+                    // 전체 reads the orders through the report's own query: an order from 18:30
+                    // to 19:00 counts its half hour, not the time from 18:00.
+                    Find<CheckBox>(form, "cbOvercheck").Checked = true;
+                    Order(dbm, "15001", MON, 18.5, 19, 180);
+                    SearchAll(form, MON, MON);
+                    Assert.Equal("00:30", Column(grid, "colOvertime").Single());
                     form.Close();
                 }
             });
@@ -371,7 +378,7 @@ namespace ZenneLix.Tests
             dbm.insertInOutEvent(time, "인증", "43", status, TA, authID, "", "127.0.0.150", "정문", "150");
         }
 
-        static void Order(DBManager dbm, string userID, DateTime day, int from, int to, int minutes)
+        static void Order(DBManager dbm, string userID, DateTime day, double from, double to, int minutes)
         {
             dbm.InsertOvertimeSchedule(new clsOvertimeSchedule { userID = userID, OvertimeDate = day, StartDate = day.AddHours(from), EndDate = day.AddHours(to), PermittedOvertime = minutes });
         }

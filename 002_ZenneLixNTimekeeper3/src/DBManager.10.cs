@@ -65,9 +65,9 @@ namespace ZenneLix.NTimekeeper3
                 // counts in full.
                 strSQL += " 			(CASE WHEN c.earlywork_sec <= 0 THEN 0 WHEN c.IsEarlyWorkOver1Hour = 1 AND c.earlywork_sec < 3600 THEN 0 ELSE c.earlywork_sec END) AS ew_sec, ";
                 // For a full-time worker on a workday who clocks out after the scheduled overtime
-                // end, late work runs only from baseline clock-out to EndDate. Negative values
-                // from the branches below become 0 here.
-                strSQL += " 			(CASE WHEN c.latework_sec <= 0 THEN 0 ELSE (CASE WHEN c.IsPartTime = 0 AND c.IsWorkDay = 1 AND c.TClockOut > c.EndDate THEN (strftime('%s', c.EndDate) - strftime('%s', c.BClockOut)) ELSE c.latework_sec END) END) AS lw_sec, ";
+                // end, late work runs only from the later of baseline clock-out and StartDate to
+                // EndDate. Negative values from the branches below become 0 here.
+                strSQL += " 			(CASE WHEN c.latework_sec <= 0 THEN 0 ELSE (CASE WHEN c.IsPartTime = 0 AND c.IsWorkDay = 1 AND c.TClockOut > c.EndDate THEN (strftime('%s', c.EndDate) - strftime('%s', (CASE WHEN c.BClockOut < c.StartDate THEN c.StartDate ELSE c.BClockOut END))) ELSE c.latework_sec END) END) AS lw_sec, ";
                 // Adds the extra per-day minutes from UserDailyDeduction as seconds. A missing row
                 // adds 0.
                 strSQL += " 			c.deduction_sec + IFNULL(ud.deductions, 0) * 60 AS deduction_sec, c.permitted_sec, c.IsPartTime, c.IsEarlyWorkOver1Hour, ud.type ";
