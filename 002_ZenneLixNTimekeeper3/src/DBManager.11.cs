@@ -304,29 +304,28 @@ namespace ZenneLix.NTimekeeper3 {
                             item.TOvertimeHM = dr["TOvertimeHM"].ToString();
                             item.IsEarlyWorkOver1Hour = dr["IsEarlyWorkOver1Hour"].ToString();
 
-                            // A NULL in any of these columns reaches here as an empty string, and
-                            // Convert.ToInt32 throws on it. The catch below then ends the loop, so
-                            // later rows are left out of the result.
-                            int interestStartTime = Convert.ToInt32(dr["인정시작"].ToString());
-                            int interestEndTime = Convert.ToInt32(dr["인정종료"].ToString());
-                            int actualClockIn = Convert.ToInt32(dr["실출근"].ToString());
-                            int actualClockOut = Convert.ToInt32(dr["실퇴근"].ToString());
-                            int permittedOvertimeWork = Convert.ToInt32(dr["추가근무인정시간"].ToString());
-                            int overtimeDeductionTime = Convert.ToInt32(dr["추가근무공제시간"].ToString());
-                            int overtimeWorkTime = Convert.ToInt32(dr["추가근무시간"].ToString());
-                            int permittedTime = Convert.ToInt32(dr["명령시간"].ToString());
+                            // A NULL in any of these columns is read as 0, which the code below
+                            // treats as a missing time.
+                            int interestStartTime = ReadSecondsColumn(dr, "인정시작");
+                            int interestEndTime = ReadSecondsColumn(dr, "인정종료");
+                            int actualClockIn = ReadSecondsColumn(dr, "실출근");
+                            int actualClockOut = ReadSecondsColumn(dr, "실퇴근");
+                            int permittedOvertimeWork = ReadSecondsColumn(dr, "추가근무인정시간");
+                            int overtimeDeductionTime = ReadSecondsColumn(dr, "추가근무공제시간");
+                            int overtimeWorkTime = ReadSecondsColumn(dr, "추가근무시간");
+                            int permittedTime = ReadSecondsColumn(dr, "명령시간");
                             int baseClockIn = 0;
                             int baseClockOut = 0;
 
                             // Flexible-hours rows take base clock-in/out from the shift schedule
                             // and not the contract.
                             if (dr["유연근무"].ToString() == "Y") {
-                                baseClockIn = Convert.ToInt32(dr["기준출근_유연"].ToString());
-                                baseClockOut = Convert.ToInt32(dr["기준퇴근_유연"].ToString());
+                                baseClockIn = ReadSecondsColumn(dr, "기준출근_유연");
+                                baseClockOut = ReadSecondsColumn(dr, "기준퇴근_유연");
                             }
                             else {
-                                baseClockIn = Convert.ToInt32(dr["기준출근"].ToString());
-                                baseClockOut = Convert.ToInt32(dr["기준퇴근"].ToString());
+                                baseClockIn = ReadSecondsColumn(dr, "기준출근");
+                                baseClockOut = ReadSecondsColumn(dr, "기준퇴근");
                             }
 
                             string isWorkDay = dr["IsWorkDay"].ToString();
@@ -516,6 +515,10 @@ namespace ZenneLix.NTimekeeper3 {
                 logger.Error(e.StackTrace + Environment.NewLine + e.Message + Environment.NewLine + e.Source);
             }
             return result;
+        }
+
+        private static int ReadSecondsColumn(DataRow dr, string column) {
+            return dr.IsNull(column) ? 0 : Convert.ToInt32(dr[column].ToString());
         }
     }
 }
