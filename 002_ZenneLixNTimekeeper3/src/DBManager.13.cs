@@ -138,8 +138,8 @@ namespace ZenneLix.NTimekeeper3
 
             try
             {
-                dtStartDay = Convert.ToDateTime(dtStartDay.ToString(Utils.DATE_LONG));
-                dtEndDay = Convert.ToDateTime(dtEndDay.ToString(Utils.DATE_LONG));
+                dtStartDay = dtStartDay.Date;
+                dtEndDay = dtEndDay.Date;
 
                 DateTime dtSearchStartDay = dtStartDay;
 
