@@ -214,6 +214,7 @@ namespace ZenneLix.NTimekeeper3
                         ExecuteNonQuery(CommandType.Text, sqlCmd, pDate, pDone);
                     }
                 }
+                result = 1;
             }
             catch (Exception ex)
             {
