@@ -269,7 +269,7 @@ namespace ZenneLix.NTimekeeper3
                         // "7" becomes "0007" and "12345" stays "12345". A null value parses as 0
                         // and gives "0000". Non-numeric text throws FormatException.
                         int useRFID = 0;
-                        if (dataRow["userRFCardUse"] != null)
+                        if (dataRow["userRFCardUse"] != null && dataRow["userRFCardUse"] != DBNull.Value)
                         {
                             if (Utils.IsNumeric(dataRow["userRFCardUse"].ToString()))
                             {
@@ -302,7 +302,7 @@ namespace ZenneLix.NTimekeeper3
                         // userLevel defaults to "2". A numeric userManagementType of 0 or 1 gives
                         // "1", and any other number gives "2". A text value of exactly "YES" or
                         // "NO" (case-sensitive) gives "1", and any other text gives "2".
-                        if (dataRow["userManagementType"] != null)
+                        if (dataRow["userManagementType"] != null && dataRow["userManagementType"] != DBNull.Value)
                         {
                             if (Utils.IsNumeric(dataRow["userManagementType"].ToString()))
                             {
