@@ -191,6 +191,14 @@ namespace ZenneLix.Tests
                     Assert.Equal(2, printed.Select("Dummy = '0'").Length);
                     Assert.Contains("20030407", PrintedText(start, "김하나"));
 
+                    // A rule that counts early work past its first hour only: in at 07:30 and out
+                    // at 17:00 keeps the 30 minutes past that hour, the early leave taking none.
+                    Sql("UPDATE OvertimeRule SET IsEarlyWorkOver1Hour = 1 WHERE contractCode = 'I15C'");
+                    Clock(dbm, "2003-04-08 07:30:00", "1", "1502", "0");
+                    Clock(dbm, "2003-04-08 17:00:00", "2", "1502", "0");
+                    Search(form, "15002", MON.AddDays(1), MON.AddDays(1));
+                    Assert.Equal("0030", Column(grid, "colOvertime").Single());
+
                     // 전체 reads the orders through the report's own query: an order from 18:30
                     // to 19:00 counts its half hour, not the time from 18:00.
                     Find<CheckBox>(form, "cbOvercheck").Checked = true;

@@ -88,7 +88,7 @@ namespace ZenneLix.NTimekeeper3
                 query += " \t\t\t\t\t\tTHEN  ";
                 query += " \t\t\t\t\t\t\t(CASE WHEN ula.earlywork_sec <= 3600  ";
                 query += " \t\t\t\t\t\t\t\tTHEN (CASE WHEN ula.latework_sec <= 0 THEN 0 ELSE ula.latework_sec END)  ";
-                query += " \t\t\t\t\t\t\t\tELSE (ula.earlywork_sec - 3600) + ula.latework_sec  ";
+                query += " \t\t\t\t\t\t\t\tELSE (ula.earlywork_sec - 3600) + (CASE WHEN ula.latework_sec <= 0 THEN 0 ELSE ula.latework_sec END)  ";
                 query += " \t\t\t\t\t\t\tEND) ";
                 query += " \t\t\t\t\t\tELSE  ";
                 query += " \t\t\t\t\t\t\t(CASE WHEN ula.earlywork_sec <= 0 THEN 0 ELSE ula.earlywork_sec END) + ";
