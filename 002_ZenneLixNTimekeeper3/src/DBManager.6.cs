@@ -42,7 +42,7 @@ namespace ZenneLix.NTimekeeper3
 
                 SQL += " 	(CASE WHEN ulc.tovertime_sec = 0 ";
                 SQL += " 		THEN '----'  ";
-                SQL += " 		ELSE SUBSTR('00' || (CAST((ulc.overtime_sec / 3600) AS VARCHAR(2))), -2, 2) || SUBSTR('00' || (CAST((ulc.overtime_sec % 3600 / 60) AS VARCHAR(2))),-2,2) ";
+                SQL += " 		ELSE SUBSTR('00' || (CAST((ulc.tovertime_sec / 3600) AS VARCHAR(2))), -2, 2) || SUBSTR('00' || (CAST((ulc.tovertime_sec % 3600 / 60) AS VARCHAR(2))),-2,2) ";
                 SQL += " 	END) TOvertimeHM, ";
 
                 SQL += " 	SUBSTR('00' || (CAST((ulc.permitted_sec / 3600) AS VARCHAR(2))), -2, 2) || SUBSTR('00' || (CAST((ulc.permitted_sec % 3600 / 60) AS VARCHAR(2))),-2,2) AS PermittedHM,  ";
@@ -101,7 +101,7 @@ namespace ZenneLix.NTimekeeper3
                 SQL += " 						THEN  ";
                 SQL += " 							(CASE WHEN ula.earlywork_sec <= 3600  ";
                 SQL += " 								THEN (CASE WHEN ula.latework_sec <= 0 THEN 0 ELSE ula.latework_sec END)  ";
-                SQL += " 								ELSE (ula.earlywork_sec - 3600) + ula.latework_sec  ";
+                SQL += " 								ELSE (ula.earlywork_sec - 3600) + (CASE WHEN ula.latework_sec <= 0 THEN 0 ELSE ula.latework_sec END)  ";
                 SQL += " 							END) ";
                 SQL += " 						ELSE  ";
                 SQL += " 							(CASE WHEN ula.earlywork_sec <= 0 THEN 0 ELSE ula.earlywork_sec END) + ";
