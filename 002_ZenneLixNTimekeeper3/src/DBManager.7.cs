@@ -80,7 +80,7 @@ namespace ZenneLix.NTimekeeper3
                 sSQL += " 						THEN  ";
                 sSQL += " 							(CASE WHEN ula.earlywork_sec <= 3600  ";
                 sSQL += " 								THEN (CASE WHEN ula.latework_sec <= 0 THEN 0 ELSE ula.latework_sec END)  ";
-                sSQL += " 								ELSE (ula.earlywork_sec - 3600) + ula.latework_sec  ";
+                sSQL += " 								ELSE (ula.earlywork_sec - 3600) + (CASE WHEN ula.latework_sec <= 0 THEN 0 ELSE ula.latework_sec END)  ";
                 sSQL += " 							END) ";
                 sSQL += " 						ELSE  ";
                 sSQL += " 							(CASE WHEN ula.earlywork_sec <= 0 THEN 0 ELSE ula.earlywork_sec END) + ";
