@@ -92,7 +92,7 @@ namespace ZenneLix.NTimekeeper3 {
                 query += " 						THEN  ";
                 query += " 							(CASE WHEN ula.earlywork_sec <= 3600  ";
                 query += " 								THEN (CASE WHEN ula.latework_sec <= 0 THEN 0 ELSE ula.latework_sec END)  ";
-                query += " 								ELSE (ula.earlywork_sec - 3600) + ula.latework_sec  ";
+                query += " 								ELSE (ula.earlywork_sec - 3600) + (CASE WHEN ula.latework_sec <= 0 THEN 0 ELSE ula.latework_sec END)  ";
                 query += " 							END) ";
                 query += " 						ELSE  ";
                 query += " 							(CASE WHEN ula.earlywork_sec <= 0 THEN 0 ELSE ula.earlywork_sec END) + ";
