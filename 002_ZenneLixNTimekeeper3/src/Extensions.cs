@@ -39,6 +39,7 @@ namespace ZenneLix.NTimekeeper3
 
             if (start < text.Length || end < text.Length)
             {
+                if (start < text.Length && end > text.Length - start) end = text.Length - start;
                 sResult = text.Substring(start, end);
                 return sResult;
             }
