@@ -86,7 +86,7 @@ namespace ZenneLix.NTimekeeper3
                     // Entries are only added, so a user already cached keeps the name and
                     // department from the first load for the life of the form.
                     if (!htUserList.Contains(sUser[1]))
-                        htUserList.Add(sUser[1], sUser[0] + ":" + sUser[2]);
+                        htUserList.Add(sUser[1], sUser[0] + ":" + sUser[2] + ":" + sUser[4]);
                 }
 
                 DateTime fromTime = DateTime.Now.AddHours(-6);
@@ -98,21 +98,23 @@ namespace ZenneLix.NTimekeeper3
                 {
                     string sUserInfo = (string)htUserList[sLog[2]];
 
+                    string userID = "";
                     string userName = "";
                     string userDepartment = "";
 
                     if (sUserInfo != null)
                     {
-                        // Name and department were joined with ':' above. A name containing ':'
-                        // would shift the parts read here.
+                        // ID, name and department were joined with ':' above. A name containing
+                        // ':' would shift the parts read here.
                         string[] sUserInfos = sUserInfo.Split(':');
-                        userName = sUserInfos[0];
-                        userDepartment = sUserInfos[1];
+                        userID = sUserInfos[0];
+                        userName = sUserInfos[1];
+                        userDepartment = sUserInfos[2];
                     }
 
                     // Database rows go through the same filter as live signals, with the signal
                     // type "init".
-                    commManager_UpdateLogToListHandlerAction("init", sLog[9], userName, sLog[2], userDepartment, sLog[0], sLog[1], sLog[6], sLog[8], sLog[7], "");
+                    commManager_UpdateLogToListHandlerAction("init", sLog[9], userID, sLog[2], userName, sLog[0], sLog[1], sLog[6], sLog[8], sLog[7], userDepartment);
                 }
 
                 // Index 4 is the 발생시간 column. Its sort mode is Programmatic, so this call is the
