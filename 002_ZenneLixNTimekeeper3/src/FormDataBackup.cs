@@ -68,8 +68,9 @@ namespace ZenneLix.NTimekeeper3
             }
             catch (System.Exception ex)
             {
-                // Errors are only logged at Debug level, and the user sees no message.
+                // Errors are logged at Debug level and reported to the user.
                 logger.Debug(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+                MessageBox.Show("백업을 진행 할 수 없습니다" + Environment.NewLine + ex.Message);
             }
             // This line runs after the catch, so the cursor is reset even when the backup throws.
             System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -244,6 +245,7 @@ namespace ZenneLix.NTimekeeper3
             catch (System.Exception ex)
             {
                 logger.Debug(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+                MessageBox.Show("복구를 진행 할 수 없습니다" + Environment.NewLine + ex.Message);
             }
             System.Windows.Forms.Cursor.Current = Cursors.Default;
 

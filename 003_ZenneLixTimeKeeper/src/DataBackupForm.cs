@@ -53,8 +53,9 @@ namespace ZenneLix.TimeKeeper
                 }
 
             } catch (Exception er) {
-                // Failures are only logged. The user sees no message.
+                // Failures are logged and reported to the user.
                 fileDataManager.logWriter( er.StackTrace.ToString() + "\n" + er.Message + "\n" + er.Source);
+                MessageBox.Show("백업을 진행 할 수 없습니다" + Environment.NewLine + er.Message);
             }
             // The cursor is reset outside the try, so it also runs after a logged exception.
             Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -196,8 +197,8 @@ namespace ZenneLix.TimeKeeper
                     if (retNum == -1 || errorData.Count > 0)
                     {
                         string strErr = "오류가 있습니다. 이상 데이터 : ";
-                        // Entries are cast to int. Any other type throws, and the outer catch only
-                        // logs it.
+                        // Entries are cast to int. Any other type throws, and the outer catch
+                        // reports it.
                         foreach (int t in errorData) {
                             strErr += t.ToString(); strErr += ", ";
                         }
@@ -206,6 +207,7 @@ namespace ZenneLix.TimeKeeper
                 }
             } catch (Exception er) {
                 fileDataManager.logWriter(er.StackTrace.ToString() + "\n" + er.Message + "\n" + er.Source);
+                MessageBox.Show("복구를 진행 할 수 없습니다" + Environment.NewLine + er.Message);
             }
             Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
