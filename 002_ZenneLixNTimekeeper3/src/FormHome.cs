@@ -486,7 +486,7 @@ namespace ZenneLix.NTimekeeper3
 			ButtonSetting04.Visible = true;
 			ButtonSetting04.BackgroundImage = HomeRes.screen_message;
 			ButtonSetting04.Location = new Point(BASE_LOC_X + 380, BASE_LOC_Y + 155);
-			ButtonSetting04.Text = HomeRes.StringScreenVolume;
+			ButtonSetting04.Text = HomeRes.StringScreenMessage;
 			this.ResumeLayout();
 		}
 

@@ -30,6 +30,7 @@ namespace ZenneLix.NTimekeeper3
         internal static string StringNetworkWifi { get { return ResourceManager.GetString("StringNetworkWifi"); } }
         internal static string StringScreenBackground { get { return ResourceManager.GetString("StringScreenBackground"); } }
         internal static string StringScreenLanguage { get { return ResourceManager.GetString("StringScreenLanguage"); } }
+        internal static string StringScreenMessage { get { return ResourceManager.GetString("StringScreenMessage"); } }
         internal static string StringScreenVolume { get { return ResourceManager.GetString("StringScreenVolume"); } }
         internal static string StringSettingDevice { get { return ResourceManager.GetString("StringSettingDevice"); } }
         internal static string StringSettingLog { get { return ResourceManager.GetString("StringSettingLog"); } }

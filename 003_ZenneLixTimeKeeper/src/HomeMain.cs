@@ -639,7 +639,7 @@ namespace ZenneLix.TimeKeeper
             ButtonSetting04.Visible = true;
             ButtonSetting04.BackgroundImage = global::ZenneLix.TimeKeeper.Properties.Resources.screen_message;
             ButtonSetting04.Location = new Point(BASE_LOC_X + 380, BASE_LOC_Y + 155);
-            ButtonSetting04.Text = global::ZenneLix.TimeKeeper.Properties.Resources.StringScreenVolume;
+            ButtonSetting04.Text = global::ZenneLix.TimeKeeper.Properties.Resources.StringScreenMessage;
 
             ResumeLayout();
         }
