@@ -63,7 +63,10 @@ namespace ZenneLix.NTimekeeper3
                 }
                 this.Cursor = Cursors.Default;
             } catch (Exception ex) {
-                logger.Debug(ex.Message + Environment.NewLine + ex.StackTrace);
+                this.Cursor = Cursors.Default;
+                logger.Error(ex.Message + Environment.NewLine + ex.StackTrace);
+                MessageBox.Show("로그인 처리 중 오류가 발생했습니다. 잠시 후 다시 시도해 주세요.", "안내");
+                DialogResult = DialogResult.None;
             }
         }
 
