@@ -120,6 +120,12 @@ namespace ZenneLix.NTimekeeper3
                 string LoginUserId = tbLoginUserId.Text;
                 string key = CompanyName + LoginUserId;
 
+                if (FormMain.LoginedUserId != "admin" && LoginUserId != FormMain.LoginedUserId)
+                {
+                    MessageBox.Show("관리자만 가능한 기능입니다.");
+                    return;
+                }
+
                 if (FormMain.LoginedCompanyName != "전체" && FormMain.LoginedCompanyName != CompanyName)
                 {
                     MessageBox.Show("타업체 로그인 정보는 수정할 수 없습니다.");
