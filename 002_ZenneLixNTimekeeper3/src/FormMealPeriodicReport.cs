@@ -148,19 +148,20 @@ namespace ZenneLix.NTimekeeper3
         };
                 dgvUserPeriodicReport.Rows.Add(row);
                 dgvUserPeriodicReport.AutoResizeColumns();
+
+                MessageBox.Show("검색완료");
             }
             catch (Exception e)
             {
-                // Failures are only logged. Rows added before the failure stay in the grid, and no
-                // totals row follows them.
+                // Failures are logged. Rows added before the failure are removed, so no partial
+                // report without a totals row stays in the grid.
                 logger.Error(e.StackTrace + Environment.NewLine + e.Message + Environment.NewLine + e.Source);
+                dgvUserPeriodicReport.Rows.Clear();
             }
             finally
             {
                 Cursor.Current = Cursors.Default;
                 ucSearchUser.EnableSearchBtn = true;
-
-                MessageBox.Show("검색완료");
             }
         }
 
