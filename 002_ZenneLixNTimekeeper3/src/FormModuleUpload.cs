@@ -18,6 +18,8 @@ namespace ZenneLix.NTimekeeper3
 
         private FormUploadManager umf;
 
+        private String umfDevice;
+
         public static event ToggleCommStatus updateCommState;
 
         private static Logger logger = LogManager.GetCurrentClassLogger(); // Logging
@@ -88,9 +90,11 @@ namespace ZenneLix.NTimekeeper3
                     if (MessageBox.Show("*주의* 일반 사용자로는 App,Core를 업로드 할 수 없습니다. " +
                         "장비 업그레이는 주의를 요합니다. 특히 전원은 안정적으로 공급되어야 합니다", "장비 업그레이드", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        // 업로드 화면이 NULL 이거나 확인되지 않는 상태라면 생성해서 보여준다
-                        if (umf == null || umf.IsDisposed)
+                        // 업로드 화면이 NULL 이거나 확인되지 않는 상태이거나 다른 장비의 화면이라면 생성해서 보여준다
+                        String selectedDevice = systemID + "|" + deviceIP + "|" + devicePort;
+                        if (umf == null || umf.IsDisposed || umfDevice != selectedDevice)
                         {
+                            umfDevice = selectedDevice;
                             // In client mode the upload window gets no system ID; in server mode
                             // it also gets the system ID.
                             if (!FormMain.IS_SERVER)
