@@ -383,7 +383,7 @@ namespace ZenneLix.NTimekeeper3
                                                 ,[Out] byte[] fpdata);
         [DllImport("izzixOEMAPI32.dll")]
         public static extern int GetTouchStatus(int DeviceNumber
-                                                ,[Out] bool bTouch);
+                                                ,out bool bTouch);
         [DllImport("izzixOEMAPI32.dll")]
         public static extern int IsAvailableDevice(int DeviceNumber);
         [DllImport("izzixOEMAPI32.dll", CallingConvention = CallingConvention.Cdecl)]

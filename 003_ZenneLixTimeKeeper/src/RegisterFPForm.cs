@@ -165,7 +165,7 @@ namespace ZenneLix.TimeKeeper
         public static extern int CollectFeature([Out] byte[] fpdata1, [Out] byte[] fpdata2, [Out] byte[] fpdata3, [Out] byte[] fpdata);
 
         [DllImport("izzixOEMAPI32.dll", EntryPoint = "GetTouchStatus")]
-        public static extern int GetTouchStatus(int DeviceNumber, [Out] bool bTouch);
+        public static extern int GetTouchStatus(int DeviceNumber, out bool bTouch);
 
         [DllImport("izzixOEMAPI32.dll", EntryPoint = "IsAvailableDevice")]
         public static extern int IsAvailableDevice(int DeviceNumber);
