@@ -85,8 +85,7 @@ namespace ZenneLix.NTimekeeper3
                                     // FeatureData1 to 3 must stay the same size as the feature
                                     // buffer GetFinger allocates.
                                     Buffer.BlockCopy(FeatureData, 0, FeatureData1, 0, FeatureData.Length);
-                                    // The preview is drawn at the fixed 280 × 320 size, matching
-                                    // the 89600-byte raw buffer.
+                                    // The preview is drawn at the fixed 280 × 320 size.
                                     m_OriginalBmp1 = GrayBMP(rawImage, COR_IMG_X, COR_IMG_Y);
                                     m_breadBmp1 = true;
                                     pbFinger1.Image = m_OriginalBmp1;
@@ -580,7 +579,14 @@ namespace ZenneLix.NTimekeeper3
             iFeatureCount = 0;
             iFeatureScore = 0;
 
-            rawImage = new byte[89600];
+            int[] ProductType = new int[1];
+            int[] SensorType = new int[1];
+            int width;
+            int height;
+            GetDevInfos(device_num, ProductType, SensorType);
+            GetImageSize(SensorType[0], out width, out height);
+
+            rawImage = new byte[width * height];
             izzixFeature = new byte[FEATURE_SIZE_MAX];
 
             ret = GetCaptureImageEx(device_num, rawImage, 100, 40);
@@ -592,9 +598,9 @@ namespace ZenneLix.NTimekeeper3
             }
             Console.WriteLine("GetCaptureImageEx OK");
 
-            // Extraction always uses 280 × 320, the same size as the capture buffer, whatever
-            // sensor was detected.
-            ret = getExtractFeatureEx(rawImage, COR_IMG_X, COR_IMG_Y, izzixFeature, Count, Score);
+            // Extraction uses the image size of the connected sensor, the same size as the
+            // capture buffer.
+            ret = getExtractFeatureEx(rawImage, width, height, izzixFeature, Count, Score);
             if (ret != FPAPIERR_OK)
             {
                 Console.WriteLine("getExtractFeatureEx Error [{0}]", ret);

@@ -1,6 +1,6 @@
 /*
  * Stand-in for izzixOEMAPI32, the native library of the izzix USB fingerprint scanner (a device that
- * cannot be had here). FormRegisterFP calls four of its functions: IsAvailableDevice,
+ * cannot be had here). FormRegisterFP calls five of its functions: IsAvailableDevice, GetDevInfos,
  * GetCaptureImageEx, getExtractFeatureEx and CollectFeatureEx. Built as libizzixOEMAPI32.so, which
  * Mono finds for DllImport("izzixOEMAPI32.dll").
  *
@@ -39,6 +39,16 @@ static unsigned int hash(const char *text)
 int IsAvailableDevice(int device)
 {
     return device == 0 ? FPAPIERR_OK : FPAPIERR_CAN_NOT_OPEN_DEVICE;
+}
+
+/* Product and sensor code 0: no listed sensor, so the callers take the default 280 x 320 image. */
+int GetDevInfos(int device, int *productType, int *sensorType)
+{
+    if (device != 0)
+        return FPAPIERR_CAN_NOT_OPEN_DEVICE;
+    *productType = 0;
+    *sensorType = 0;
+    return FPAPIERR_OK;
 }
 
 int GetCaptureImageEx(int device, unsigned char *image, int integrationTime, int gain)
