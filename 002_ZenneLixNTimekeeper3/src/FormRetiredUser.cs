@@ -212,6 +212,7 @@ namespace ZenneLix.NTimekeeper3
         private void FormCodeMgmt_UpdateCodeAction()
         {
             ucSearchUser.UpdateCodes();
+            htShiftAdjustmentList = this.dbm.getAdjustReasonListWithHashTable();
         }
 
         private void updateReport(string[] userMonthlyWorkInfo)
