@@ -278,7 +278,7 @@ namespace ZenneLix.NTimekeeper3
                                 // session in this mode.
                                 commM.endConnection();
 
-                                MessageBox.Show("설정값을 저장하였습니다. 값을 다시 읽어옵니다.");
+                                MessageBox.Show(retSystem && retAccess == 1 ? "설정값을 저장하였습니다. 값을 다시 읽어옵니다." : "설정값을 저장하지 못했습니다. 값을 다시 읽어옵니다.");
                                 // Reading back shows what the terminal actually holds. A failed
                                 // read here can close the form.
                                 getSystemData();
@@ -299,7 +299,7 @@ namespace ZenneLix.NTimekeeper3
                             int retAccess = commM.updateAccess(alDailyTimeZoneList, alWeeklyTimeZoneList);
                             bool retSystem = commM.SetSystemConfig(sc.GetBytes());
 
-                            MessageBox.Show("설정값을 저장하였습니다. 값을 다시 읽어옵니다.");
+                            MessageBox.Show(retSystem && retAccess == 1 ? "설정값을 저장하였습니다. 값을 다시 읽어옵니다." : "설정값을 저장하지 못했습니다. 값을 다시 읽어옵니다.");
                             getSystemData();
                         } else {
                             MessageBox.Show("장비에 연결 할 수 없습니다. 네트워크 상태를 확인해 주세요");
@@ -307,8 +307,9 @@ namespace ZenneLix.NTimekeeper3
                     }
                 }
             } catch (Exception ex) {
-                // Failures are only logged at Debug level. The user sees no message.
+                // Failures are logged at Debug level and reported to the user.
                 logger.Debug(ex.StackTrace + System.Environment.NewLine + ex.Message + System.Environment.NewLine + ex.Source);
+                MessageBox.Show("설정값을 저장하지 못했습니다.");
             }
         }
 
@@ -508,7 +509,7 @@ namespace ZenneLix.NTimekeeper3
                 tbSystemMasterPassword.Text = sc.PASSWORD;
                 cbFingerprintInputEvent.SelectedIndex = (int)(byte)sc.FP_INPUT_EVENT;
                 // Setting SelectedIndex out of range throws ArgumentOutOfRangeException, so each
-                // guarded combo falls back to a default. Unguarded ones such as AUTH_CARD,
+                // guarded combo falls back to a default. Unguarded ones such as
                 // LANGUAGE and TA_FIXED_KEY jump to the outer catch and leave every later control
                 // unset.
                 try {
@@ -518,7 +519,12 @@ namespace ZenneLix.NTimekeeper3
                     cbAuthFP.SelectedIndex = 0;
                 }
 
-                cbAuthCard.SelectedIndex = (int)sc.AUTH_CARD;
+                try {
+                    cbAuthCard.SelectedIndex = (int)sc.AUTH_CARD;
+                }
+                catch {
+                    cbAuthCard.SelectedIndex = 0;
+                }
 
                 try {
                     cbAuthIDFP.SelectedIndex = (int)sc.AUTH_IDFP;
