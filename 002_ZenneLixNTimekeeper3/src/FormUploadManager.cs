@@ -194,14 +194,15 @@ namespace ZenneLix.NTimekeeper3
             {
                 // This checks the deviceIP field set by a constructor, not the text box. The
                 // parameterless constructor leaves it null.
-                if (string.IsNullOrEmpty(deviceIP) || tbPort.Text.Length == 0)
+                ushort parsedPort;
+                if (string.IsNullOrEmpty(deviceIP) || tbPort.Text.Length == 0 || !UInt16.TryParse(tbPort.Text, out parsedPort))
                 {
                     MessageBox.Show("IP, Port를 확인 해 주십시오");
                 }
                 else
                 {
-                    // The port must be within 0 to 65535, or ToUInt16 throws OverflowException.
-                    port = Convert.ToUInt16(tbPort.Text);
+                    // The port must be within 0 to 65535, or the check above shows the message.
+                    port = parsedPort;
 
                     // In client mode the dialog pings the terminal and opens its own TCP
                     // connection. In server mode it reuses the server's device found by systemID,
