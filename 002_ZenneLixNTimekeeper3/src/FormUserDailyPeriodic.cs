@@ -330,6 +330,12 @@ namespace ZenneLix.NTimekeeper3
             catch (Exception err)
             {
                 logger.Error(err.StackTrace + Environment.NewLine + err.Message + Environment.NewLine + err.Source);
+
+                if (ucSearchUser.bSearchAll)
+                {
+                    updatePB();
+                    updateReport();
+                }
             }
         }
 
@@ -356,6 +362,8 @@ namespace ZenneLix.NTimekeeper3
                         foreach (string[] ui in alUserList)
                         {
                             ArrayList alResult = (ArrayList)htUserReportList[ui[0]];
+                            if (alResult == null)
+                                continue;
                             for (int i = 0; i < alResult.Count; i++)
                             {
                                 su = (string[])alResult[i];
