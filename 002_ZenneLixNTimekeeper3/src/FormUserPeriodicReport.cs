@@ -228,10 +228,11 @@ namespace ZenneLix.NTimekeeper3
                         {
                             // Column 9 holds an adjustment reason code, which is replaced by the
                             // first entry of its table value. A code that is not in the table
-                            // makes temp null, the exception is logged, and that row is not added.
+                            // keeps its raw value.
                             string[] temp = (string[])htShiftAdjustmentList[userMonthlyWorkInfo[9]];
 
-                            userMonthlyWorkInfo[9] = temp[0];
+                            if (temp != null)
+                                userMonthlyWorkInfo[9] = temp[0];
                         }
                         if (userMonthlyWorkInfo[1].Length > 0)
                         {
