@@ -305,8 +305,8 @@ namespace ZenneLix.NTimekeeper3
                                              };   
 
                 // Hashtable.Add throws on a key already present, so the same user ID twice in one
-                // run lands in the catch. That user gets no row and no progress step, and in
-                // search-all the bar then never reaches the count, so the batch is not flushed.
+                // run lands in the catch. That entry adds no record of its own but still steps the
+                // bar, so in search-all the batch is still flushed.
                 lock (htUserReportList)
                 {
                     htUserReportList.Add(userInfo[0], userMonthlyRecord);
@@ -316,6 +316,7 @@ namespace ZenneLix.NTimekeeper3
             catch (Exception err)
             {
                 logger.Error(err.StackTrace + Environment.NewLine + err.Message + Environment.NewLine + err.Source);
+                updateReport(null);
             }
         }
 
@@ -338,7 +339,7 @@ namespace ZenneLix.NTimekeeper3
                     // Search-all only steps the bar here, while the single-user search adds its
                     // one row at once.
                     if (ucSearchUser.bSearchAll) updatePB();
-                    else dgvUserMonthlyReport.Rows.Add(userMonthlyRecord);
+                    else if (userMonthlyRecord != null) dgvUserMonthlyReport.Rows.Add(userMonthlyRecord);
                         
                     // In search-all mode rows are held back until the bar reaches the user count.
                     // They are then added in alUserList order from htUserReportList, so the grid
@@ -349,7 +350,7 @@ namespace ZenneLix.NTimekeeper3
                         foreach (string[] userInfo in alUserList)
                         {
                             string[] userMonthlyRecordFromBTable = (string[])htUserReportList[userInfo[0]];
-                            dgvUserMonthlyReport.Rows.Add(userMonthlyRecordFromBTable);
+                            if (userMonthlyRecordFromBTable != null) dgvUserMonthlyReport.Rows.Add(userMonthlyRecordFromBTable);
                         }
 
                         pbReport.Value = 0;
