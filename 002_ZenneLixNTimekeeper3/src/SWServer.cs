@@ -131,8 +131,7 @@ namespace ZenneLix.NTimekeeper3
                     clientSockets.Add(si);
                 }
                         
-                // 다음 Accept 비동기 연결 요청을 받아들이도록 한다. 
-                serverSocket.BeginAccept(acceptProc, null);                
+
 
                 // Client로 부터 데이터 비동기 수신 호출 
                 s.BeginReceive(si.recvBuf, 0, si.recvBuf.Length, SocketFlags.None, receiveProc, si );
@@ -141,6 +140,22 @@ namespace ZenneLix.NTimekeeper3
             {
                 log.Error(se.Message);
                 log.Error(se.StackTrace);
+            }
+            finally
+            {
+                // 다음 Accept 비동기 연결 요청을 받아들이도록 한다.
+                if (!_shouldStop)
+                {
+                    try
+                    {
+                        serverSocket.BeginAccept(acceptProc, null);
+                    }
+                    catch (SocketException se)
+                    {
+                        log.Error(se.Message);
+                        log.Error(se.StackTrace);
+                    }
+                }
             }
         }
 
@@ -232,6 +247,11 @@ namespace ZenneLix.NTimekeeper3
             try
             {
                 if (si == null) return;
+
+                lock (clientSockets)
+                {
+                    clientSockets.Remove(si);
+                }
 
                 if (si.socket != null)
                     si.socket.Shutdown(SocketShutdown.Both);
