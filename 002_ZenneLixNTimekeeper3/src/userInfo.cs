@@ -199,13 +199,13 @@ namespace ZenneLix.NTimekeeper3
                 resultByte[24] = (byte)iConvert;
 
 
-                // Each FPData array must be non-null and hold at least 480 bytes, or BlockCopy
-                // throws and packing stops here.
-                Buffer.BlockCopy(FPData1, 0, resultByte, 25, 480);
-                Buffer.BlockCopy(FPData2, 0, resultByte, 505, 480);
-                Buffer.BlockCopy(FPData3, 0, resultByte, 985, 480);
-                Buffer.BlockCopy(FPData4, 0, resultByte, 1465, 480);
-                Buffer.BlockCopy(FPData5, 0, resultByte, 1945, 480);
+                // Each FPData array must be non-null, or BlockCopy throws and packing stops here.
+                // A shorter array leaves the rest of its 480-byte slot zero.
+                Buffer.BlockCopy(FPData1, 0, resultByte, 25, Math.Min(FPData1.Length, 480));
+                Buffer.BlockCopy(FPData2, 0, resultByte, 505, Math.Min(FPData2.Length, 480));
+                Buffer.BlockCopy(FPData3, 0, resultByte, 985, Math.Min(FPData3.Length, 480));
+                Buffer.BlockCopy(FPData4, 0, resultByte, 1465, Math.Min(FPData4.Length, 480));
+                Buffer.BlockCopy(FPData5, 0, resultByte, 1945, Math.Min(FPData5.Length, 480));
 
                 if (cardUse)    resultByte[2425] = 1;
                 else            resultByte[2425] = 0;
@@ -232,11 +232,12 @@ namespace ZenneLix.NTimekeeper3
                 resultByte[2434] = (byte)iConvert;      //사용자 레벨
 
                 byte[] tempName = new byte[32];
-                // Name, department and notice are encoded with the system ANSI code page. Their
-                // bytes must fit in 32, 32 and 256 bytes, and shorter values are zero-padded.
+                // Name, department and notice are encoded with the system ANSI code page. The name
+                // is cut to 32 bytes, department and notice bytes must fit in 32 and 256 bytes, and
+                // shorter values are zero-padded.
                 byte[] cTemp = Encoding.Default.GetBytes(userName.ToCharArray());    //name, depart
                 
-                Buffer.BlockCopy(cTemp, 0, tempName, 0, cTemp.Length);
+                Buffer.BlockCopy(cTemp, 0, tempName, 0, Math.Min(cTemp.Length, 32));
                 Buffer.BlockCopy(tempName, 0, resultByte, 2435, 32);
 
                 byte[] tempDept = new byte[32];
@@ -358,11 +359,11 @@ namespace ZenneLix.NTimekeeper3
                 resultByte[4] = (byte)iConvert;
 
 
-                Buffer.BlockCopy(FPData1, 0, resultByte, 5, 480);
-                Buffer.BlockCopy(FPData2, 0, resultByte, 485, 480);
-                Buffer.BlockCopy(FPData3, 0, resultByte, 965, 480);
-                Buffer.BlockCopy(FPData4, 0, resultByte, 1445, 480);
-                Buffer.BlockCopy(FPData5, 0, resultByte, 1925, 480);
+                Buffer.BlockCopy(FPData1, 0, resultByte, 5, Math.Min(FPData1.Length, 480));
+                Buffer.BlockCopy(FPData2, 0, resultByte, 485, Math.Min(FPData2.Length, 480));
+                Buffer.BlockCopy(FPData3, 0, resultByte, 965, Math.Min(FPData3.Length, 480));
+                Buffer.BlockCopy(FPData4, 0, resultByte, 1445, Math.Min(FPData4.Length, 480));
+                Buffer.BlockCopy(FPData5, 0, resultByte, 1925, Math.Min(FPData5.Length, 480));
 
 
             }
@@ -427,11 +428,11 @@ namespace ZenneLix.NTimekeeper3
                 resultByte[24] = (byte)iConvert;
 
 
-                Buffer.BlockCopy(FPData1, 0, resultByte, 25, 480);
-                Buffer.BlockCopy(FPData2, 0, resultByte, 505, 480);
-                Buffer.BlockCopy(FPData3, 0, resultByte, 985, 480);
-                Buffer.BlockCopy(FPData4, 0, resultByte, 1465, 480);
-                Buffer.BlockCopy(FPData5, 0, resultByte, 1945, 480);
+                Buffer.BlockCopy(FPData1, 0, resultByte, 25, Math.Min(FPData1.Length, 480));
+                Buffer.BlockCopy(FPData2, 0, resultByte, 505, Math.Min(FPData2.Length, 480));
+                Buffer.BlockCopy(FPData3, 0, resultByte, 985, Math.Min(FPData3.Length, 480));
+                Buffer.BlockCopy(FPData4, 0, resultByte, 1465, Math.Min(FPData4.Length, 480));
+                Buffer.BlockCopy(FPData5, 0, resultByte, 1945, Math.Min(FPData5.Length, 480));
 
                 if (cardUse) resultByte[2425] = 1;
                 else resultByte[2425] = 0;
@@ -541,7 +542,7 @@ namespace ZenneLix.NTimekeeper3
 
                 Dept = Encoding.Default.GetString(userData, 2468, 32).Trim('\0');
 
-                Notice = Encoding.Default.GetString(userData, 2500, 32).Trim('\0');
+                Notice = Encoding.Default.GetString(userData, 2500, 256).Trim('\0');
                 if (userData[2756].ToString() == "1") active = true; else active = false;
 
                 startDateTime = Utils.getDateTimeFromMessage(userData, 2757, 8);
