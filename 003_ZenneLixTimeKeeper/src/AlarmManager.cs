@@ -70,6 +70,8 @@ namespace ZenneLix.TimeKeeper
 
         private System.Threading.TimerCallback cbConnCheck = null;
 
+        private readonly object _connLock = new object();
+
         /// <summary>
         /// Static, so one subscriber list serves every worker. Handlers tell workers apart by the
         /// worker number argument.
@@ -88,6 +90,8 @@ namespace ZenneLix.TimeKeeper
         /// <param name="state"></param>
         private void DoConnectionCheck(Object state)
         {
+            lock (_connLock)
+            {
             // The old one-shot timer is disposed before the check runs, and a new one is armed at
             // the end whatever the outcome.
             if (null != connCheckTimer)
@@ -141,7 +145,10 @@ namespace ZenneLix.TimeKeeper
                 fileDataManager.logWriter(e.StackTrace);
             }
 
+            if (null != connCheckTimer)
+                connCheckTimer.Dispose();
             connCheckTimer = new System.Threading.Timer(cbConnCheck, null, connCheckTime, System.Threading.Timeout.Infinite);
+            }
         }
 
         ~MysqlExporter()
@@ -235,6 +242,8 @@ namespace ZenneLix.TimeKeeper
 
             // Armed whether or not the open succeeded, so a failed connection is retried by the
             // periodic check.
+            if (null != connCheckTimer)
+                connCheckTimer.Dispose();
             connCheckTimer = new System.Threading.Timer(cbConnCheck, null, connCheckTime, System.Threading.Timeout.Infinite);
 
             return fOK;
@@ -385,6 +394,9 @@ namespace ZenneLix.TimeKeeper
         {
             bool fOK = false;
 
+            lock (_connLock)
+            {
+
             List<MySqlParameter> lQueryParams = new List<MySqlParameter>();
 
             // Each insert postpones the periodic check. The check runs only after a full minute
@@ -423,7 +435,10 @@ namespace ZenneLix.TimeKeeper
                 fileDataManager.logWriter(ex.StackTrace);
             }
 
+            if (null != connCheckTimer)
+                connCheckTimer.Dispose();
             connCheckTimer = new System.Threading.Timer(cbConnCheck, null, connCheckTime, System.Threading.Timeout.Infinite);
+            }
             return fOK;
         }
 
