@@ -85,6 +85,7 @@ namespace ZenneLix.TimeKeeper
             catch (Exception ex)
             {
                 fileDataManager.logWriter(ex.StackTrace.ToString() + "\n" + ex.Message + "\n" + ex.Source);
+                MessageBox.Show("Claim Codes could not be saved.\n" + ex.Message, "Save Claim Codes", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
