@@ -972,7 +972,7 @@ namespace ZenneLix.TimeKeeper
                             {
                                 // The anchor is at or after the start. The loop steps back to the
                                 // last aligned day on or before the start, then moves forward one
-                                // cycle.
+                                // cycle when that day falls before the start.
                                 tmpDt = DateTime.Now;
                                 tmpDt = stDay;
                                 while ( tmpDt > dtSearchStartDay )
@@ -980,7 +980,7 @@ namespace ZenneLix.TimeKeeper
                                     tmpDt = stDay.AddDays( -prevMultiply * 14 );
                                     prevMultiply++;
                                 }
-                                prevTmp = tmpDt.AddDays( 14 );
+                                prevTmp = ( tmpDt < dtSearchStartDay ) ? tmpDt.AddDays( 14 ) : tmpDt;
                             }
 
                             while ( true )
@@ -1048,7 +1048,7 @@ namespace ZenneLix.TimeKeeper
                                     tmpV = prevTmp.AddDays(-prevMultiply * 7);
                                     prevMultiply++;
                                 }
-                                currentTmp = tmpV.AddDays(7);
+                                currentTmp = (tmpV < dtSearchStartDay) ? tmpV.AddDays(7) : tmpV;
                             }
                             else if (prevTmp <= dtSearchEndDay && prevTmp >= dtSearchStartDay)
                             {
@@ -1058,7 +1058,7 @@ namespace ZenneLix.TimeKeeper
                                     tmpV = prevTmp.AddDays(-prevMultiply * 7);
                                     prevMultiply++;
                                 }
-                                currentTmp = tmpV.AddDays(7);
+                                currentTmp = (tmpV < dtSearchStartDay) ? tmpV.AddDays(7) : tmpV;
                             }
 
                             while (true)
@@ -1174,10 +1174,18 @@ namespace ZenneLix.TimeKeeper
                             {
                                 tmpDt = dtSearchStartDay.AddMonths(prevMultiply);
                                 string tmDate = tmpDt.ToString("yyyy-MM");
-                                // Unlike the other overload and step 2 below, this step has no
-                                // fallback for a missing pay day. "31" in a 30-day month throws,
-                                // and the outer catch returns the list while it is still empty.
-                                payDateTmp = Convert.ToDateTime(tmDate + "-" + tmpPayrollInfo.monthlyPayDay);
+                                // As in the other overload and step 2 below, a pay day the month
+                                // lacks falls back to that month's last day.
+                                try
+                                {
+                                    payDateTmp = Convert.ToDateTime(tmDate + "-" + tmpPayrollInfo.monthlyPayDay);
+                                }
+                                catch (FormatException)
+                                {
+                                    tmpDt = dtSearchStartDay.AddMonths(prevMultiply + 1);
+                                    tmpDt = Convert.ToDateTime(tmpDt.ToString("yyyy-MM") + "-01");
+                                    payDateTmp = tmpDt.AddDays(-1);
+                                }
                                 if (payDateTmp >= dtSearchStartDay && payDateTmp <= dtSearchEndDay)
                                 {
                                     prevMonth = Convert.ToDateTime(payDateTmp.ToString("yyyy-MM") + "-01");
@@ -1316,7 +1324,7 @@ namespace ZenneLix.TimeKeeper
                                     tmpDt = stDay.AddDays(-prevMultiply * 14);
                                     prevMultiply++;
                                 }
-                                prevTmp = tmpDt.AddDays(14);
+                                prevTmp = (tmpDt < dtSearchStartDay) ? tmpDt.AddDays(14) : tmpDt;
                             }
 
                             while (true)
@@ -1372,7 +1380,7 @@ namespace ZenneLix.TimeKeeper
                                     tmpV = prevTmp.AddDays(-prevMultiply * 7);
                                     prevMultiply++;
                                 }
-                                currentTmp = tmpV.AddDays(7);
+                                currentTmp = (tmpV < dtSearchStartDay) ? tmpV.AddDays(7) : tmpV;
                             }
                             else if (prevTmp <= dtSearchEndDay && prevTmp >= dtSearchStartDay)
                             {
@@ -1382,7 +1390,7 @@ namespace ZenneLix.TimeKeeper
                                     tmpV = prevTmp.AddDays(-prevMultiply * 7);
                                     prevMultiply++;
                                 }
-                                currentTmp = tmpV.AddDays(7);
+                                currentTmp = (tmpV < dtSearchStartDay) ? tmpV.AddDays(7) : tmpV;
                             }
 
                             while (true)
