@@ -43,7 +43,7 @@ namespace ZenneLix.TimeKeeper
             try
             {
                 Byte[] name = System.Text.Encoding.Default.GetBytes(timeZoneName);
-                Buffer.BlockCopy(name, 0, data, 0, name.Length);
+                Buffer.BlockCopy(name, 0, data, 0, Math.Min(name.Length, 32));
 
                 Byte[] index = fileDataManager.long2Byte(timeZoneIndex);
                 Buffer.BlockCopy(index, 0, data, 32, 4);
