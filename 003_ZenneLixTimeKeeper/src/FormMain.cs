@@ -109,10 +109,15 @@ namespace ZenneLix.TimeKeeper
             timer.Stop();
         }
 
+        private void FormMain_Activated(object sender, EventArgs e)
+        {
+            timer_Elapsed(null, null);
+        }
+
         /// <summary>
         /// The timer is private and is started only here, so the clock starts ticking only after
-        /// the first call from FormMain_SizeChanged. After Deactivate or FormClosing stops it, it
-        /// resumes only on the next size change.
+        /// the first call from FormMain_SizeChanged or FormMain_Activated. After Deactivate stops
+        /// it, it resumes when the form is activated again or on the next size change.
         /// </summary>
         private void timer_Elapsed(object sender, EventArgs e)
         {
@@ -1830,6 +1835,7 @@ namespace ZenneLix.TimeKeeper
             this.Name = "FormMain";
             this.Text = "ZenneLix Timekeeper v4.0.0";
             this.Deactivate += new System.EventHandler(this.FormMain_Deactivate);
+            this.Activated += new System.EventHandler(this.FormMain_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.Load += new System.EventHandler(this.FormMain_Load);
             this.SizeChanged += new System.EventHandler(this.FormMain_SizeChanged);
