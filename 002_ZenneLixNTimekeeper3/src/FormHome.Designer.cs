@@ -781,6 +781,7 @@ namespace ZenneLix.NTimekeeper3
 			this.Name = "FormHome";
 			this.Text = "홈";
 			this.Deactivate += new System.EventHandler(this.FormHome_Deactivate);
+			this.Activated += new System.EventHandler(this.FormHome_Activated);
 			this.Load += new System.EventHandler(this.FormHome_Load);
 			this.SizeChanged += new System.EventHandler(this.FormHome_SizeChanged);
 			((System.ComponentModel.ISupportInitialize)(this.PictureBoxSettingTitle)).EndInit();

@@ -127,7 +127,7 @@ namespace ZenneLix.NTimekeeper3
 			timer.Interval = 1000;
 			// The interval is counted from the end of this handler, so ticks never overlap. The
 			// designer sets no Interval and never enables the timer, so the first call from
-			// SizeChanged is what starts it.
+			// SizeChanged or activation is what starts it.
 			timer.Start();
 		}
 
@@ -625,13 +625,18 @@ namespace ZenneLix.NTimekeeper3
 		/// </summary>
 		private void FormHome_Deactivate(object sender, EventArgs e)
 		{
-			// The clock stops while another form is active. Only a later SizeChanged calls
-			// timer_Elapsed and starts it again.
+			// The clock stops while another form is active. A later activation or SizeChanged
+			// calls timer_Elapsed and starts it again.
 			timer.Stop();
 
 			Console.WriteLine("FormHome_Deactivate");
 
 			// Tab Key 는 FormMain 이벤트에서 처리하고 있기 때문에 이벤트를 처리하지 못한다
+		}
+
+		private void FormHome_Activated(object sender, EventArgs e)
+		{
+			timer_Elapsed(null, null);
 		}
 
 		/// <summary>

@@ -747,6 +747,7 @@ namespace ZenneLix.TimeKeeper
             this.Name = "HomeMain";
             this.Text = "홈";
             this.Deactivate += new System.EventHandler(this.HomeMain_Deactivate);
+            this.Activated += new System.EventHandler(this.HomeMain_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HomeMain_FormClosing);
             this.Load += new System.EventHandler(this.HomeMain_Load);
             this.SizeChanged += new System.EventHandler(this.HomeMain_SizeChanged);

@@ -90,6 +90,11 @@ namespace ZenneLix.TimeKeeper
             InitializeComponent();
         }
 
+        private void HomeMain_Activated(object sender, EventArgs e)
+        {
+            timer_Elapsed(null, null);
+        }
+
         /// <summary>
         /// The panel is centred first, then the settings area is forced into its MAIN layout, which
         /// replaces the designer positions of the settings controls. The clock timer is not started
@@ -106,9 +111,9 @@ namespace ZenneLix.TimeKeeper
         private void HomeMain_SizeChanged(object sender, EventArgs e)
         {
             Console.WriteLine("HomeMain_SizeChanged");
-            // The clock labels are refreshed before re-centring. Outside its own tick, this is the
-            // only place the timer is started, so the clock begins running only after the first
-            // size change.
+            // The clock labels are refreshed before re-centring. Outside its own tick, this and
+            // activation are the only places the timer is started, so the clock begins running
+            // only after the first size change or activation.
             timer_Elapsed(null, null);
 
             SuspendLayout();
@@ -803,7 +808,7 @@ namespace ZenneLix.TimeKeeper
 
         /// <summary>
         /// The timer stops while another window is active, so the clock is frozen from then until
-        /// the next size change restarts it.
+        /// the form is activated again or the next size change restarts it.
         /// </summary>
         private void HomeMain_Deactivate(object sender, EventArgs e)
         {
