@@ -246,7 +246,7 @@ namespace ZenneLix.TimeKeeper
                 // from bit 24 up. substr('00' || x, -2, 2) pads to two digits (month 7 gives
                 // '007', then '07'), so log_dt compares as ISO text.
                 query += "   SELECT idx, datetime((datetime1 & 65535) || '-' || substr('00' || ((datetime1 & 16711680) >> 16), -2, 2) || '-' || substr('00' || (datetime1 >> 24), -2, 2) || ' ' || ";
-                query += "     substr('00' || (datetime2 & 65280) >> 8, -2, 2) || ':' || substr('00' || (datetime2 & 16711680) >> 16, -2, 2) || ':' || substr('00' || (datetime2 >> 24), -2, 2)) as log_dt ";
+                query += "     substr('00' || ((datetime2 & 65280) >> 8), -2, 2) || ':' || substr('00' || ((datetime2 & 16711680) >> 16), -2, 2) || ':' || substr('00' || (datetime2 >> 24), -2, 2)) as log_dt ";
                 // Only the smallest and largest matching idx are kept. The second query then loads
                 // every row between them, including any whose own time lies outside the range.
                 query += "   FROM log ) l WHERE log_dt >= @start_dt AND log_dt < @end_dt ";
