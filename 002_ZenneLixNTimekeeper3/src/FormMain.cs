@@ -1153,6 +1153,9 @@ namespace ZenneLix.NTimekeeper3
                         else
                         {
                             // if user has been removed
+                            userDepartment = string.Empty;
+                            userName = string.Empty;
+                            userID = string.Empty;
                         }
 
                         if (eventStatus == "0")
@@ -1770,6 +1773,10 @@ namespace ZenneLix.NTimekeeper3
                         {
                             alUserEventList.RemoveAt(0);    // done!
                         }
+                        else
+                        {
+                            break;
+                        }
                         System.Threading.Thread.Sleep(50);
                     }
                 }
@@ -1793,6 +1800,10 @@ namespace ZenneLix.NTimekeeper3
                         if (nRes > 0)
                         {
                             alMealEventList.RemoveAt(0);    // done!
+                        }
+                        else
+                        {
+                            break;
                         }
                     }
                     System.Threading.Thread.Sleep(50);
@@ -2089,6 +2100,10 @@ namespace ZenneLix.NTimekeeper3
                         {
                             alUserEventList.RemoveAt(0);    // done!
                         }
+                        else
+                        {
+                            break;
+                        }
                         System.Threading.Thread.Sleep(50);
                     }
                 }
@@ -2112,6 +2127,10 @@ namespace ZenneLix.NTimekeeper3
                         if (nRes > 0)
                         {
                             alMealEventList.RemoveAt(0);    // done!
+                        }
+                        else
+                        {
+                            break;
                         }
                     }
                     System.Threading.Thread.Sleep(50);

@@ -431,8 +431,8 @@ namespace ZenneLix.TimeKeeper
                     string sData2 = string.Empty;
 
                     string strFPIP = cvt.FR_IP;
-                    // These are set only when a card maps to a user, and the loop never clears
-                    // them.
+                    // These are set when a card maps to a user and cleared for an unknown
+                    // card.
                     string strUserDept = string.Empty;
                     string strUserName = string.Empty;
                     string strUserId = string.Empty;
@@ -684,6 +684,10 @@ namespace ZenneLix.TimeKeeper
                         }
                         else
                         {
+                            strUserDept = string.Empty;
+                            strUserName = string.Empty;
+                            strUserId = string.Empty;
+
                             eventInfo siUserWatchInfo = new eventInfo(
                                     cvt.USE_TYPE, DateTime.Parse(inoutInfo.authTime),
                                     sEventType, sStatus, sData4, sData5, sData2,
@@ -946,14 +950,18 @@ namespace ZenneLix.TimeKeeper
                                 evt.FPIP, evt.FPLocation, evt.FPSystemID);
 
                             // An event leaves the queue only after insertInOutEvent returns a
-                            // positive count. Otherwise the same head event is tried again at
-                            // once.
+                            // positive count. Otherwise the same head event is tried again on
+                            // the next pass.
                             if (Insert_Result > 0)
                             {
                                 alUserEventList.RemoveAt(0);
                             }
+                            else
+                            {
+                                break;
+                            }
 
-                            if (pConfig.DUZONSupported)
+                            if (pConfig != null && pConfig.DUZONSupported)
                             {
                                 // Only events whose stTA is 1, 2, 4 or 8 are written to duzon.
                                 // stTA "0" and other values are stored in the database only.
@@ -980,6 +988,10 @@ namespace ZenneLix.TimeKeeper
                             if (Insert_Result > 0)
                             {
                                 alMealEventList.RemoveAt(0);
+                            }
+                            else
+                            {
+                                break;
                             }
                         }
                     }
