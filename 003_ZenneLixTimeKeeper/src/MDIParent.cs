@@ -355,7 +355,7 @@ namespace ZenneLix.TimeKeeper
             }
             catch (Exception ex)
             {
-                fdm.logAdder(ex.StackTrace.ToString() + "\n" + ex.Message + "\n" + ex.Source);
+                fileDataManager.logWriter(ex.StackTrace.ToString() + "\n" + ex.Message + "\n" + ex.Source);
             }
         }
 
