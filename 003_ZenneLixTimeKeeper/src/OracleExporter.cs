@@ -148,6 +148,8 @@ namespace ZenneLix.TimeKeeper
             }
 
             // Re-armed whatever happened above, so checks keep running every 60 s.
+            if (connCheckTimer != null)
+                connCheckTimer.Dispose();
             connCheckTimer = new Timer(cbConnCheck, null, connCheckTime, -1);
         }
 
@@ -381,9 +383,16 @@ namespace ZenneLix.TimeKeeper
 
                     lastInsertId = ExecuteNonQuery(CommandType.Text, INSERT_QRY, lstParams);
 
-                    Commit();
+                    if (lastInsertId == -1)
+                    {
+                        Rollback();
+                    }
+                    else
+                    {
+                        Commit();
 
-                    status = true;
+                        status = true;
+                    }
                 }
             }
             catch (OracleException e)
@@ -397,6 +406,8 @@ namespace ZenneLix.TimeKeeper
                 fileDataManager.logWriter(e.StackTrace);
             }
 
+            if (connCheckTimer != null)
+                connCheckTimer.Dispose();
             connCheckTimer = new Timer(cbConnCheck, null, connCheckTime, -1);
             return status;
         }
