@@ -46,11 +46,11 @@ namespace ZenneLix.TimeKeeper
 
                     double N_RATIO = 0;
 
-                    // Only images larger than the 320x240 panel are scaled, and the longer side
-                    // sets the ratio; e.g. 640x480 gives 320/640 = 0.5, drawn as 320x240.
+                    // Only images larger than the 320x240 panel are scaled, and the side that
+                    // overflows the panel more sets the ratio; e.g. 640x480 gives 0.5, drawn as 320x240.
                     if (m_OriginalBmp.Width > 320 || m_OriginalBmp.Height > 240)
                     {
-                        if (m_OriginalBmp.Width > m_OriginalBmp.Height)
+                        if (m_OriginalBmp.Width * 240.0 > m_OriginalBmp.Height * 320.0)
                         {
                             N_RATIO = 320.0 / m_OriginalBmp.Width;
                         }
