@@ -262,8 +262,8 @@ namespace ZenneLix.TimeKeeper
                                         // The three slots must stay separate until
                                         // CollectFeatureEx merges them.
                                         System.Buffer.BlockCopy(izzixCollectedFeature, 0, izzixFeature1, 0, izzixCollectedFeature.Length);
-                                        // The raw buffer from GetFinger holds COR_IMG_X *
-                                        // COR_IMG_Y bytes (280 * 320 = 89,600). Drawing at any
+                                        // The raw buffer from GetFinger holds nCorX *
+                                        // nCorY bytes, at least 280 * 320 = 89,600. Drawing at any
                                         // larger size would index past its end.
                                         m_OriginalBmp1 = GrayBMP(rawImage1, COR_IMG_X, COR_IMG_Y);
                                         m_breadBmp1 = true;
@@ -711,9 +711,9 @@ namespace ZenneLix.TimeKeeper
             iFeatureCount = 0;
             iFeatureScore = 0;
 
-            // The capture and extract calls are told the size 280x320, so this buffer must hold
-            // exactly that many bytes.
-            rawImage = new byte[COR_IMG_X * COR_IMG_Y];
+            // The capture and extract calls use the sensor size nCorX x nCorY, so this buffer must
+            // hold exactly that many bytes.
+            rawImage = new byte[nCorX * nCorY];
             izzixFeature = new byte[FEATURE_SIZE_MAX];
 
             // The capture and extract steps run in this order. The first result other than OK is
@@ -731,7 +731,7 @@ namespace ZenneLix.TimeKeeper
 
             //=====================================================
             // Caputre된 이미지 데이터로 Feature Vector 추출
-            ret = getExtractFeatureEx(rawImage, COR_IMG_X, COR_IMG_Y, izzixFeature, arrFeatureCount, arrFeatureScore);
+            ret = getExtractFeatureEx(rawImage, nCorX, nCorY, izzixFeature, arrFeatureCount, arrFeatureScore);
             if (ret != FPAPIERR_OK)
             {
                 Console.WriteLine("getExtractFeatureEx Error [{0}]", ret);
