@@ -176,9 +176,8 @@ namespace ZenneLix.TimeKeeper
                 // catch.
                 try { cbAuthFP.SelectedIndex = (int)sc.AUTH_FP; }
                 catch { cbAuthFP.SelectedIndex = 0; }
-                // This one has no per-field catch. An out-of-range value here jumps to the outer
-                // catch, and every control after it keeps its previous value.
-                cbAuthCard.SelectedIndex = (int)sc.AUTH_CARD;
+                try { cbAuthCard.SelectedIndex = (int)sc.AUTH_CARD; }
+                catch { cbAuthCard.SelectedIndex = 0; }
                 try { cbAuthIDFP.SelectedIndex = (int)sc.AUTH_IDFP; }
                 catch { cbAuthIDFP.SelectedIndex = 0; }
                 try { cbAuthIDPW.SelectedIndex = (int)sc.AUTH_IDPW; }
@@ -237,7 +236,7 @@ namespace ZenneLix.TimeKeeper
 
 
                 // The network and remaining fields without a per-field catch stop the whole fill
-                // in the same way when a value is out of range.
+                // when a value is out of range, and every control after it keeps its previous value.
                 tbTCPIPPort.Text = (sc.PORT).ToString();
                 cbTCPIPMaxConnection.SelectedIndex = (byte)sc.MAX_CONN;
                 cbDHCP.SelectedIndex = (byte)sc.DHCP;
@@ -384,7 +383,8 @@ namespace ZenneLix.TimeKeeper
                             // The connection is closed before the message box so it is not held
                             // while the user reads it.
                             commM.endConnection();
-                            MessageBox.Show("설정값을 저장하였습니다. 값을 다시 읽어옵니다.");
+                            if (retSet && tmpValue == 1) MessageBox.Show("설정값을 저장하였습니다. 값을 다시 읽어옵니다.");
+                            else MessageBox.Show("장비 설정 값을 저장할 수 없습니다. 값을 다시 읽어옵니다.");
 
                             // Re-reading shows what the device actually stored rather than what
                             // was typed.
@@ -404,6 +404,7 @@ namespace ZenneLix.TimeKeeper
             catch (Exception ex)
             {
                 fileDataManager.logWriter(ex.StackTrace.ToString() + "\n" + ex.Message + "\n" + ex.Source);
+                MessageBox.Show("장비 설정 값을 저장할 수 없습니다.");
                 return;
             }
 
