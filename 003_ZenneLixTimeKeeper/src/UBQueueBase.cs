@@ -35,7 +35,10 @@ namespace ZenneLix.TimeKeeper
         /// </summary>
         public T Peek()
         {
-           return queue.Peek();
+           lock (queue)
+           {
+               return queue.Peek();
+           }
         }
         
         public virtual void Enqueue(T item)
