@@ -87,7 +87,7 @@ namespace ZenneLix.TimeKeeper
             // to the next.
             string strEotYN = "0";               // 지문정보 등록유무 (Default : 0)
             // An exception on any row stops the loop. Rows already saved stay saved, and the error
-            // is only logged.
+            // is logged and shown to the user.
             try
             {
                 // AllowUserToAddRows is false, so Rows.Count holds only imported rows and no blank
@@ -200,6 +200,7 @@ namespace ZenneLix.TimeKeeper
             catch (Exception ee)
             {
                 fileDataManager.logWriter(ee.StackTrace.ToString() + "\n" + ee.Message + "\n" + ee.Source);
+                MessageBox.Show("사용자 정보 저장 중 오류가 발생하여 일부 정보만 저장되었습니다.\n" + ee.Message);
             }
 
         }
