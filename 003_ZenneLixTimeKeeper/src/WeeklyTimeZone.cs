@@ -42,7 +42,7 @@ namespace ZenneLix.TimeKeeper
             try
             {
                 Byte[] name = System.Text.Encoding.Default.GetBytes(timeZoneName);
-                Buffer.BlockCopy(name, 0, data, 0, name.Length);
+                Buffer.BlockCopy(name, 0, data, 0, Math.Min(name.Length, 32));
 
                 Byte[] index = fileDataManager.long2Byte(timeZoneIndex);
                 Buffer.BlockCopy(index, 0, data, 32, 4);
@@ -51,9 +51,10 @@ namespace ZenneLix.TimeKeeper
             }
             catch (Exception err)
             {
-                // A failure, such as fewer than seven codes or none set, still returns the partly
-                // filled buffer.
+                // A failure, such as fewer than seven codes or none set, is logged and passed on
+                // to the caller.
                 fileDataManager.logWriter(err.StackTrace.ToString() + "\n" + err.Message + "\n" + err.Source);
+                throw;
             }
 
             return data;
