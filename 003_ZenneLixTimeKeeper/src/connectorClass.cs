@@ -304,14 +304,14 @@ namespace ZenneLix.TimeKeeper
                 nInt = Convert.ToInt32(FPCount);
                 rtnData[24] = (byte)nInt;
 
-                // Every template array must hold at least 480 bytes; the zero-length arrays
-                // parsingData leaves for unused slots make BlockCopy throw, which ends packing
-                // here.
-                Buffer.BlockCopy(FPData1, 0, rtnData, 25, 480);
-                Buffer.BlockCopy(FPData2, 0, rtnData, 505, 480);
-                Buffer.BlockCopy(FPData3, 0, rtnData, 985, 480);
-                Buffer.BlockCopy(FPData4, 0, rtnData, 1465, 480);
-                Buffer.BlockCopy(FPData5, 0, rtnData, 1945, 480);
+                // Template arrays shorter than 480 bytes, such as the zero-length arrays
+                // parsingData leaves for unused slots, are copied as far as they go and the
+                // rest of the slot stays zero.
+                Buffer.BlockCopy(FPData1, 0, rtnData, 25, Math.Min(FPData1.Length, 480));
+                Buffer.BlockCopy(FPData2, 0, rtnData, 505, Math.Min(FPData2.Length, 480));
+                Buffer.BlockCopy(FPData3, 0, rtnData, 985, Math.Min(FPData3.Length, 480));
+                Buffer.BlockCopy(FPData4, 0, rtnData, 1465, Math.Min(FPData4.Length, 480));
+                Buffer.BlockCopy(FPData5, 0, rtnData, 1945, Math.Min(FPData5.Length, 480));
 
                 if (cardUse)
                     rtnData[2425] = 0x01;
@@ -343,9 +343,9 @@ namespace ZenneLix.TimeKeeper
 
                 byte[] userNameByte = new byte[32];
                 // Text fields use the system default code page and are zero-padded to their fixed
-                // width; an encoded name over 32 bytes makes BlockCopy throw.
+                // width; an encoded name over 32 bytes is cut to 32.
                 byte[] userNameTemp = System.Text.Encoding.Default.GetBytes(userName.ToCharArray());
-                Buffer.BlockCopy(userNameTemp, 0, userNameByte, 0, userNameTemp.Length);
+                Buffer.BlockCopy(userNameTemp, 0, userNameByte, 0, Math.Min(userNameTemp.Length, 32));
                 Buffer.BlockCopy(userNameByte, 0, rtnData, 2435, 32);
 
                 byte[] DeptByte = new byte[32];
@@ -453,11 +453,11 @@ namespace ZenneLix.TimeKeeper
                 nInt = Convert.ToInt32(FPCount);
                 rtnData[4] = (byte)nInt;
 
-                Buffer.BlockCopy(FPData1, 0, rtnData, 5, 480);
-                Buffer.BlockCopy(FPData2, 0, rtnData, 485, 480);
-                Buffer.BlockCopy(FPData3, 0, rtnData, 965, 480);
-                Buffer.BlockCopy(FPData4, 0, rtnData, 1445, 480);
-                Buffer.BlockCopy(FPData5, 0, rtnData, 1925, 480);
+                Buffer.BlockCopy(FPData1, 0, rtnData, 5, Math.Min(FPData1.Length, 480));
+                Buffer.BlockCopy(FPData2, 0, rtnData, 485, Math.Min(FPData2.Length, 480));
+                Buffer.BlockCopy(FPData3, 0, rtnData, 965, Math.Min(FPData3.Length, 480));
+                Buffer.BlockCopy(FPData4, 0, rtnData, 1445, Math.Min(FPData4.Length, 480));
+                Buffer.BlockCopy(FPData5, 0, rtnData, 1925, Math.Min(FPData5.Length, 480));
 
             }
             catch (Exception e)
@@ -523,11 +523,11 @@ namespace ZenneLix.TimeKeeper
                 nInt = Convert.ToInt32(FPCount);
                 rtnData[24] = (byte)nInt;
 
-                Buffer.BlockCopy(FPData1, 0, rtnData, 25, 480);
-                Buffer.BlockCopy(FPData2, 0, rtnData, 505, 480);
-                Buffer.BlockCopy(FPData3, 0, rtnData, 985, 480);
-                Buffer.BlockCopy(FPData4, 0, rtnData, 1465, 480);
-                Buffer.BlockCopy(FPData5, 0, rtnData, 1945, 480);
+                Buffer.BlockCopy(FPData1, 0, rtnData, 25, Math.Min(FPData1.Length, 480));
+                Buffer.BlockCopy(FPData2, 0, rtnData, 505, Math.Min(FPData2.Length, 480));
+                Buffer.BlockCopy(FPData3, 0, rtnData, 985, Math.Min(FPData3.Length, 480));
+                Buffer.BlockCopy(FPData4, 0, rtnData, 1465, Math.Min(FPData4.Length, 480));
+                Buffer.BlockCopy(FPData5, 0, rtnData, 1945, Math.Min(FPData5.Length, 480));
 
                 if (cardUse)
                     rtnData[2425] = 0x01;
@@ -641,7 +641,7 @@ namespace ZenneLix.TimeKeeper
 
                 userName = System.Text.Encoding.Default.GetString(userData, 2436, 32).Trim('\0');
                 Dept = System.Text.Encoding.Default.GetString(userData, 2468, 32).Trim('\0');
-                Notice = System.Text.Encoding.Default.GetString(userData, 2500, 32).Trim('\0');
+                Notice = System.Text.Encoding.Default.GetString(userData, 2500, 256).Trim('\0');
 
                 if (userData[2756].ToString() == "1")
                     active = true;
