@@ -71,7 +71,7 @@ namespace DoorManager
         {
         }
 
-        // Server mode (002): the terminal's live connection to FPServer, if it has dialled in.
+        // Server mode (NTimekeeper3): the terminal's live connection to FPServer, if it has dialled in.
         public FPDevice dev;
 
         /// <summary>

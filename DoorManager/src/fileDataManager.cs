@@ -214,7 +214,7 @@ namespace DoorManager
             return tmpArr;
         }
 
-        // 003 calls these through fileDataManager; DUZONManager holds the working copies.
+        // TimeKeeper calls these through fileDataManager; DUZONManager holds the working copies.
         public static byte[] long2Byte(long data, int length) { return DUZONManager.long2Byte(data, length); }
         public static byte[] Hex2ByteforCardID(string data) { return DUZONManager.Hex2ByteforCardID(data); }
         public static string hexConvertforCardID(byte[] data, int offset, int count) { return DUZONManager.hexConvertforCardID(data, offset, count); }

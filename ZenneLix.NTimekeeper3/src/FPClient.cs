@@ -1,9 +1,9 @@
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 002's name for the terminal client (003's FPClient). It differs only in the live-log event:
-    /// 002's subscribers take 11 strings, without the photo ID, so this class raises its own
-    /// UpdateLogToListHandlerAction from every event of the 12-string one.
+    /// NTimekeeper3's name for the terminal client (TimeKeeper's FPClient). It differs only in the
+    /// live-log event: NTimekeeper3's subscribers take 11 strings, without the photo ID, so this class
+    /// raises its own UpdateLogToListHandlerAction from every event of the 12-string one.
     /// </summary>
     internal class FPClient : ZenneLix.TimeKeeper.FPClient
     {

@@ -10,7 +10,7 @@ using NLog;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 신호조회 (rbACInquiry; 003 opens it as checkSignalForm): the signals the attendance terminals
+    /// 신호조회 (rbACInquiry; TimeKeeper opens it as checkSignalForm): the signals the attendance terminals
     /// sent in a period, of one user or of the listed users, with the photo of the chosen signal.
     /// 기타신호 adds the refused signals and the terminals' own messages.
     /// </summary>

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 코드관리 (rbCodeMgmt): company, department and other codes. Modal from FormMain; 003 opens it
+    /// 코드관리 (rbCodeMgmt): company, department and other codes. Modal from FormMain; TimeKeeper opens it
     /// as CodeManagementForm and calls setInitType with the code kind to show first. UpdateCodeAction
     /// tells the open report forms that the codes changed.
     /// </summary>
@@ -29,7 +29,7 @@ namespace ZenneLix.NTimekeeper3
 
         public void setInitType(String initType)
         {
-            // 003 calls this after Show, so an open form switches to the asked kind at once.
+            // TimeKeeper calls this after Show, so an open form switches to the asked kind at once.
             int index = Array.IndexOf(CODE_TYPES, initType);
             if (index >= 0)
                 cbKind.SelectedIndex = index;

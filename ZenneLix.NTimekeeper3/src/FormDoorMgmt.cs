@@ -6,7 +6,7 @@ using NLog;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 출입통제 (rbDoor), opened by FormMain as an MDI child; 003 opens it as DoorLockSetForm.
+    /// 출입통제 (rbDoor), opened by FormMain as an MDI child; TimeKeeper opens it as DoorLockSetForm.
     /// Lists the logged-in company's terminals with their door state, opens a door for the seconds
     /// set (the terminal locks it again after them) or closes it, and opens the chosen terminal's
     /// configuration (FormSystemConfig) and past-log transfer (FormLogHistory).

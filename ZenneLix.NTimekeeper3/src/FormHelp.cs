@@ -10,7 +10,7 @@ namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
     /// Help window for one PDF next to the exe (TIMEKEEPER.pdf, SMART-F1.pdf, FA-1000.pdf), titled
-    /// with the ribbon button's text. Shown by FormMain and by 003's MDIParent and FormMain. Each
+    /// with the ribbon button's text. Shown by FormMain and by TimeKeeper's MDIParent and FormMain. Each
     /// page is drawn as a sheet of its size with its text and images, one below the other.
     /// </summary>
     public partial class FormHelp : Form

@@ -4,7 +4,7 @@ namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
     /// 식수정보 조회수정 (rbFSInquiry): FormUserAccessLog's screen over the meal events
-    /// (FPMealEvent and the meal terminals). FormMain passes the logged-in user id, 003 (as
+    /// (FPMealEvent and the meal terminals). FormMain passes the logged-in user id, TimeKeeper (as
     /// MealAccessLogManagementForm) the login role.
     /// </summary>
     public class FormMealAccessLogMgmt : FormUserAccessLog

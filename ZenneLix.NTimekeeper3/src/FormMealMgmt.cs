@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 식수일정 (rbMealSchedule): the meal periods. FormMain opens it as an MDI child; 003 opens it as
+    /// 식수일정 (rbMealSchedule): the meal periods. FormMain opens it as an MDI child; TimeKeeper opens it as
     /// MealManagementForm. UpdateMealScheduleHandlerAction tells FormCommDisplay the schedule changed.
     /// </summary>
     public partial class FormMealMgmt : Form

@@ -7,7 +7,7 @@ using NLog;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 식수 기간통계 (rbFSStat; 003 opens it as MealPeriodicStaticReportForm): for each listed user
+    /// 식수 기간통계 (rbFSStat; TimeKeeper opens it as MealPeriodicStaticReportForm): for each listed user
     /// (or the chosen one) the meals of the period by meal type, their count and the employee's and
     /// company's shares as the meal schedule prices them, followed by a totals row.
     /// </summary>

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 휴일설정 (rbShiftAdjust), opened by FormMain as an MDI child; 003 opens it as ShiftAdjustmentForm.
+    /// 휴일설정 (rbShiftAdjust), opened by FormMain as an MDI child; TimeKeeper opens it as ShiftAdjustmentForm.
     /// The holidays (holidayScheduleList) and each user's adjusted days (userAdjustmentList, with a
     /// reason from 코드관리's 근태조정사유).
     /// </summary>

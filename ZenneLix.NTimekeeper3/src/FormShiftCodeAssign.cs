@@ -7,7 +7,7 @@ using NLog;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 근무적용 (rbShiftAssign), opened by FormMain as an MDI child; 003 opens it as ShiftCodeAssignForm.
+    /// 근무적용 (rbShiftAssign), opened by FormMain as an MDI child; TimeKeeper opens it as ShiftCodeAssignForm.
     /// The shifts a user works, each for a date range, in order (shiftAssignedSchedule).
     /// </summary>
     public partial class FormShiftCodeAssign : Form

@@ -7,7 +7,7 @@ using NLog;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 근무편성 (rbShiftSchedule), opened by FormMain as an MDI child; 003 opens it as
+    /// 근무편성 (rbShiftSchedule), opened by FormMain as an MDI child; TimeKeeper opens it as
     /// ShiftCodeManagementForm. A shift code (shiftInfo) has its conditions and a rotation of
     /// schedulePeriod days from its start date, one shiftSchedule row per day of the rotation.
     /// </summary>

@@ -7,7 +7,7 @@ using NLog;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 타임존 (rbTimezone), opened by FormMain as an MDI child; 003 opens it as TimeZoneForm.
+    /// 타임존 (rbTimezone), opened by FormMain as an MDI child; TimeKeeper opens it as TimeZoneForm.
     /// A weekly time zone names one daily time zone per weekday (Monday first, the order of the
     /// rows); each weekday's hours are edited in a UCDailyTimeZone, and each weekly zone keeps its
     /// own seven daily zones. Indexes 0 and 1 are the terminal's own zones (the terminal

@@ -13,7 +13,7 @@ namespace ZenneLix.NTimekeeper3
     /// 근태정보 조회수정 (rbTAInquiryModify): the attendance events of a period, of one user or of
     /// the listed users, with the event's photo, correction of time and 구분, a manual insert
     /// (a terminal is chosen so the reports count it), and delete of one event or of all of a
-    /// user's events. FormMain passes the logged-in user id, 003 (as userAceessLogListForm) the
+    /// user's events. FormMain passes the logged-in user id, TimeKeeper (as userAceessLogListForm) the
     /// login role; either one is written into the correction note.
     /// </summary>
     public partial class FormUserAccessLog : Form

@@ -7,7 +7,7 @@ using NLog;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 세부조회 (rbTADetail; 003 opens it as userDetailedWorkReportForm): one user's work, day by
+    /// 세부조회 (rbTADetail; TimeKeeper opens it as userDetailedWorkReportForm): one user's work, day by
     /// day over the period, as the daily report works it out (shift, clock-in and -out, late,
     /// early leave, break, extra and ordinary work, remark); the events of the chosen day below.
     /// </summary>

@@ -11,8 +11,8 @@ using NLog;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// 사용자관리 (rbUserMgmt), opened by FormMain as an MDI child; 003 opens it as
-    /// userManagementForm. setCodeManagerHandlerAction asks 003's MDIParent to open the code form
+    /// 사용자관리 (rbUserMgmt), opened by FormMain as an MDI child; TimeKeeper opens it as
+    /// userManagementForm. setCodeManagerHandlerAction asks TimeKeeper's MDIParent to open the code form
     /// on the given code kind.
     /// A user is a userInfo row (인사정보) with its terminal record (userFPInfo: auth number,
     /// password, card, validity, time zone, auth modes), fingerprint templates (userFPData, read by

@@ -3,7 +3,7 @@ using System;
 namespace ZenneLix.NTimekeeper3
 {
     /// <summary>
-    /// The item just enqueued, for UBQueueBase.Enqueued (002's and 003's copy alike).
+    /// The item just enqueued, for UBQueueBase.Enqueued (NTimekeeper3's and TimeKeeper's copy alike).
     /// </summary>
     public class QueueEventArgs<T> : EventArgs
     {

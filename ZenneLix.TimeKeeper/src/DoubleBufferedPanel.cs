@@ -1,8 +1,8 @@
 namespace ZenneLix.TimeKeeper
 {
     /// <summary>
-    /// 더블 버퍼 기능을 지원하는 Panel Control: 002's BufferedPanel under the name 003's designers use
-    /// (FormMain names it with its namespace).
+    /// 더블 버퍼 기능을 지원하는 Panel Control: NTimekeeper3's BufferedPanel under the name TimeKeeper's
+    /// designers use (FormMain names it with its namespace).
     /// </summary>
     public class DoubleBufferedPanel : ZenneLix.NTimekeeper3.BufferedPanel
     {

@@ -291,7 +291,7 @@ namespace ZenneLix.TimeKeeper
       dbm = new DBManager();
     }
 
-    // Set for a new client: 002 sets the terminal's clock once per connection, then clears it.
+    // Set for a new client: NTimekeeper3 sets the terminal's clock once per connection, then clears it.
     private bool firstFlag = true;
 
     public bool IsFirst()

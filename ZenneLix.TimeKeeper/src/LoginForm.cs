@@ -37,7 +37,7 @@ namespace ZenneLix.TimeKeeper
                     return;
                 }
 
-                // 002 화면들이 보는 로그인 정보
+                // NTimekeeper3 화면들이 보는 로그인 정보
                 ZenneLix.NTimekeeper3.FormMain.LoginInfo = result;
                 ZenneLix.NTimekeeper3.FormMain.LoginedUserId = result.loginedId;
                 ZenneLix.NTimekeeper3.FormMain.LoginedCompanyName = result.loginedCompany;
