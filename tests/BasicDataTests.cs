@@ -10,7 +10,7 @@ using ZenneLix.TimeKeeper;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// The basic-data screens' jobs (N15, T13) through the DBManager calls the screens make, on the
+    /// The basic-data screens' jobs through the DBManager calls the screens make, on the
     /// test output's database; the user's fingerprint through FormRegisterFP's native calls to the
     /// izzixOEMAPI32 stand-in. Each test clears its own rows first.
     /// </summary>

@@ -9,13 +9,13 @@ using ZenneLix.NTimekeeper3;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// DoorManager's own jobs: the main window lists the registered terminals (D1), and the daily
-    /// log file is written and old ones removed (D5).
+    /// DoorManager's own jobs: the main window lists the registered terminals, and the daily
+    /// log file is written and old ones removed.
     /// </summary>
     public class DoorManagerTests
     {
         [Fact]
-        public void D1_MainWindowListsTheRegisteredTerminals()
+        public void MainWindowListsTheRegisteredTerminals()
         {
             using (DBManager dbm = new DBManager())
             {
@@ -42,7 +42,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void D5_LogLinesAreWrittenAndWeekOldFilesDeleted()
+        public void LogLinesAreWrittenAndWeekOldFilesDeleted()
         {
             new fileDataManager();
             string today = Path.Combine("log", "log[" + DateTime.Now.ToString("yyyy-MM-dd") + "].log");

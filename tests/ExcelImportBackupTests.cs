@@ -14,7 +14,7 @@ using ZenneLix.TimeKeeper;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// The Excel user import (N11, T10) and the event backup and restore (N12, T10) through the
+    /// The Excel user import and the event backup and restore through the
     /// programs' own forms: the file the dialog would hand over is set, the buttons are clicked and
     /// every message box is answered Yes/OK. The sample .xls files are written here with NPOI.
     /// </summary>
@@ -104,7 +104,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N11_SheetOfThreeUsersLandsColumnByColumnAndAShortSheetIsRefused()
+        public void SheetOfThreeUsersLandsColumnByColumnAndAShortSheetIsRefused()
         {
             string[] ids = { "x11a", "x11b", "x11c", "x11d" };
             DBManager dbm = NTimekeeper3Database();
@@ -149,7 +149,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T10_TimeKeeperSheetOfThreeUsersLandsColumnByColumnAndAShortSheetIsRefused()
+        public void TimeKeeperSheetOfThreeUsersLandsColumnByColumnAndAShortSheetIsRefused()
         {
             string[] ids = { "x10a", "x10b", "x10c", "x10d" };
             using (DBManager dbm = new DBManager())
@@ -247,14 +247,14 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N12_BackupOfAPeriodRestoresIntoAnEmptyTableOnceOnly()
+        public void BackupOfAPeriodRestoresIntoAnEmptyTableOnceOnly()
         {
             using (FormDataBackup form = new FormDataBackup())
                 BackupAndRestoreTwice(form, NTimekeeper3Database(), FPTypeEnums.TA_MODE, "20020401-20020403근태기록.xls");
         }
 
         [Fact]
-        public void T10_MealBackupOfAPeriodRestoresIntoAnEmptyTableOnceOnly()
+        public void MealBackupOfAPeriodRestoresIntoAnEmptyTableOnceOnly()
         {
             using (DBManager dbm = new DBManager())
             using (DataBackupForm form = new DataBackupForm())

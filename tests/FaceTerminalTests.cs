@@ -18,8 +18,8 @@ using FRActions = ZenneLix.NTimekeeper3.FRActions;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// Face terminals (N6, T5) through the programs' own HTTP handlers (002 FormMain, 003
-    /// MDIParent) and forms, against the face-terminal stand-in on 127.0.0.1. Run inside
+    /// Face terminals through the programs' own HTTP handlers (NTimekeeper3's FormMain,
+    /// TimeKeeper's MDIParent) and forms, against the face-terminal stand-in on 127.0.0.1. Run inside
     /// `unshare -n` like every networked run.
     /// </summary>
     public class FaceTerminalTests
@@ -116,7 +116,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N6_ConnectIsAnsweredTheClockPushedToTheTerminalAndAnUnknownSerialRefused()
+        public void ConnectIsAnsweredTheClockPushedToTheTerminalAndAnUnknownSerialRefused()
         {
             int appPort = FreePort();
             FaceTerminal t = StartTerminal("N6FACE01", appPort);
@@ -159,7 +159,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N6_SignInsLandInFPEventAndFPMealEventAndInTheSignalList()
+        public void SignInsLandInFPEventAndFPMealEventAndInTheSignalList()
         {
             DateTime day = new DateTime(2002, 2, 2);
             int appPort = FreePort();
@@ -217,7 +217,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N6_AnEnrolledUserIsShownInTheInformationExchangeFormAndStored()
+        public void AnEnrolledUserIsShownInTheInformationExchangeFormAndStored()
         {
             int appPort = FreePort();
             FaceTerminal t = StartTerminal("N6ENRL01", appPort);
@@ -260,7 +260,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T5_MDIParentAnswersTheTerminalPushesItsClockRecordsItsSignInsAndRefusesAnUnknownSerial()
+        public void MDIParentAnswersTheTerminalPushesItsClockRecordsItsSignInsAndRefusesAnUnknownSerial()
         {
             DateTime day = new DateTime(2002, 3, 3);
             int appPort = FreePort();
@@ -304,7 +304,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T5_AScheduleSavedInTimeZoneFRFormOpensTheDoorAtItsMinute()
+        public void AScheduleSavedInTimeZoneFRFormOpensTheDoorAtItsMinute()
         {
             FaceTerminal t = StartTerminal("T5DOOR01", FreePort());
             using (DBManager dbm = new DBManager())

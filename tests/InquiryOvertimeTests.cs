@@ -13,8 +13,8 @@ using userWorkInfo = ZenneLix.TimeKeeper.userWorkInfo;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// NTimekeeper3's inquiry, correction and overtime forms (N16, N17; TimeKeeper opens the same
-    /// forms, T13), driven through their own controls and the search panel on the test output's
+    /// NTimekeeper3's inquiry, correction and overtime forms (TimeKeeper opens the same
+    /// forms), driven through their own controls and the search panel on the test output's
     /// database: two users of one company with a week of clock and meal events.
     /// </summary>
     public class InquiryOvertimeTests
@@ -25,7 +25,7 @@ namespace ZenneLix.Tests
         const string COMPANY = "I15사";
 
         [Fact]
-        public void N16_AccessLogCorrectionAndInsertShowInTheReportAndDeleteRemoves()
+        public void AccessLogCorrectionAndInsertShowInTheReportAndDeleteRemoves()
         {
             Run(dbm =>
             {
@@ -61,7 +61,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N16_MealLogListsTheCompanysMealsTakesAnInsertAndDeletesAUsersRecords()
+        public void MealLogListsTheCompanysMealsTakesAnInsertAndDeletesAUsersRecords()
         {
             Run(dbm =>
             {
@@ -87,7 +87,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N16_SignalCheckShowsTheUsersSignalsWithPhotoAndRefusedOnesOnRequest()
+        public void SignalCheckShowsTheUsersSignalsWithPhotoAndRefusedOnesOnRequest()
         {
             Run(dbm =>
             {
@@ -110,7 +110,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N16_DetailedWorkGivesEachDayAndTheDaysEvents()
+        public void DetailedWorkGivesEachDayAndTheDaysEvents()
         {
             Run(dbm =>
             {
@@ -131,7 +131,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N14_MealStatisticsCountEachUsersMealsAndShares()
+        public void MealStatisticsCountEachUsersMealsAndShares()
         {
             Run(dbm =>
             {
@@ -150,7 +150,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N17_OvertimeReportFollowsTheOrderAndPrintsTheStatement()
+        public void OvertimeReportFollowsTheOrderAndPrintsTheStatement()
         {
             Run(dbm =>
             {
@@ -211,7 +211,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N17_OvertimeOrderIsEnteredForTheCheckedUsersOnEachDay()
+        public void OvertimeOrderIsEnteredForTheCheckedUsersOnEachDay()
         {
             Run(dbm =>
             {
@@ -237,7 +237,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N17_OvertimeRuleIsSavedAndAnOrderCorrectedAndDeleted()
+        public void OvertimeRuleIsSavedAndAnOrderCorrectedAndDeleted()
         {
             Run(dbm =>
             {
@@ -278,7 +278,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N17_AfterSchoolDeductionIsEnteredAndCutsTheOvertime()
+        public void AfterSchoolDeductionIsEnteredAndCutsTheOvertime()
         {
             Run(dbm =>
             {
@@ -300,7 +300,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N17_AfterSchoolDeductionIsCorrectedAndDeleted()
+        public void AfterSchoolDeductionIsCorrectedAndDeleted()
         {
             Run(dbm =>
             {

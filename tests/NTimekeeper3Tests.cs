@@ -11,13 +11,13 @@ using ZenneLix.NTimekeeper3;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// NTimekeeper3's start jobs (N1-N4) through its own forms and FormMain's polling, on the test
+    /// NTimekeeper3's start jobs through its own forms and FormMain's polling, on the test
     /// output's database and, for polling, terminal stand-ins started in-process on 127.0.0.1.
     /// </summary>
     public class NTimekeeper3Tests
     {
         [Fact]
-        public void N1_NonAdminLoginGetsItsOwnCompanyAndOnlyItsTerminals()
+        public void NonAdminLoginGetsItsOwnCompanyAndOnlyItsTerminals()
         {
             using (DBManager dbm = new DBManager())
             {
@@ -54,7 +54,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N2_AccountIsCreatedItsPasswordChangedAndDeleted()
+        public void AccountIsCreatedItsPasswordChangedAndDeleted()
         {
             using (DBManager dbm = new DBManager())
             {
@@ -72,7 +72,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N3_CommDisplayTreesShowTheCompanysTerminalsAndTheirState()
+        public void CommDisplayTreesShowTheCompanysTerminalsAndTheirState()
         {
             string company = FormMain.LoginedCompanyName;
             using (DBManager dbm = new DBManager())
@@ -124,7 +124,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N4_PollingRoundSetsTheClockAndReadsTheLogsIntoTheEventTablesAndSignalList()
+        public void PollingRoundSetsTheClockAndReadsTheLogsIntoTheEventTablesAndSignalList()
         {
             DateTime day = new DateTime(2001, 3, 4);
             Terminal gate = new Terminal(41, 0) { ClockOffset = TimeSpan.FromHours(-5) };

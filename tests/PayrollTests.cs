@@ -12,7 +12,7 @@ using ZenneLix.TimeKeeper;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// TimeKeeper's payroll tab (T14), each form opened by its ribbon handler on MDIParent: user and
+    /// TimeKeeper's payroll tab, each form opened by its ribbon handler on MDIParent: user and
     /// company pay settings, tax rates and claim codes, the instant payroll of a user with worked hours
     /// up to the printed stub, and the four reports from the printed pay history. The payroll
     /// database's user tables are filled through SQL, as no screen fills them.
@@ -122,7 +122,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T14_UserPayInfoIsEmptyForAUserWithoutSettingsThenSavedAndUpdated()
+        public void UserPayInfoIsEmptyForAUserWithoutSettingsThenSavedAndUpdated()
         {
             PayrollUser("py-1", "7401", "PyUser", null);
             using (UserPayrollBasicInfoForm form = Open<UserPayrollBasicInfoForm>("rbnPayrollBasicInfo_Click", "upbif"))
@@ -149,7 +149,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T14_CompanyPayDaysAreSavedThenUpdated()
+        public void CompanyPayDaysAreSavedThenUpdated()
         {
             using (companyPayrollBasicForm form = Open<companyPayrollBasicForm>("rbnCompanyPayrollBasicInfo_Click", "cpbf"))
             {
@@ -169,7 +169,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T14_TaxRatesAreSavedFromTheGridsAndClaimCodesOpen()
+        public void TaxRatesAreSavedFromTheGridsAndClaimCodesOpen()
         {
             using (TaxRatesForm form = Open<TaxRatesForm>("rbnTaxRate_Click", "trf"))
             {
@@ -207,7 +207,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T14_InstantPayrollOfAUserWithWorkedHoursPrintsTheStub()
+        public void InstantPayrollOfAUserWithWorkedHoursPrintsTheStub()
         {
             DateTime monday = new DateTime(2002, 3, 4);
             DBManager dbm = ZenneLix.NTimekeeper3.FormMain.DBM;
@@ -291,7 +291,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T14_SalarySummaryAddsUpThePeriodsStubs()
+        public void SalarySummaryAddsUpThePeriodsStubs()
         {
             ReportHistory();
             using (PayrollCostingSummaryForm form = Open<PayrollCostingSummaryForm>("rbnPayrollCostingSummary_Click", "pcsf"))
@@ -308,7 +308,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T14_AnnualReportHoldsTheYearsStubsOnly()
+        public void AnnualReportHoldsTheYearsStubsOnly()
         {
             ReportHistory();
             using (PayrollAnnualReportForm form = Open<PayrollAnnualReportForm>("rbnAnnualReport_Click", "parf"))
@@ -323,7 +323,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T14_T4ReportGivesTheYearsSlipAmounts()
+        public void T4ReportGivesTheYearsSlipAmounts()
         {
             ReportHistory();
             using (PayrollT4ReportForm form = Open<PayrollT4ReportForm>("rbtT4Report_Click", "pt4rf"))
@@ -339,7 +339,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T14_CRAMonthlyReportHoldsTheMonthsWithholdings()
+        public void CRAMonthlyReportHoldsTheMonthsWithholdings()
         {
             ReportHistory();
             using (PayrollMontlyCRAReportForm form = Open<PayrollMontlyCRAReportForm>("rbnCRAMonthlyReport_Click", "pmcrf"))

@@ -12,7 +12,7 @@ using userWorkInfo = ZenneLix.TimeKeeper.userWorkInfo;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// The attendance and meal reports (N13, N14, T13) through their forms as the ribbon opens
+    /// The attendance and meal reports through their forms as the ribbon opens
     /// them: the search panel lists the company's users, 검색 fills the grid from DBManager (and
     /// PayrollManager for the statistics), and the export writes the rows. Three workers of one
     /// company, one retired, over 2002-04-01 ~ 04-03 on a 09:00-18:00 shift.
@@ -147,7 +147,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N13_DailyPeriodicListsEachWorkersDaysAndExportsThem()
+        public void DailyPeriodicListsEachWorkersDaysAndExportsThem()
         {
             using (FormUserDailyPeriodic form = new FormUserDailyPeriodic(new PrintDocument()))
             {
@@ -174,7 +174,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N13_PeriodicStatisticsTotalEachWorkerThroughPayrollManager()
+        public void PeriodicStatisticsTotalEachWorkerThroughPayrollManager()
         {
             using (FormUserPeriodicStatics form = new FormUserPeriodicStatics(new PrintDocument()))
             {
@@ -195,7 +195,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N13_PersonalReportAddsTheSummaryRow()
+        public void PersonalReportAddsTheSummaryRow()
         {
             using (FormUserPeriodicReport form = new FormUserPeriodicReport(new PrintDocument()))
             {
@@ -212,7 +212,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N13_RetireesReportListsOnlyRetiredWorkers()
+        public void RetireesReportListsOnlyRetiredWorkers()
         {
             using (FormRetiredUser form = new FormRetiredUser(new PrintDocument()))
             {
@@ -228,7 +228,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N14_MealReportTypesAndTotalsThePersonsMealsUpToTheEndDay()
+        public void MealReportTypesAndTotalsThePersonsMealsUpToTheEndDay()
         {
             using (FormMealPeriodicReport form = new FormMealPeriodicReport(new PrintDocument()))
             {

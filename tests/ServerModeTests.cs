@@ -13,8 +13,8 @@ using ZenneLix.NTimekeeper3;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// NTimekeeper3's services that others dial: server mode (N5, terminal stand-ins dialling
-    /// FPServer) and the e-Gov overtime service (N7, SwServer asked by the EgovClient stand-in),
+    /// NTimekeeper3's services that others dial: server mode (terminal stand-ins dialling
+    /// FPServer) and the e-Gov overtime service (SwServer asked by the EgovClient stand-in),
     /// all on 127.0.0.1 inside `unshare -n`.
     /// </summary>
     public class ServerModeTests
@@ -31,7 +31,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N5_DialledInTerminalsAreUpdatedOrAddedTheirLogsReadAndADroppedOneShownDisconnected()
+        public void DialledInTerminalsAreUpdatedOrAddedTheirLogsReadAndADroppedOneShownDisconnected()
         {
             DateTime day = new DateTime(2001, 5, 6);
             int port = FaceTerminalTests.FreePort();
@@ -112,7 +112,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N5_SystemConfigOfADialledInTerminalIsReadOverItsConnection()
+        public void SystemConfigOfADialledInTerminalIsReadOverItsConnection()
         {
             int port = FaceTerminalTests.FreePort();
             FPDevice dev = null;
@@ -146,7 +146,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N7_EgovServiceAnswersADayWithItsOvertimeRowsAndADayWithoutWithNone()
+        public void EgovServiceAnswersADayWithItsOvertimeRowsAndADayWithoutWithNone()
         {
             DateTime day = new DateTime(2001, 5, 8);   // a Tuesday, a working day of the rule
             int port = FaceTerminalTests.FreePort();

@@ -20,9 +20,10 @@ using FormMain = ZenneLix.NTimekeeper3.FormMain;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// The terminal-side forms (N1 wizard, N8-N10, N18 door control and help, T9, T11) driven
-    /// through their buttons against terminal stand-ins started in-process on 127.0.0.1. Message
-    /// boxes are answered Yes/OK and file dialogs get the queued path, as a user would.
+    /// The terminal-side forms (first-run wizard, upload, configuration, past logs, door control and
+    /// help, USB backup, public-sector settings) driven through their buttons against terminal
+    /// stand-ins started in-process on 127.0.0.1. Message boxes are answered Yes/OK and file dialogs
+    /// get the queued path, as a user would.
     /// </summary>
     public class TerminalFormsTests
     {
@@ -103,7 +104,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N18_DoorControlOpensTheDoorForTheSecondsSetAndTheTerminalLocksItAgain()
+        public void DoorControlOpensTheDoorForTheSecondsSetAndTheTerminalLocksItAgain()
         {
             Terminal t = StartTerminal(81);
             string company = FormMain.LoginedCompanyName;
@@ -142,7 +143,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N8_UploadSendsTheLogoAndChunkedFirmwareAndSavesTheScreenCapture()
+        public void UploadSendsTheLogoAndChunkedFirmwareAndSavesTheScreenCapture()
         {
             Terminal t = StartTerminal(82);
             string company = FormMain.LoginedCompanyName;
@@ -202,7 +203,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N9_ConfigurationIsReadChangedAndWrittenBackWithTheTimeZones()
+        public void ConfigurationIsReadChangedAndWrittenBackWithTheTimeZones()
         {
             Terminal t = StartTerminal(83);
             using (DBManager dbm = new DBManager())
@@ -238,7 +239,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N10_PastLogsAreResentIntoTheDatabaseReplacingThePeriod()
+        public void PastLogsAreResentIntoTheDatabaseReplacingThePeriod()
         {
             DateTime day1 = new DateTime(2001, 5, 6), day2 = day1.AddDays(1);
             Terminal t = StartTerminal(84, "2001-05-06 08:00:00, 8401, 1, 43", "2001-05-07 09:00:00, 8402, 1, 43");
@@ -275,7 +276,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N18_HelpShowsThePagesOfItsDocument()
+        public void HelpShowsThePagesOfItsDocument()
         {
             using (FormHelp form = new FormHelp(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TIMEKEEPER.pdf"), "도움말"))
             {
@@ -288,7 +289,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void N1_WizardMarksARegisteredTerminalInUseAndPollingReadsIt()
+        public void WizardMarksARegisteredTerminalInUseAndPollingReadsIt()
         {
             DateTime day = new DateTime(2001, 6, 7);
             Terminal t = StartTerminal(85, "2001-06-07 07:30:00, 8501, 1, 43");
@@ -338,7 +339,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T9_UsbBackupRestoresUsersAndLogsAndExportsUsersWithTheirWeeklyTimeZones()
+        public void UsbBackupRestoresUsersAndLogsAndExportsUsersWithTheirWeeklyTimeZones()
         {
             DateTime day = new DateTime(2001, 7, 8);
             string terminalFile = TempFile("terminal.db"), backupFile = TempFile("backup.db");
@@ -416,7 +417,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T11_SystemConfigFormSavesTheSetupTimeoutAndPblcSettingsAreSaved()
+        public void SystemConfigFormSavesTheSetupTimeoutAndPblcSettingsAreSaved()
         {
             Terminal t = StartTerminal(86);
             // TimeKeeper's exe.config as it ships the two settings.

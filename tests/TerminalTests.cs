@@ -8,7 +8,7 @@ using Xunit;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// DoorManager's device jobs (D2-D4) through its own FPClient, against the terminal stand-in
+    /// DoorManager's device jobs through its own FPClient, against the terminal stand-in
     /// started in-process on 127.0.0.1. Run inside `unshare -n` like every networked run.
     /// </summary>
     public class TerminalTests
@@ -29,7 +29,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void D2_DiscoveryFindsTheTerminal()
+        public void DiscoveryFindsTheTerminal()
         {
             DoorManager.FPClient fpc = new DoorManager.FPClient();
             // The sweep goes to the /24 of Get_MyIP; only a loopback one keeps it off the LAN.
@@ -66,7 +66,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void D3_ConnectReadsDoorStatusAndLogCount()
+        public void ConnectReadsDoorStatusAndLogCount()
         {
             Terminal t = StartTerminal(3, "2024-03-05 08:59:12, 1001, 1, 43", "2024-03-05 18:02:40, 1001, 2, 42");
             try
@@ -85,7 +85,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void D4_RelayOpensTheDoorForNSeconds()
+        public void RelayOpensTheDoorForNSeconds()
         {
             Terminal t = StartTerminal(4);
             try

@@ -9,7 +9,7 @@ using ZenneLix.TimeKeeper;
 namespace ZenneLix.Tests
 {
     /// <summary>
-    /// TimeKeeper's own reports (T13): each form searched through its UCSearchUser as a user does,
+    /// TimeKeeper's own reports: each form searched through its UCSearchUser as a user does,
     /// over two users on a 09:00-18:00 shift with attendance, guard and meal events stored as
     /// polling stores them, on the test output's database.
     /// </summary>

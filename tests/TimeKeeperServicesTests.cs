@@ -23,9 +23,8 @@ namespace ZenneLix.Tests
 {
     /// <summary>
     /// TimeKeeper's services around polling, each through MDIParent as LoginForm opens it: SMS on a
-    /// polled sign-in and the SMS screens (T2, T12), the NSOK address lookup (T2), the in/out
-    /// monitor and notice (T3), the meal ticket (T6), automatic clock-in/out (T7), the overtime
-    /// columns (T8) and the firewall port (T5). The SMS gateway, the DDNS service and the terminals
+    /// polled sign-in and the SMS screens, the NSOK address lookup, the in/out monitor and
+    /// notice, the meal ticket, automatic clock-in/out, the overtime columns and the firewall port. The SMS gateway, the DDNS service and the terminals
     /// are the stand-ins, in-process on 127.0.0.x; the settings go to this test assembly's config
     /// file, which the code reads as its exe.config.
     /// </summary>
@@ -117,7 +116,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T2_PolledLogsAreStoredAndASignInTextsTheUsersReceiverAndNoOneElse()
+        public void PolledLogsAreStoredAndASignInTextsTheUsersReceiverAndNoOneElse()
         {
             DateTime day = new DateTime(2003, 4, 6);
             Gateway gateway = new Gateway(0);
@@ -163,7 +162,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T2_TerminalByNsokNameIsPolledAtTheAddressTheServiceGives()
+        public void TerminalByNsokNameIsPolledAtTheAddressTheServiceGives()
         {
             DateTime day = new DateTime(2003, 4, 8);
             FieldInfo url = typeof(ZenneLix.TimeKeeper.FPClient).GetField("UrlNsokIP", BindingFlags.NonPublic | BindingFlags.Static);
@@ -199,7 +198,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T3_RoomEntryIsListedInTheMonitorAndNoticed()
+        public void RoomEntryIsListedInTheMonitorAndNoticed()
         {
             DateTime day = new DateTime(2003, 4, 9);
             Terminal t = new Terminal(66, 0);
@@ -234,7 +233,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T6_MealTicketIsFilledAndPrintedOnTheTerminalsPrinter()
+        public void MealTicketIsFilledAndPrintedOnTheTerminalsPrinter()
         {
             // The code opens ticket.xls beside the running exe, here the test host's.
             string ticket = Path.Combine(Application.StartupPath, "ticket.xls");
@@ -276,7 +275,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T7_AutomaticClockInAndOutOfYesterdayAreWrittenOnce()
+        public void AutomaticClockInAndOutOfYesterdayAreWrittenOnce()
         {
             DateTime yesterday = DateTime.Today.AddDays(-1);
             Sql("INSERT INTO shiftInfo (ShiftCode, ShiftName, schedulePeriod, shiftStartDate, UseAutoClockIn, UseAutoClockOut) VALUES ('T7', '자동', 1, '2000-01-01 00:00:00', 1, 1)");
@@ -310,7 +309,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T8_OvertimeColumnsMissingFromShiftInfoAreAdded()
+        public void OvertimeColumnsMissingFromShiftInfoAreAdded()
         {
             using (DBManager dbm = new DBManager())
             {
@@ -326,7 +325,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T12_SMSSettingsAndReceiversAreSavedAndTheUsersListShowsItsOwn()
+        public void SMSSettingsAndReceiversAreSavedAndTheUsersListShowsItsOwn()
         {
             using (DBManager dbm = new DBManager())
             {
@@ -375,7 +374,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T5_FaceTerminalPortIsOpenedInTheFirewallWhenAccessPlusIsOn()
+        public void FaceTerminalPortIsOpenedInTheFirewallWhenAccessPlusIsOn()
         {
             // What USE_AccessPlus=Y and AccessPlusPort in the exe.config give the main window.
             FieldInfo use = typeof(MDIParent).GetField("UseAccessPlus", BindingFlags.NonPublic | BindingFlags.Static);

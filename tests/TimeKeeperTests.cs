@@ -14,7 +14,7 @@ namespace ZenneLix.Tests
 {
     /// <summary>
     /// TimeKeeper's main window jobs through MDIParent as LoginForm opens it: role gating and the
-    /// docked layout (T1), and the status tree after a registration (T3/T4).
+    /// docked layout, and the status tree after a registration.
     /// </summary>
     public class TimeKeeperTests : IDisposable
     {
@@ -52,7 +52,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T1_RoleEnablesTheTabsAsSetLoginSays()
+        public void RoleEnablesTheTabsAsSetLoginSays()
         {
             foreach (string role in new[] { "admin", "user", "ringbell" })
             {
@@ -69,7 +69,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T1_LayoutIsSavedOnCloseAndRestoredAtStart()
+        public void LayoutIsSavedOnCloseAndRestoredAtStart()
         {
             string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DockPanel.config");
             File.Delete(path);
@@ -99,7 +99,7 @@ namespace ZenneLix.Tests
         }
 
         [Fact]
-        public void T4_StatusTreeFollowsARegistrationAndTheTerminalState()
+        public void StatusTreeFollowsARegistrationAndTheTerminalState()
         {
             using (DBManager dbm = new DBManager())
             {
