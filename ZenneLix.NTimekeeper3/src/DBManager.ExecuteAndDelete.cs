@@ -342,7 +342,6 @@ namespace ZenneLix.NTimekeeper3
 
                         if ((mealDate >= mealStartTime) && (mealDate <= mealEndPossibleTime))
                         {
-                            msResult = new mealSchedule();
                             msResult = ms;
                             break;
                         }
@@ -356,7 +355,6 @@ namespace ZenneLix.NTimekeeper3
 
                             if ((mealDate >= mealStartTime) && (mealDate <= mealEndPossibleTime))
                             {
-                                msResult = new mealSchedule();
                                 msResult = ms;
                                 break;
                             }
@@ -366,7 +364,6 @@ namespace ZenneLix.NTimekeeper3
                     {
                         if ((mealDate >= mealStartTime) && (mealDate <= mealEndPossibleTime))
                         {
-                            msResult = new mealSchedule();
                             msResult = ms;
                             break;
                         }

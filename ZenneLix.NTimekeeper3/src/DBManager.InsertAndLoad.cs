@@ -311,7 +311,6 @@ namespace ZenneLix.NTimekeeper3
         {
             // The ArrayList created here is replaced at once by the list that
             // getHolidayScheduleList returns.
-            alHolidayList = new ArrayList();
             alHolidayList = getHolidayScheduleList();
         }
 

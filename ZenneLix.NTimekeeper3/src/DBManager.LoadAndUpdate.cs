@@ -299,10 +299,8 @@ namespace ZenneLix.NTimekeeper3
                     htRestSchedule.Add(item[0], alSchedule);
                 }
 
-                htShiftAdjustmentList = new Hashtable();
                 htShiftAdjustmentList = getAdjustReasonListWithHashTable();
                 
-                htAllShiftAssignedScheduleList = new Hashtable();
                 htAllShiftAssignedScheduleList = getAllShiftAssignedScheduleList();
 
                 // Loaded last, so a failure in any shift step above leaves the previous user map

@@ -775,7 +775,6 @@ namespace ZenneLix.NTimekeeper3
                     // turn wins. If none matches, null is returned.
                     if (Convert.ToUInt16(strTurnInfo) == result)
                     {
-                        arrCalendarValue = new string[5];
                         // The returned array is the entry held in htShiftSchedule itself, so
                         // callers must not modify it.
                         arrCalendarValue = item;

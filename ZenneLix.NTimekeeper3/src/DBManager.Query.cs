@@ -248,7 +248,6 @@ namespace ZenneLix.NTimekeeper3 {
 							overtimeReport.NClockOut = row["NClockOut"].ToString();
 							overtimeReport.TOvertimeHM = row["TOvertimeHM"].ToString();
 							overtimeReport.TotalWork = row["TotalWork"].ToString();
-							htShiftAdjustmentList = new Hashtable();
 							htShiftAdjustmentList = this.getAdjustReasonListWithHashTable();
 
 

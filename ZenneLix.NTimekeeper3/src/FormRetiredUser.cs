@@ -197,7 +197,6 @@ namespace ZenneLix.NTimekeeper3
                 this.dbm.loadHolidaySchedule();
                 // Maps shift codes to the text shown in the shift column.
                 this.htShiftCodeList = this.dbm.getShiftInfoListWithHashTable();
-                htShiftAdjustmentList = new Hashtable();
                 htShiftAdjustmentList = this.dbm.getAdjustReasonListWithHashTable();
                 this.dbm.loadShiftListData();
             }

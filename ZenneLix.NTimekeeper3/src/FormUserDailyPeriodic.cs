@@ -226,7 +226,6 @@ namespace ZenneLix.NTimekeeper3
         {
             try
             {
-                htShiftAdjustmentList = new Hashtable();
                 htShiftAdjustmentList = dbm.getAdjustReasonListWithHashTable();
                 
                 dbm.loadShiftListData();

@@ -182,8 +182,6 @@ namespace ZenneLix.NTimekeeper3
         {
             try
             {
-                htShiftAdjustmentList = new Hashtable();
-                // The empty table made on the line above is replaced at once by the returned one.
                 htShiftAdjustmentList = dbm.getAdjustReasonListWithHashTable();
 
                 dbm.loadShiftListData();

@@ -227,7 +227,6 @@ namespace ZenneLix.NTimekeeper3
         {
             try
             {
-                htShiftAdjustmentList = new Hashtable();
                 htShiftAdjustmentList = dbm.getAdjustReasonListWithHashTable();
 
                 dbm.loadShiftListData();

@@ -973,7 +973,6 @@ namespace ZenneLix.TimeKeeper
                                 // The anchor is at or after the start. The loop steps back to the
                                 // last aligned day on or before the start, then moves forward one
                                 // cycle when that day falls before the start.
-                                tmpDt = DateTime.Now;
                                 tmpDt = stDay;
                                 while ( tmpDt > dtSearchStartDay )
                                 {
@@ -1317,7 +1316,6 @@ namespace ZenneLix.TimeKeeper
                             }
                             else
                             {
-                                tmpDt = DateTime.Now;
                                 tmpDt = stDay;
                                 while (tmpDt > dtSearchStartDay)
                                 {

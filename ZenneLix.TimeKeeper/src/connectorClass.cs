@@ -277,7 +277,6 @@ namespace ZenneLix.TimeKeeper
 
                 rtnData = new byte[2792];
 
-                tempByte = new byte[4];
                 tempByte = fileDataManager.long2Byte(Convert.ToUInt32(userAuthID));
                 Buffer.BlockCopy(tempByte, 0, rtnData, 0, 4);
 
@@ -373,7 +372,6 @@ namespace ZenneLix.TimeKeeper
                 tempByte8 = fileDataManager.getDateTimeToByte(ExpiryDateTime);
                 Buffer.BlockCopy(tempByte8, 0, rtnData, 2764, 8);
 
-                tempByte = new byte[4];
                 tempByte = fileDataManager.long2Byte(Convert.ToUInt32(dailyLimit));
                 Buffer.BlockCopy(tempByte, 0, rtnData, 2772, 4);
 
@@ -386,7 +384,6 @@ namespace ZenneLix.TimeKeeper
                 { nInt = 0; }
                 rtnData[2776] = (byte)nInt;
 
-                tempByte = new byte[4];
                 tempByte = fileDataManager.long2Byte(Convert.ToUInt32(timeZoneIndex));
                 Buffer.BlockCopy(tempByte, 0, rtnData, 2777, 4);
 
@@ -488,7 +485,6 @@ namespace ZenneLix.TimeKeeper
             {
                 rtnData = new byte[2457];
 
-                tempBytedata = new byte[4];
                 tempBytedata = fileDataManager.long2Byte(Convert.ToUInt32(userAuthID));
                 Buffer.BlockCopy(tempBytedata, 0, rtnData, 0, 4);
 

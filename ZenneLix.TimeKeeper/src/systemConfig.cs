@@ -198,7 +198,6 @@ namespace ZenneLix.TimeKeeper
                 temp[0] = (byte)(SoundVolume / 10);
                 systemConfig[5] = temp[0];
 
-                temp = new byte[2];
                 // Convert.ToInt16 caps the port at 32767. A higher value throws and ends the write
                 // at this point.
                 temp = fileDataManager.long2Byte(Convert.ToInt16(TCPIPPort), 2);
@@ -212,21 +211,16 @@ namespace ZenneLix.TimeKeeper
                 temp[0] = (byte)Convert.ToInt16(DHCP);
                 systemConfig[9] = temp[0];
 
-                temp = new byte[4];
                 temp = fileDataManager.AddressToHex(IPAddress);
                 Buffer.BlockCopy(temp, 0, systemConfig, 10, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.AddressToHex(GatewayAddress);
                 Buffer.BlockCopy(temp, 0, systemConfig, 14, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.AddressToHex(SubnetMask);
                 Buffer.BlockCopy(temp, 0, systemConfig, 18, 4);
 
-                temp = new byte[4];
-                // BlockCopy takes six bytes, so MacAddressToHex must return at least six whatever
-                // size temp was given before.
+                // BlockCopy takes six bytes, so MacAddressToHex must return at least six.
                 temp = fileDataManager.MacAddressToHex(MACAddress);
                 Buffer.BlockCopy(temp, 0, systemConfig, 22, 6);
 
@@ -259,19 +253,15 @@ namespace ZenneLix.TimeKeeper
                 temp[0] = (byte)Convert.ToInt16(RelayDriveEvent);
                 systemConfig[34] = temp[0];
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(RelayLockTime));
                 Buffer.BlockCopy(temp, 0, systemConfig, 35, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(RelayUnlockTime));
                 Buffer.BlockCopy(temp, 0, systemConfig, 39, 4);
 
-                temp = new byte[2];
                 temp = fileDataManager.long2Byte(RelayDuration, 2);
                 Buffer.BlockCopy(temp, 0, systemConfig, 43, 2);
 
-                temp = new byte[2];
                 temp = fileDataManager.long2Byte(DoorOpenAlramTime, 2);
                 Buffer.BlockCopy(temp, 0, systemConfig, 45, 2);
 
@@ -279,45 +269,35 @@ namespace ZenneLix.TimeKeeper
                 temp[0] = (byte)Convert.ToInt16(RFCardType);
                 systemConfig[55] = temp[0];
 
-                temp = new byte[2];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(SystemID), 2);
                 Buffer.BlockCopy(temp, 0, systemConfig, 56, 2);
 
-                temp = new byte[20];
                 // Offsets 58 to 77 start at zero, so a password shorter than 20 bytes is
                 // zero-padded. That padding is what the parser trims.
                 temp = Encoding.Default.GetBytes(SystemMasterPassword);
                 Buffer.BlockCopy(temp, 0, systemConfig, 58, temp.Length);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(AuthFP), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 78, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(AuthCard), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 82, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(AuthIDFP), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 86, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(AuthIDPW), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 90, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(AuthCardFP), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 94, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(AuthCardPW), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 98, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(AuthIDFPPW), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 102, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(AuthCardFPPW), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 106, 4);
 
@@ -333,23 +313,18 @@ namespace ZenneLix.TimeKeeper
                 temp[0] = (byte)Convert.ToInt16(TAFixedKey);
                 systemConfig[112] = temp[0];
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(TAClockInTime), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 113, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(TAClockOutTime), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 117, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(TAGoingOutTime), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 121, 4);
 
-                temp = new byte[4];
                 temp = fileDataManager.long2Byte(Convert.ToInt32(TAReturnTime), 4);
                 Buffer.BlockCopy(temp, 0, systemConfig, 125, 4);
 
-                temp = new byte[4];
                 // This four-byte copy covers offsets 129 to 132. The single-byte writes to 130,
                 // 131 and 132 must stay after it so they replace the bytes it spills there.
                 temp = fileDataManager.long2Byte(Convert.ToInt32(TARelayKey), 4);
