@@ -98,11 +98,11 @@ namespace ZenneLix.Tests
             Environment.SetEnvironmentVariable("IZZIX_FINGER", finger);
             for (int i = 0; i < 3; i++)
             {
-                byte[] image = new byte[89600];
+                byte[] image = new byte[FormRegisterFP.COR_IMG_X * FormRegisterFP.COR_IMG_Y];
                 features[i] = new byte[480];
                 int[] count = new int[1], score = new int[1];
                 if (FormRegisterFP.GetCaptureImageEx(0, image, 100, 40) != FormRegisterFP.FPAPIERR_OK
-                    || FormRegisterFP.getExtractFeatureEx(image, 280, 320, features[i], count, score) != FormRegisterFP.FPAPIERR_OK)
+                    || FormRegisterFP.getExtractFeatureEx(image, FormRegisterFP.COR_IMG_X, FormRegisterFP.COR_IMG_Y, features[i], count, score) != FormRegisterFP.FPAPIERR_OK)
                     return null;
                 counts[i] = count[0];
             }

@@ -50,9 +50,9 @@ namespace ZenneLix.NTimekeeper3
                 // Answering No leaves the list, the counter and the previews untouched.
                 if (MessageBox.Show("하나의 지문을 3번 읽습니다. 지문을 읽어들일 손가락을 리더기 위에 위치시키시고 '예'를 누르세요.", "지문정보 읽기", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // 89600 bytes is 280 × 320, one byte per pixel at COR_IMG_X by COR_IMG_Y.
-                    // GetFinger replaces this array through its out parameter.
-                    byte[] rawImage = new byte[89600];
+                    // One byte per pixel at COR_IMG_X by COR_IMG_Y (280 × 320). GetFinger
+                    // replaces this array through its out parameter.
+                    byte[] rawImage = new byte[COR_IMG_X * COR_IMG_Y];
                     // ResultData is allocated fresh on every click. Each template added to
                     // FPDataList is therefore its own array, and a later scan never overwrites an
                     // earlier one.
