@@ -68,6 +68,8 @@ namespace ZenneLix.NTimekeeper3
                     int iFeatureCount;
                     int iFeatureScore;
                     pbReaderStatus.Value = 0;
+                    // Clears the previews and reads the sensor's image size into nCorX and nCorY.
+                    InitFingerModule();
 
                     // This captures the same finger three times. The first failure returns, which
                     // leaves the pictures already shown and the progress bar part-filled, and adds
@@ -579,14 +581,7 @@ namespace ZenneLix.NTimekeeper3
             iFeatureCount = 0;
             iFeatureScore = 0;
 
-            int[] ProductType = new int[1];
-            int[] SensorType = new int[1];
-            int width;
-            int height;
-            GetDevInfos(device_num, ProductType, SensorType);
-            GetImageSize(SensorType[0], out width, out height);
-
-            rawImage = new byte[width * height];
+            rawImage = new byte[nCorX * nCorY];
             izzixFeature = new byte[FEATURE_SIZE_MAX];
 
             ret = GetCaptureImageEx(device_num, rawImage, 100, 40);
@@ -600,7 +595,7 @@ namespace ZenneLix.NTimekeeper3
 
             // Extraction uses the image size of the connected sensor, the same size as the
             // capture buffer.
-            ret = getExtractFeatureEx(rawImage, width, height, izzixFeature, Count, Score);
+            ret = getExtractFeatureEx(rawImage, nCorX, nCorY, izzixFeature, Count, Score);
             if (ret != FPAPIERR_OK)
             {
                 Console.WriteLine("getExtractFeatureEx Error [{0}]", ret);
