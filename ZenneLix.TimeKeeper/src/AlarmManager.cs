@@ -92,62 +92,62 @@ namespace ZenneLix.TimeKeeper
         {
             lock (_connLock)
             {
-            // The old one-shot timer is disposed before the check runs, and a new one is armed at
-            // the end whatever the outcome.
-            if (null != connCheckTimer)
-                connCheckTimer.Dispose();
+                // The old one-shot timer is disposed before the check runs, and a new one is armed
+                // at the end whatever the outcome.
+                if (null != connCheckTimer)
+                    connCheckTimer.Dispose();
 
-            try
-            {
-                if (!CheckDbStatus())
+                try
                 {
-                    CloseDb();
-                    System.Threading.Thread.Sleep(100);
-
-                    // Builds a fresh connection object from the stored config rather than
-                    // reopening the old one. This throws if Initialize was never called; the
-                    // general catch logs that.
-                    conn_str = String.Format(conn_base_str, _dbConfig.Server, _dbConfig.Port, _dbConfig.Database, _dbConfig.UserId, _dbConfig.Passwd);
-                    _conn = new MySqlConnection(conn_str);
-
-                    OpenDb();
-                }
-
-                if (IsOpen())
-                {
-                    // A round trip confirms that the server actually answers, which a State of
-                    // Open alone does not show.
-                    string SQL = "SELECT 1";
-                    using (MySqlCommand myCommand = new MySqlCommand())
+                    if (!CheckDbStatus())
                     {
-                        myCommand.Connection = _conn;
+                        CloseDb();
+                        System.Threading.Thread.Sleep(100);
 
-                        myCommand.CommandText = SQL;
-                        myCommand.CommandType = CommandType.Text;
-                        object result = myCommand.ExecuteScalar();
+                        // Builds a fresh connection object from the stored config rather than
+                        // reopening the old one. This throws if Initialize was never called; the
+                        // general catch logs that.
+                        conn_str = String.Format(conn_base_str, _dbConfig.Server, _dbConfig.Port, _dbConfig.Database, _dbConfig.UserId, _dbConfig.Passwd);
+                        _conn = new MySqlConnection(conn_str);
 
-                        Console.WriteLine("DoConnectionCheck result [{0}]", result.ToString());
+                        OpenDb();
+                    }
+
+                    if (IsOpen())
+                    {
+                        // A round trip confirms that the server actually answers, which a State of
+                        // Open alone does not show.
+                        string SQL = "SELECT 1";
+                        using (MySqlCommand myCommand = new MySqlCommand())
+                        {
+                            myCommand.Connection = _conn;
+
+                            myCommand.CommandText = SQL;
+                            myCommand.CommandType = CommandType.Text;
+                            object result = myCommand.ExecuteScalar();
+
+                            Console.WriteLine("DoConnectionCheck result [{0}]", result.ToString());
+                        }
                     }
                 }
-            }
-            catch (MySqlException e)
-            {
-                fileDataManager.logWriter(e.Message);
-                fileDataManager.logWriter(e.StackTrace);
+                catch (MySqlException e)
+                {
+                    fileDataManager.logWriter(e.Message);
+                    fileDataManager.logWriter(e.StackTrace);
 
-                // Closing here makes the next check see a non-open state and rebuild the
-                // connection.
-                CloseDb();
-            }
-            catch (Exception e)
-            {
-                fileDataManager.logWriter(e.Message);
-                fileDataManager.logWriter(e.StackTrace);
-            }
+                    // Closing here makes the next check see a non-open state and rebuild the
+                    // connection.
+                    CloseDb();
+                }
+                catch (Exception e)
+                {
+                    fileDataManager.logWriter(e.Message);
+                    fileDataManager.logWriter(e.StackTrace);
+                }
 
-            if (null != connCheckTimer)
-                connCheckTimer.Dispose();
-            connCheckTimer = new System.Threading.Timer(cbConnCheck, null, connCheckTime, System.Threading.Timeout.Infinite);
+                if (null != connCheckTimer)
+                    connCheckTimer.Dispose();
+                connCheckTimer = new System.Threading.Timer(cbConnCheck, null, connCheckTime, System.Threading.Timeout.Infinite);
             }
         }
 
@@ -396,48 +396,47 @@ namespace ZenneLix.TimeKeeper
 
             lock (_connLock)
             {
+                List<MySqlParameter> lQueryParams = new List<MySqlParameter>();
 
-            List<MySqlParameter> lQueryParams = new List<MySqlParameter>();
+                // Each insert postpones the periodic check. The check runs only after a full minute
+                // with no inserts.
+                if (null != connCheckTimer)
+                    connCheckTimer.Dispose();
 
-            // Each insert postpones the periodic check. The check runs only after a full minute
-            // with no inserts.
-            if (null != connCheckTimer)
-                connCheckTimer.Dispose();
+                int result = -1;
 
-            int result = -1;
-
-            try
-            {
-                if (!CheckDbStatus())
-                    throw new Exception("DB 서버와 연결이 원활하지 않습니다. 관리자에게 문의하세요.");
-                
-                // A null log skips the insert and returns false, but the connection check and
-                // status event still happen.
-                if (null != log)
+                try
                 {
-                    BeginTransaction();
+                    if (!CheckDbStatus())
+                        throw new Exception("DB 서버와 연결이 원활하지 않습니다. 관리자에게 문의하세요.");
+                
+                    // A null log skips the insert and returns false, but the connection check and
+                    // status event still happen.
+                    if (null != log)
+                    {
+                        BeginTransaction();
 
-                    result = ExecuteNonQuery(CommandType.Text, INSERT_QRY, lQueryParams);
+                        result = ExecuteNonQuery(CommandType.Text, INSERT_QRY, lQueryParams);
 
-                    Commit();
+                        Commit();
 
-                    fOK = true;
+                        fOK = true;
+                    }
                 }
-            }
-            catch (MySqlException ex)
-            {
-                fileDataManager.logWriter(ex.Message);
-                fileDataManager.logWriter(ex.StackTrace);
-            }
-            catch (Exception ex)
-            {
-                fileDataManager.logWriter(ex.Message);
-                fileDataManager.logWriter(ex.StackTrace);
-            }
+                catch (MySqlException ex)
+                {
+                    fileDataManager.logWriter(ex.Message);
+                    fileDataManager.logWriter(ex.StackTrace);
+                }
+                catch (Exception ex)
+                {
+                    fileDataManager.logWriter(ex.Message);
+                    fileDataManager.logWriter(ex.StackTrace);
+                }
 
-            if (null != connCheckTimer)
-                connCheckTimer.Dispose();
-            connCheckTimer = new System.Threading.Timer(cbConnCheck, null, connCheckTime, System.Threading.Timeout.Infinite);
+                if (null != connCheckTimer)
+                    connCheckTimer.Dispose();
+                connCheckTimer = new System.Threading.Timer(cbConnCheck, null, connCheckTime, System.Threading.Timeout.Infinite);
             }
             return fOK;
         }
