@@ -278,7 +278,7 @@ namespace ZenneLix.NTimekeeper3
                                 // session in this mode.
                                 commM.endConnection();
 
-                                MessageBox.Show(retSystem && retAccess == 1 ? "설정값을 저장하였습니다. 값을 다시 읽어옵니다." : "설정값을 저장하지 못했습니다. 값을 다시 읽어옵니다.");
+                                MessageBox.Show(retSystem && retAccess == 1 ? "설정값을 저장하였습니다. 값을 다시 읽어옵니다." : "장비 설정 값을 저장할 수 없습니다. 값을 다시 읽어옵니다.");
                                 // Reading back shows what the terminal actually holds. A failed
                                 // read here can close the form.
                                 getSystemData();
@@ -299,7 +299,7 @@ namespace ZenneLix.NTimekeeper3
                             int retAccess = commM.updateAccess(alDailyTimeZoneList, alWeeklyTimeZoneList);
                             bool retSystem = commM.SetSystemConfig(sc.GetBytes());
 
-                            MessageBox.Show(retSystem && retAccess == 1 ? "설정값을 저장하였습니다. 값을 다시 읽어옵니다." : "설정값을 저장하지 못했습니다. 값을 다시 읽어옵니다.");
+                            MessageBox.Show(retSystem && retAccess == 1 ? "설정값을 저장하였습니다. 값을 다시 읽어옵니다." : "장비 설정 값을 저장할 수 없습니다. 값을 다시 읽어옵니다.");
                             getSystemData();
                         } else {
                             MessageBox.Show("장비에 연결 할 수 없습니다. 네트워크 상태를 확인해 주세요");
@@ -309,7 +309,7 @@ namespace ZenneLix.NTimekeeper3
             } catch (Exception ex) {
                 // Failures are logged at Debug level and reported to the user.
                 logger.Debug(ex.StackTrace + System.Environment.NewLine + ex.Message + System.Environment.NewLine + ex.Source);
-                MessageBox.Show("설정값을 저장하지 못했습니다.");
+                MessageBox.Show("장비 설정 값을 저장할 수 없습니다.");
             }
         }
 
