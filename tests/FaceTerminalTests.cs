@@ -246,6 +246,11 @@ namespace ZenneLix.Tests
                     ((Button)form.Controls.Find("btnSave", true).Single()).PerformClick();
                     Assert.True(dbm.IsExistUserFRData("N6-6401"));
                     Assert.Equal("저장", users.Rows[0].Cells["colState"].Value);
+
+                    // A 15-digit card number is past int: it is listed as it stands.
+                    Assert.Equal("1000", t.Enroll("640100000000001", "김철수"));
+                    WaitFor(() => users.Rows.Count == 2);
+                    Assert.Equal("640100000000001", users.Rows[1].Cells["colAuthID"].Value);
                     form.Close();
                 }
                 finally

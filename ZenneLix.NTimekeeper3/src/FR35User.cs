@@ -10,15 +10,16 @@ namespace ZenneLix.NTimekeeper3
 		{
 			get
 			{
-				// Only a card number that parses as an int gives an ID, with leading zeros
-				// dropped: "000123" gives "123"; a 15-digit number overflows and gives "".
+				// A card number that parses as an int gives an ID with leading zeros dropped:
+				// "000123" gives "123". Any other, such as a 15-digit number, is the ID as it
+				// stands, as the access log's handler (FR21) takes it.
 				int id = 0;
 				if (int.TryParse(cardNo, out id))
 				{
 					return id.ToString();
 				}
 				else
-					return "";
+					return cardNo;
 			}
 		}
 		// 인증 방식
