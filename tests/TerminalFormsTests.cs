@@ -266,6 +266,14 @@ namespace ZenneLix.Tests
                         Assert.Equal(new[] { "8401", "8402" }, events.Rows.Cast<DataRow>().Select(r => (string)r["userAuthID"]).OrderBy(s => s));
                         form.Close();
                     }
+
+                    // A batch whose second row is short is rolled back whole and reported as -1.
+                    using (DBManager batch = new DBManager())
+                    {
+                        ArrayList rows = new ArrayList { new[] { "2001-05-06 10:00:00", "출근", "43", "0", "1", "8403", "", "127.0.0.1", "hall", "84" }, new[] { "2001-05-06" } };
+                        Assert.Equal(-1, batch.insertInOutEvent(rows, ref errors));
+                        Assert.Equal(2, batch.backupFPEventData(FPTypeEnums.IN_OUT_TIME_FP, day1, day2).Tables[0].Rows.Count);
+                    }
                 }
                 finally
                 {

@@ -133,6 +133,26 @@ namespace ZenneLix.NTimekeeper3
         }
 
         /// <summary>
+        /// Undoes everything done on the shared connection since BeginTransaction. When no
+        /// transaction is open, SQLite rejects the ROLLBACK and the error is only logged.
+        /// </summary>
+        public void RollbackTransaction()
+        {
+            logger.Info("RollbackTransaction()");
+
+            try
+            {
+                SQLiteCommand arCmd = new SQLiteCommand("Rollback Transaction", sqliteCon);
+                arCmd.ExecuteNonQuery();
+                arCmd.Dispose();
+            }
+            catch (SQLiteException ex)
+            {
+                logger.Error(ex.Message + Environment.NewLine + ex.StackTrace);
+            }
+        }
+
+        /// <summary>
         /// Same as the params overload but takes a prebuilt list. A null list throws inside the
         /// try, which is logged and returns -1.
         /// </summary>

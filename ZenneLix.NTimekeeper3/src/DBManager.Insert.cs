@@ -140,7 +140,8 @@ namespace ZenneLix.NTimekeeper3
 			string query = string.Empty;
 			int insertCount = 0;
 			// An empty list still opens and commits a transaction and returns 0. Any non-empty
-			// list that completes returns 1, whatever the number of rows.
+			// list that completes returns 1, whatever the number of rows. A row that throws rolls
+			// the whole batch back and returns -1.
 			try {
 				BeginTransaction();
 				foreach (string[] eventInfo in alEventList) {
@@ -183,6 +184,8 @@ namespace ZenneLix.NTimekeeper3
 			}
 			catch (Exception exc) {
 				logger.Error(exc.StackTrace + Environment.NewLine + exc.Message + Environment.NewLine + exc.Source);
+				RollbackTransaction();
+				insertCount = -1;
 			}
 
 			return insertCount;
@@ -267,7 +270,7 @@ namespace ZenneLix.NTimekeeper3
 		/// <summary>
 		/// Batch insert into FPMealEvent, with element layout as in insertInOutEvent. This overload
 		/// starts no transaction itself, and a failing row stops the loop without undoing rows
-		/// already sent from here.
+		/// already sent from here; it then returns -1.
 		/// </summary>
 		internal int insertMealEvent(ArrayList alEventList, ref ArrayList alErrorList) {
 			string query = string.Empty;
@@ -313,6 +316,7 @@ namespace ZenneLix.NTimekeeper3
 			}
 			catch (Exception exc) {
 				logger.Error(exc.StackTrace + Environment.NewLine + exc.Message + Environment.NewLine + exc.Source);
+				insertCount = -1;
 			}
 
 			return insertCount;
