@@ -361,8 +361,8 @@ namespace ZenneLix.NTimekeeper3
                         DateTime dtS = Convert.ToDateTime(this.dtpSearchStartDate.Value.ToString(Utils.DATE_SHORT));
                         // The end of the delete range is the time of the last grid row, which
                         // addDataToList writes as "yyyy-MM-dd HH:mm:ss". If the grid is empty,
-                        // this throws. The inner catch logs it, and nothing is deleted or
-                        // inserted.
+                        // this throws. The inner catch logs and reports it, and nothing is
+                        // deleted or inserted.
                         DateTime dtE = Convert.ToDateTime(this.dgvDataList.Rows[this.dgvDataList.Rows.Count - 1].Cells[0].Value.ToString()); 
 
                         // Deletion runs before the insert loop. If the insert then fails, the
@@ -426,6 +426,7 @@ namespace ZenneLix.NTimekeeper3
                     catch (Exception ex)
                     {
                         logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+                        MessageBox.Show("복구를 진행 할 수 없습니다" + Environment.NewLine + ex.Message);
                     }
 
                     // The cursor is reset even after a failure in the save, because the inner
