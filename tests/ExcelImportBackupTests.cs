@@ -134,10 +134,11 @@ namespace ZenneLix.Tests
                     Assert.Equal("1", dbm.getUserFPInfo("x11a")[12]);
                     Assert.Equal("정상", dbm.getUserWorkInfo("x11c").userWorkStatus);
 
-                    // Without the photo column the rows fail when read, and nothing is stored.
+                    // Without the photo column the rows fail when read, nothing is stored, and the user is told.
                     Choose(form, shortSheet);
                     Get<Button>(form, "btnSaveToDB").PerformClick();
                     Assert.Null(dbm.getUserInfo("x11d"));
+                    Assert.Contains(messages, m => m.Contains("저장하지 않았습니다"));
                     form.Close();
                 }
             }

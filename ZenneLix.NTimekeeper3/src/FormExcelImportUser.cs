@@ -88,8 +88,9 @@ namespace ZenneLix.NTimekeeper3
                 if (MessageBox.Show("총 " + dgvUserList.Rows.Count.ToString() + " 건의 정보를 업데이트 합니다.", "사용자 정보 업데이트", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     dbm.BeginTransaction();
-                    // A failing row is logged by the inner catch and skipped. The loop goes on,
-                    // and CommitTransaction is still called for the whole batch.
+                    // A failing row is logged by the inner catch and the loop goes on. Any
+                    // failure rolls the whole batch back, so no row is left half written.
+                    bool failed = false;
                     for (int i = 0; i < dgvUserList.Rows.Count; i++) 
                     {
                         try 
@@ -192,10 +193,19 @@ namespace ZenneLix.NTimekeeper3
                         catch (Exception ex)
                         {
                             logger.Error(ex.StackTrace + Environment.NewLine + ex.Message + Environment.NewLine + ex.Source);
+                            failed = true;
                         }
                     }
-                    dbm.CommitTransaction();
-                    MessageBox.Show("사용자 정보 입력이 끝났습니다");
+                    if (failed)
+                    {
+                        dbm.RollbackTransaction();
+                        MessageBox.Show("사용자 정보 저장 중 오류가 발생하여 저장하지 않았습니다.");
+                    }
+                    else
+                    {
+                        dbm.CommitTransaction();
+                        MessageBox.Show("사용자 정보 입력이 끝났습니다");
+                    }
                 }
             }
             catch (Exception ex)
