@@ -360,9 +360,10 @@ namespace ZenneLix.TimeKeeper
                         else
                             fOK = true;
 
-                        // InsertEvent catches its own errors and returns false, so a failed insert
-                        // is still removed here and not retried.
-                        eventQueue.Dequeue();
+                        // InsertEvent catches its own errors and returns false. A failed insert is
+                        // removed here, unless the database is unreachable: then it stays at the
+                        // head and is retried after the pause.
+                        if (fOK || IsOpen()) eventQueue.Dequeue();
                     }
                     catch (Exception ex)
                     {
@@ -418,9 +419,16 @@ namespace ZenneLix.TimeKeeper
 
                         result = ExecuteNonQuery(CommandType.Text, INSERT_QRY, lQueryParams);
 
-                        Commit();
+                        if (result == -1)
+                        {
+                            Rollback();
+                        }
+                        else
+                        {
+                            Commit();
 
-                        fOK = true;
+                            fOK = true;
+                        }
                     }
                 }
                 catch (MySqlException ex)

@@ -335,9 +335,9 @@ namespace ZenneLix.TimeKeeper
                         if (InsertEvent(log)) status = true;
                         else status = false;
 
-                        // Reached whether InsertEvent returned true or false, so a false result
-                        // still removes the event.
-                        eventQueue.Dequeue();
+                        // A false result still removes the event, unless the database is
+                        // unreachable: then it stays at the head and is retried after the pause.
+                        if (status || IsOpen()) eventQueue.Dequeue();
                     }
                     catch (Exception e)
                     {
