@@ -844,8 +844,8 @@ namespace ZenneLix.NTimekeeper3
                 if (searchTA != null && searchTA.Length != 0)
                     sqlText += " AND (";
                 // Each TA value gets its own numbered parameter, so {"1", "2"} adds " AND ( TA =
-                // @TA0 OR TA = @TA1 )".
-                foreach (string val in searchTA)
+                // @TA0 OR TA = @TA1 )". A null filter adds none, so every TA is listed.
+                foreach (string val in searchTA ?? new string[0])
                 {
                     if (idx != 0)
                     {
