@@ -276,7 +276,7 @@ namespace ZenneLix.TimeKeeper
             try
             {
                 // Suppresses redraw while both trees are rebuilt. Each BeginUpdate is paired with
-                // an EndUpdate below.
+                // an EndUpdate in the finally block, so a failed load still redraws.
                 tvWorkModuleMap.BeginUpdate();
                 tvMealModuleMap.BeginUpdate();
 
@@ -361,10 +361,8 @@ namespace ZenneLix.TimeKeeper
 
                 }
 
-                tvWorkModuleMap.EndUpdate();
-                // Expanded after EndUpdate so every terminal is visible without clicking.
+                // Expanded so every terminal is visible without clicking.
                 tvWorkModuleMap.ExpandAll();
-                tvMealModuleMap.EndUpdate();
                 tvMealModuleMap.ExpandAll();
 
             }
@@ -378,7 +376,8 @@ namespace ZenneLix.TimeKeeper
             }
             finally
             {
-
+                tvWorkModuleMap.EndUpdate();
+                tvMealModuleMap.EndUpdate();
             }
 
         }
