@@ -198,9 +198,7 @@ namespace ZenneLix.TimeKeeper
                 temp[0] = (byte)(SoundVolume / 10);
                 systemConfig[5] = temp[0];
 
-                // Convert.ToInt16 caps the port at 32767. A higher value throws and ends the write
-                // at this point.
-                temp = fileDataManager.long2Byte(Convert.ToInt16(TCPIPPort), 2);
+                temp = fileDataManager.long2Byte(Convert.ToUInt16(TCPIPPort), 2);
                 Buffer.BlockCopy(temp, 0, systemConfig, 6, 2);
 
                 temp = new byte[1];
