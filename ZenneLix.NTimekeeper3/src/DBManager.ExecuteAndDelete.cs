@@ -134,22 +134,11 @@ namespace ZenneLix.NTimekeeper3
 
         /// <summary>
         /// Undoes everything done on the shared connection since BeginTransaction. When no
-        /// transaction is open, SQLite rejects the ROLLBACK and the error is only logged.
+        /// transaction is open, SQLite rejects the ROLLBACK and ExecuteNonQuery only logs it.
         /// </summary>
         public void RollbackTransaction()
         {
-            logger.Info("RollbackTransaction()");
-
-            try
-            {
-                SQLiteCommand arCmd = new SQLiteCommand("Rollback Transaction", sqliteCon);
-                arCmd.ExecuteNonQuery();
-                arCmd.Dispose();
-            }
-            catch (SQLiteException ex)
-            {
-                logger.Error(ex.Message + Environment.NewLine + ex.StackTrace);
-            }
+            ExecuteNonQuery(CommandType.Text, "Rollback Transaction");
         }
 
         /// <summary>
