@@ -160,15 +160,15 @@ namespace ZenneLix.NTimekeeper3
             // 2756–2771 start and expiry, 2772–2775 daily limit, 2776 security level, 2777–2780
             // time zone, 2781–2783 display flags, 2784–2791 auth modes.
             byte[] resultByte = null;
-            // Any exception in the try is logged at Debug, and the method still returns the array,
-            // filled only up to the field that failed.
+            // Any exception in the try is logged at Debug, and the method returns null, so a
+            // record filled only up to the field that failed is never sent.
             try
             {
                 resultByte = new byte[2792];        //temp variable for prepare data
 
                 byte[] temp4Byte = new byte[4];     //temp variable for data conversion
                 // userAuthID must parse as an unsigned 32-bit integer; null gives 0, while empty
-                // or non-numeric text throws and leaves the whole record zeroed.
+                // or non-numeric text throws and the method returns null.
                 temp4Byte = Utils.long2Byte(Convert.ToUInt32(userAuthID));  // 4 byte : userID
                 Buffer.BlockCopy(temp4Byte, 0, resultByte, 0, 4);
 
@@ -326,6 +326,7 @@ namespace ZenneLix.NTimekeeper3
             catch (Exception e)
             {
                 logger.Debug(e.StackTrace + Environment.NewLine + e.Message + Environment.NewLine + e.Source);
+                resultByte = null;
             }
 
             return resultByte;
@@ -340,8 +341,8 @@ namespace ZenneLix.NTimekeeper3
         public byte[] getFPDataToByte()
         {
             // Fingerprint-only record, 2405 bytes: 0–3 ID, 4 FP count, then five 480-byte
-            // templates from offset 5 (5 + 5 × 480 = 2405). On an exception the partly filled
-            // array is still returned.
+            // templates from offset 5 (5 + 5 × 480 = 2405). On an exception null is returned
+            // instead of the partly filled array.
             byte[] resultByte = null;
             try
             {
@@ -370,6 +371,7 @@ namespace ZenneLix.NTimekeeper3
             catch (Exception e)
             {
                 logger.Debug(e.StackTrace + Environment.NewLine + e.Message + Environment.NewLine + e.Source);
+                resultByte = null;
             }
 
             return resultByte;
@@ -441,7 +443,7 @@ namespace ZenneLix.NTimekeeper3
                 byte[] s_cardID2 = new byte[4];
 
                 // Any non-empty cardID is split, so it must be at least 16 characters long, or
-                // Substring throws and the rest of the record stays zero.
+                // Substring throws and the method returns null.
                 if (cardID.Length > 0)
                 {
                     s_cardID = Utils.Hex2ByteforCardID(cardID.Substring(0, 8));
@@ -486,6 +488,7 @@ namespace ZenneLix.NTimekeeper3
             catch (Exception e)
             {
                 logger.Debug(e.StackTrace + Environment.NewLine + e.Message + Environment.NewLine + e.Source);
+                resultByte = null;
             }
 
             return resultByte;

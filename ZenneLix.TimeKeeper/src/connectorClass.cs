@@ -257,8 +257,8 @@ namespace ZenneLix.TimeKeeper
         /// count 24, five 480-byte templates 25–2424, card flag 2425, card halves 2426–2433, level
         /// 2434, name 2435, department 2467, notice 2499 (256 bytes), active 2755, start and expiry
         /// 2756 and 2764, daily limit 2772, security level 2776, time zone 2777, display flags
-        /// 2781–2783 and auth modes 2784–2791. On any exception the error is logged and the partly
-        /// filled array is returned, not null.
+        /// 2781–2783 and auth modes 2784–2791. On any exception the error is logged and null is
+        /// returned instead of the partly filled array.
         /// </summary>
         public byte[] getUserDataToByte()
         {
@@ -423,6 +423,7 @@ namespace ZenneLix.TimeKeeper
             catch (Exception e)
             {
                 fileDataManager.logWriter(e.StackTrace.ToString() + "\n" + e.Message + "\n" + e.Source);
+                rtnData = null;
             }
 
             return rtnData;
@@ -460,6 +461,7 @@ namespace ZenneLix.TimeKeeper
             catch (Exception e)
             {
                 fileDataManager.logWriter(e.StackTrace.ToString() + "\n" + e.Message + "\n" + e.Source);
+                rtnData = null;
             }
 
             return rtnData;
@@ -573,6 +575,7 @@ namespace ZenneLix.TimeKeeper
             catch (Exception e)
             {
                 fileDataManager.logWriter(e.StackTrace.ToString() + "\n" + e.Message + "\n" + e.Source);
+                rtnData = null;
             }
 
             return rtnData;

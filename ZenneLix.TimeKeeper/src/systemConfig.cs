@@ -347,9 +347,10 @@ namespace ZenneLix.TimeKeeper
             }
             catch (Exception e)
             {
-                // The array is allocated before any conversion, so after a logged failure the
-                // caller still receives 133 bytes. Offsets after the failing field are left zero.
+                // After a logged failure the caller receives null, not a block whose offsets after
+                // the failing field are left zero.
                 fileDataManager.logWriter(e.StackTrace.ToString() + "\n" + e.Message + "\n" + e.Source);
+                systemConfig = null;
             }
             return systemConfig;
         }
