@@ -160,8 +160,8 @@ namespace ZenneLix.NTimekeeper3
             // 2756–2771 start and expiry, 2772–2775 daily limit, 2776 security level, 2777–2780
             // time zone, 2781–2783 display flags, 2784–2791 auth modes.
             byte[] resultByte = null;
-            // Any exception in the try is logged at Debug, and the method returns null, so a
-            // record filled only up to the field that failed is never sent.
+            // Any exception in the try is logged at Debug, and the method returns null instead of
+            // a record filled only up to the field that failed.
             try
             {
                 resultByte = new byte[2792];        //temp variable for prepare data
